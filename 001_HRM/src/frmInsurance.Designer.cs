@@ -1,0 +1,187 @@
+namespace HRM
+{
+    public partial class frmInsurance : FormBase
+    {
+        /// <summary>
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components;
+        private System.Windows.Forms.ToolStrip tsToolbar;
+        private System.Windows.Forms.ToolStripButton btnNew;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
+        private System.Windows.Forms.ToolStripButton btnSave;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator2;
+        private System.Windows.Forms.ToolStripButton btnDelete;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator3;
+        private System.Windows.Forms.ToolStripButton btnExit;
+        private System.Windows.Forms.TextBox txtDocument_Branchcode;
+        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.TextBox txtDocument_Year;
+        private System.Windows.Forms.TextBox txtDocument_Month;
+        private System.Windows.Forms.Label label4;
+        private System.Windows.Forms.Label label3;
+        private System.Windows.Forms.Label label2;
+        private System.Windows.Forms.TextBox txtDocument_Period;
+        private System.Windows.Forms.Label label5;
+        private System.Windows.Forms.MaskedTextBox txtDocument_Date;
+        private System.Windows.Forms.TextBox txtDocument_Unemployed;
+        private System.Windows.Forms.TextBox txtDocument_Medical;
+        private System.Windows.Forms.Label label8;
+        private System.Windows.Forms.TextBox txtDocument_Social;
+        private System.Windows.Forms.Label label7;
+        private System.Windows.Forms.Label label6;
+        private System.Windows.Forms.TextBox txtDocument_Basicsalary;
+        private System.Windows.Forms.Label label9;
+        private dgvUser dgvList;
+        private System.Windows.Forms.TextBox txtDetail_Socialrate;
+        private System.Windows.Forms.Label label10;
+        private System.Windows.Forms.Label label12;
+        private System.Windows.Forms.Label label11;
+        private System.Windows.Forms.TextBox txtDetail_Medicalrate;
+        private System.Windows.Forms.TextBox txtDetail_Unemployedrate;
+        private System.Windows.Forms.TextBox txtDetail_Insbookno;
+        private System.Windows.Forms.Label label14;
+        private System.Windows.Forms.Label label17;
+        private System.Windows.Forms.CheckBox cbxDetail_Takecard;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator4;
+        private System.Windows.Forms.ListView lstEmployee;
+        private System.Windows.Forms.ColumnHeader Employee_SIBookNo;
+        private System.Windows.Forms.ColumnHeader FullName;
+        private System.Windows.Forms.ColumnHeader Employee_DateOfBirth;
+        private System.Windows.Forms.ToolStripButton btnNewDocument;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator5;
+        private System.Windows.Forms.ToolStripDropDownButton toolStripDropDownButton1;
+        private System.Windows.Forms.ToolStripMenuItem btnForm02;
+        private System.Windows.Forms.ToolStripMenuItem btnForm02All;
+        private System.Windows.Forms.ToolStripMenuItem btnForm03;
+        private System.Windows.Forms.TextBox txtCountMonth;
+        private System.Windows.Forms.TextBox txtEmployee_FullName;
+        private System.Windows.Forms.Label label13;
+        private System.Windows.Forms.ToolStripButton btnImportExcel;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator6;
+        private System.Windows.Forms.OpenFileDialog openFileDialog;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator7;
+        private System.Windows.Forms.TextBox txtDetail_Totalmonth;
+        private System.Windows.Forms.TextBox txtDetail_Instypecode;
+        private System.Windows.Forms.Label label18;
+        private System.Windows.Forms.GroupBox grbMucCu;
+        private System.Windows.Forms.TextBox txtDetail_Oldpositionfactor;
+        private System.Windows.Forms.Label positionFactor;
+        private System.Windows.Forms.Label label20;
+        private System.Windows.Forms.Label label21;
+        private System.Windows.Forms.Label otherFactor;
+        private System.Windows.Forms.TextBox txtDetail_Oldareafactor;
+        private System.Windows.Forms.TextBox txtDetail_Oldoverfactor;
+        private System.Windows.Forms.TextBox txtDetail_Oldbasicfactor;
+        private System.Windows.Forms.Label basicFactor;
+        private System.Windows.Forms.GroupBox grbMucMoi;
+        private System.Windows.Forms.TextBox txtDetail_Newpositionfactor;
+        private System.Windows.Forms.Label label22;
+        private System.Windows.Forms.Label label23;
+        private System.Windows.Forms.Label label24;
+        private System.Windows.Forms.Label label25;
+        private System.Windows.Forms.TextBox txtDetail_Newareafactor;
+        private System.Windows.Forms.TextBox txtDetail_Newjobfactor;
+        private System.Windows.Forms.TextBox txtDetail_Newoverfactor;
+        private System.Windows.Forms.TextBox txtDetail_Newbasicfactor;
+        private System.Windows.Forms.Label label26;
+        private System.Windows.Forms.GroupBox grbMucCuTien;
+        private System.Windows.Forms.TextBox txtOldAmount;
+        private System.Windows.Forms.Label label36;
+        private System.Windows.Forms.GroupBox grbMucMoiTien;
+        private System.Windows.Forms.TextBox txtNewAmount;
+        private System.Windows.Forms.Label label31;
+        private System.Windows.Forms.ToolStripButton btnDelAll;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator8;
+        private System.Windows.Forms.TextBox txtDetail_Fromdate;
+        private System.Windows.Forms.TextBox txtDetail_Todate;
+        private System.Windows.Forms.Label label16;
+        private System.Windows.Forms.Label label15;
+        private System.Windows.Forms.ToolStripMenuItem btnForm03New;
+        private System.Windows.Forms.TextBox txtDetail_Oldjobfactor_Percent;
+        private System.Windows.Forms.TextBox txtDetail_Newoverfactor_Percent;
+        private System.Windows.Forms.TextBox txtDetail_Newjobfactor_Percent;
+        private System.Windows.Forms.TextBox txtDetail_Oldoverfactor_Percent;
+        private System.Windows.Forms.ToolStripMenuItem mẫu03aTBHTESTToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem mẫu03aTBHKhôngCóTMTESTToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem mẫu02aTBHToànBộTestToolStripMenuItem;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator9;
+        private System.Windows.Forms.ContextMenuStrip mnuPopup;
+        private System.Windows.Forms.ToolStripMenuItem btnexcel;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator10;
+        private System.Windows.Forms.ToolStripMenuItem mẫuD02TSToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem mẫuTờKhaiToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem HSMLD02TSToolStripMenuItem;
+        private System.Windows.Forms.ToolStripButton btnTNNghe;
+        private System.Windows.Forms.ToolStripDropDownButton btnLayDuLieu;
+        private System.Windows.Forms.ToolStripMenuItem btnTNKVK;
+        private System.Windows.Forms.ToolStripMenuItem btnTNN;
+        private System.Windows.Forms.ToolStripMenuItem btnGetData;
+        private System.Windows.Forms.ToolTip toolTip1;
+        private System.Windows.Forms.TextBox txtDetail_PositionName;
+        private System.Windows.Forms.Label label30;
+        private System.Windows.Forms.ToolStripMenuItem điềuChỉnhTheoNhómToolStripMenuItem;
+        private System.Windows.Forms.TextBox txtKeyWord;
+        private System.Windows.Forms.Label label19;
+        private System.Windows.Forms.Button btnFilter;
+        private PagerToolStripItem Pager;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator11;
+        private System.Windows.Forms.ToolStripMenuItem mnuGet_TS;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator12;
+        private System.Windows.Forms.Label label27;
+        private System.Windows.Forms.TextBox txtDetail_Description;
+        private System.Windows.Forms.TextBox txtDetail_Oldjobfactor;
+        private System.Windows.Forms.Label lblOldVK_Per;
+        private System.Windows.Forms.Label lblOldNghe_Per;
+        private System.Windows.Forms.Label lblNewNghe_Per;
+        private System.Windows.Forms.Label lblNewVK_Per;
+        private HeaderGroupBox grbChung;
+        private HeaderGroupBox grbDSPhatSinh;
+        private HeaderGroupBox grbPhatSinh;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem1;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem2;
+
+        private bool isChange;
+        private HRM.HRMServiceProxy.RoleRightInfo _listRole;
+        private HRM.BusinessLogic.BhHeaderInfo _HeaderInfo;
+        private HRM.BusinessLogic.BhDetailInfo _DetailInfo;
+        private HRM.BusinessLogic.BhDetailInfo _DetailInfoNew;
+        private HRM.HRMServiceProxy.EmployeeClient _wcfEmployee;
+        private HRM.HRMServiceProxy.EmployeeInfo _EmployeeInfo;
+        private HRM.HRMServiceProxy.RegionClient _wcfRegion;
+        private HRM.HRMServiceProxy.HospitalClient _wcfHospital;
+        private HRM.HRMServiceProxy.PositionClient _wcfPosition;
+        private HRM.HRMServiceProxy.PositionInfo _PositionInfo;
+        private HRM.BusinessLogic.RateInfo _RateInfo;
+        private HRM.HRMServiceProxy.BasicSalaryClient _wcfSalary;
+        private HRM.HRMServiceProxy.BasicSalaryInfo _BasicSalaryInfo;
+        private HRM.HRMServiceProxy.PositionDetailClient _wcfPositionDetal;
+        private HRM.HRMServiceProxy.PositionDetailInfo _PDInfo;
+        private HRM.HRMServiceProxy.PremiumClient _wcfPremium;
+        private HRM.HRMServiceProxy.PremiumInfo _PremiumInfo;
+        private HRM.HRMServiceProxy.InsTypeClient _wcfInsType;
+        private int _DocumentID;
+        private int _DetailID;
+        private int _EmployeeID;
+        private int[] arg_HeaderID;
+        public int _Approved;
+        private bool _TakeCard;
+        private System.Data.DataTable dtQTBHXH;
+        private System.Data.DataTable dtQTBHTN;
+        private System.Data.DataTable dtQTBHTrongKy;
+        private decimal Current_UnemployedRate;
+        private System.Data.DataTable dtInsTypeCode;
+        private int _index;
+        private DataGridHandle m_GridHandle;
+        private frmDieuChinhTheoNhom frm;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && components != null)
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+    }
+}
