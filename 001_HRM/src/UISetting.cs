@@ -12,7 +12,6 @@ using HRM.Common;
 using HRM.Utilities;
 using CustomUIControls;
 using System.Globalization;
-using HRM.Common.Grid;
 using DevAge.Drawing;
 
 namespace HRM
@@ -2042,4 +2041,10 @@ namespace HRM
         #endregion
         #endregion
     }
+}
+
+namespace HRM.Presentation
+{
+    /// <summary>The older name of HRM.UISetting, which some forms still write.</summary>
+    public class UISetting : HRM.UISetting { }
 }

@@ -8,8 +8,6 @@ using System.ServiceModel;
 using HRM;
 using HRM.HRMServiceProxy;
 using HRM.Common;
-using MR3;
-using PH;
 
 namespace HRM
 {

@@ -1,4 +1,3 @@
-using FormController;
 using HRM.HRMServiceProxy;
 using System;
 using System.Collections.Generic;

@@ -4,9 +4,6 @@ using System.Text;
 using System.Windows.Forms;
 using HRM.BusinessLogic;
 using System.Data;
-using PRISATRO.Library.Classes;
-using PRISATRO.Library.DataAccess;
-using PRISATRO.Library.DataTransferObject;
 using Microsoft.Reporting.WinForms;
 
 namespace HRM

@@ -10,7 +10,6 @@ using System.Data;
 using SourceGrid.Cells.Views;
 using SourceGrid.Cells.Controllers;
 using SourceGrid.Cells;
-using MultiColumnComboBox;
 using HRM.BusinessLogic;
 using HRM.HRMServiceProxy;
 using HRM.Controller;

@@ -4,7 +4,6 @@ using System.Data;
 using System.Windows.Forms;
 using HRM.BusinessLogic;
 using HRM.DAOFactory;
-using MultiColumnComboBoxDemo;
 using System.Drawing;
 using HRM.HRMServiceProxy;
 

@@ -10,7 +10,6 @@ using WeifenLuo.WinFormsUI.Docking;
 using HRM.BusinessLogic;
 using HRM.DataAccess;
 using HRM.MyMessageBox;
-using AppMessages;
 
 using HRM.Hrm2003;
 

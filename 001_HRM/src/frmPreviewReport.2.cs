@@ -5,8 +5,6 @@ using System.Data;
 using HRM.HRMServiceProxy;
 using Microsoft.Reporting.WinForms;
 using System.Globalization;
-using Report_Library;
-using SaleOrder;
 
 namespace HRM
 {

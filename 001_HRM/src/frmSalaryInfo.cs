@@ -94,16 +94,16 @@ namespace HRM
         {
             if (Tag != null)
             {
-                Text = Common.UpdateUI.GetString(this.Tag.ToString());
+                Text = UpdateUI.GetString(this.Tag.ToString());
             }
-            Common.UpdateUI.Load_ToolStrip(ref toolStrip1);
-            Common.UpdateUI.Load_Panel(ref panel2);
-            Common.UpdateUI.Load_GroupBox(ref groupBox1);
-            Common.UpdateUI.Load_GroupBox(ref groupBox2);
-            Common.UpdateUI.Load_GroupBox(ref groupBox3);
-            Common.UpdateUI.Load_GroupBox(ref groupBox4);
-            Common.UpdateUI.Load_GroupBox(ref groupBox5);
-            Common.UpdateUI.Load_ToolStrip(ref toolStrip1);
+            UpdateUI.Load_ToolStrip(ref toolStrip1);
+            UpdateUI.Load_Panel(ref panel2);
+            UpdateUI.Load_GroupBox(ref groupBox1);
+            UpdateUI.Load_GroupBox(ref groupBox2);
+            UpdateUI.Load_GroupBox(ref groupBox3);
+            UpdateUI.Load_GroupBox(ref groupBox4);
+            UpdateUI.Load_GroupBox(ref groupBox5);
+            UpdateUI.Load_ToolStrip(ref toolStrip1);
 
         }
         /// <summary>

@@ -13,6 +13,7 @@ using System.Xml.Schema;
 using System.Windows.Forms;
 using System.Drawing.Drawing2D;
 using WeifenLuo.WinFormsUI.Docking;
+using HRM;
 
 /// <summary>
 /// Singleton that sends queued mail and saves the mail settings.

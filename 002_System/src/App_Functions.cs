@@ -7,6 +7,7 @@ using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Collections.Generic;
+using HRM;
 
 /// <summary>
 /// One menu item or button, with its allow and deny lists for roles, users and units held as

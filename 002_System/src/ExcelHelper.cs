@@ -203,7 +203,7 @@ public sealed class ExcelHelper
 				break;
 			case CellType.Formula:
 
-				FormulaEvaluator formulaEvaluator = cell.Sheet.Workbook.GetCreationHelper().CreateFormulaEvaluator();
+				IFormulaEvaluator formulaEvaluator = cell.Sheet.Workbook.GetCreationHelper().CreateFormulaEvaluator();
 
 				CellValue cValue = null;
 				cValue = formulaEvaluator.Evaluate(cell);

@@ -7,6 +7,7 @@ namespace HRM
   using System.Collections.Generic;
   using System.Web;
   using System.Data.Common;
+  using WcfRestSql;
 
     public partial class DataConnect
     {

@@ -1,0 +1,210 @@
+// Part of the stand-in for the HRM WCF server (see Program.cs): the work behind every operation, on SQLite.
+// An operation named in operations.sql runs that statement, with the operation's arguments as @parameters.
+// Any other operation X_Verb takes the generic path over table HRM_X, whose columns are X_<Member> of XInfo.
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.Serialization;
+using System.ServiceModel;
+using System.Text.RegularExpressions;
+using Mono.Data.Sqlite;
+
+namespace HRMService
+{
+    public static class Store
+    {
+        static SqliteConnection db;
+        static readonly Dictionary<string, string> operations = new Dictionary<string, string>();
+        /// <summary>Tables whose columns carry another prefix than the entity's name, and columns named otherwise than their member.</summary>
+        static readonly Dictionary<string, string> prefixes = new Dictionary<string, string> { { "PositionDetail", "PD" }, { "LabourContract", "LC" }, { "Header", "Document" } };
+        static readonly Dictionary<string, string> aliases = new Dictionary<string, string> { { "Employee_IsQuit", "Employee_IsQuited" } };
+
+        public static void Open(string file, string folder)
+        {
+            bool create = !File.Exists(file);
+            db = new SqliteConnection("Data Source=" + file);
+            db.Open();
+            if (create)
+                foreach (string name in new[] { "schema.sql", "seed.sql" })
+                    Command(File.ReadAllText(Path.Combine(folder, name)), new Dictionary<string, object>()).ExecuteNonQuery();
+            foreach (Match m in Regex.Matches(File.ReadAllText(Path.Combine(folder, "operations.sql")), @"^-- (\w+)\s*\n(.*?)(?=^-- \w+\s*\n|\z)", RegexOptions.Multiline | RegexOptions.Singleline))
+                operations[m.Groups[1].Value] = m.Groups[2].Value.Trim();
+        }
+
+        public static object Invoke(string contract, MethodInfo method, object[] args)
+        {
+            lock (db)
+            {
+                try
+                {
+                    return Run(contract, method, args);
+                }
+                catch (Exception ex)
+                {
+                    Console.WriteLine("{0}: {1}", method.Name, ex);
+                    throw new FaultException(method.Name + ": " + ex.Message);
+                }
+            }
+        }
+
+        static object Run(string contract, MethodInfo method, object[] args)
+        {
+            ParameterInfo[] ps = method.GetParameters();
+            Dictionary<string, object> values = new Dictionary<string, object>();
+            for (int i = 0; i < ps.Length; i++)
+                if (!ps[i].IsOut) values[ps[i].Name] = args[i];
+            string op = method.Name, sql;
+            int cut = op.IndexOf('_');
+            string entity = cut > 0 ? op.Substring(0, cut) : contract, verb = op.Substring(cut + 1), table = "HRM_" + entity;
+            if (op == "Query")
+                return Result(Table((string)args[0], new Dictionary<string, object>()), method.ReturnType, ps, args, values);
+            if (op == "ExecuteQuery")
+                return Execute((string)args[0]) >= 0;
+            if (operations.TryGetValue(op, out sql))
+                return Result(Table(sql, values), method.ReturnType, ps, args, values);
+            List<string> columns = Columns(table);
+            string id = Column(columns, entity, "ID");
+            object key = ps.Length > 0 && !ps[0].IsOut ? args[0] : null;
+            switch (verb)
+            {
+                case "Insert":
+                case "Update":
+                    Dictionary<string, object> row = new Dictionary<string, object>();
+                    foreach (PropertyInfo p in Members(key.GetType()))
+                    {
+                        string column = Column(columns, entity, p.Name);
+                        if (column != null && (verb == "Update" || column != id)) row[column] = p.GetValue(key, null);
+                    }
+                    if (verb == "Insert")
+                    {
+                        Command("INSERT INTO " + table + " (" + string.Join(",", row.Keys) + ") VALUES (" + string.Join(",", row.Keys.Select(c => "@" + c)) + ")", row).ExecuteNonQuery();
+                        return Convert.ToInt32(Command("SELECT last_insert_rowid()", row).ExecuteScalar());
+                    }
+                    return Command("UPDATE " + table + " SET " + string.Join(",", row.Keys.Where(c => c != id).Select(c => c + "=@" + c)) + " WHERE " + id + "=@" + id, row).ExecuteNonQuery() > 0;
+                case "Delete":
+                    return Command("DELETE FROM " + table + " WHERE " + id + "=@id", new Dictionary<string, object> { { "id", key } }).ExecuteNonQuery() > 0;
+                case "GetInfo":
+                case "GetOne":
+                    return Result(Table("SELECT * FROM " + table + " WHERE " + id + "=@id", new Dictionary<string, object> { { "id", key } }), method.ReturnType, ps, args, values);
+                case "Using":
+                    int count = 0;
+                    foreach (string other in Tables().Where(t => t != table))
+                        foreach (string c in Columns(other).Where(c => c.EndsWith("_" + entity + "ID", StringComparison.OrdinalIgnoreCase)))
+                            count += Convert.ToInt32(Command("SELECT COUNT(*) FROM " + other + " WHERE " + c + "=@id", new Dictionary<string, object> { { "id", key } }).ExecuteScalar());
+                    return count;
+            }
+            // GetAll, GetList, Exist and the like: the rows whose columns match the arguments that name one
+            List<string> where = new List<string>();
+            foreach (ParameterInfo p in ps.Where(p => !p.IsOut && !Regex.IsMatch(p.Name, "page", RegexOptions.IgnoreCase)))
+            {
+                object v = values[p.Name];
+                if (v == null || (v is string && (string)v == "") || (v is int && (int)v == 0 && p.Name.EndsWith("ID", StringComparison.OrdinalIgnoreCase))) continue;
+                string column = Column(columns, entity, p.Name.TrimStart('_'));
+                if (column != null)
+                    where.Add(column + (v is string ? " LIKE '%' || @" + p.Name + " || '%'" : "=@" + p.Name));
+                else if (p.Name.Equals("keyword", StringComparison.OrdinalIgnoreCase))
+                    where.Add("(" + string.Join(" OR ", columns.Where(c => c.EndsWith("_Name") || c.EndsWith("_Code")).Select(c => c + " LIKE '%' || @" + p.Name + " || '%'").DefaultIfEmpty("1")) + ")");
+            }
+            DataTable rows = Table("SELECT * FROM " + table + (where.Count > 0 ? " WHERE " + string.Join(" AND ", where) : "") + (columns.Contains(id) ? " ORDER BY " + id : ""), values);
+            return Result(rows, method.ReturnType, ps, args, values);
+        }
+
+        /// <summary>Turns rows into what the operation returns; out int arguments get the row count; a page and a
+        /// page size among the arguments cut the rows to that page (pages count from 1).</summary>
+        static object Result(DataTable rows, Type type, ParameterInfo[] ps, object[] args, Dictionary<string, object> values)
+        {
+            for (int i = 0; i < ps.Length; i++)
+                if (ps[i].IsOut) args[i] = ps[i].ParameterType.GetElementType() == typeof(int) ? (object)rows.Rows.Count : Activator.CreateInstance(ps[i].ParameterType.GetElementType());
+            string size = values.Keys.FirstOrDefault(k => Regex.IsMatch(k, "page.*size", RegexOptions.IgnoreCase));
+            string page = values.Keys.FirstOrDefault(k => Regex.IsMatch(k, "page", RegexOptions.IgnoreCase) && k != size);
+            if (size != null && page != null && Convert.ToInt32(values[size]) > 0)
+            {
+                int n = Convert.ToInt32(values[size]), skip = (Math.Max(1, Convert.ToInt32(values[page])) - 1) * n;
+                for (int r = rows.Rows.Count - 1; r >= 0; r--)
+                    if (r < skip || r >= skip + n) rows.Rows.RemoveAt(r);
+            }
+            object first = rows.Rows.Count > 0 && rows.Columns.Count > 0 ? rows.Rows[0][0] : null;
+            if (type == typeof(void)) return null;
+            if (type == typeof(DataSet)) { DataSet ds = new DataSet(); ds.Tables.Add(rows); return ds; }
+            if (type == typeof(DataTable)) return rows;
+            if (type == typeof(bool)) return first != null && first != DBNull.Value && Convert.ToDouble(first) != 0;
+            if (type == typeof(string[])) return rows.Rows.Cast<DataRow>().Select(r => Convert.ToString(r[0])).ToArray();
+            if (type.IsDefined(typeof(DataContractAttribute), false)) return rows.Rows.Count == 0 ? null : Info(rows.Rows[0], type);
+            if (first == null || first == DBNull.Value) return type.IsValueType ? Activator.CreateInstance(type) : null;
+            return Convert.ChangeType(first, type);
+        }
+
+        static object Info(DataRow row, Type type)
+        {
+            object info = Activator.CreateInstance(type);
+            string entity = type.Name.Substring(0, type.Name.Length - 4);
+            List<string> columns = row.Table.Columns.Cast<DataColumn>().Select(c => c.ColumnName).ToList();
+            foreach (PropertyInfo p in Members(type))
+            {
+                string column = Column(columns, entity, p.Name);
+                if (column == null || row[column] == DBNull.Value) continue;
+                Type t = Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType;
+                p.SetValue(info, Convert.ChangeType(row[column], t), null);
+            }
+            return info;
+        }
+
+        static IEnumerable<PropertyInfo> Members(Type type)
+        {
+            return type.GetProperties().Where(p => p.IsDefined(typeof(DataMemberAttribute), false));
+        }
+
+        /// <summary>The column that holds a member or argument: Name itself or Entity_Name, ignoring case.</summary>
+        static string Column(List<string> columns, string entity, string name)
+        {
+            string prefix, alias;
+            if (aliases.TryGetValue(entity + "_" + name, out alias)) name = alias.Substring(entity.Length + 1);
+            if (prefixes.TryGetValue(entity, out prefix)) entity = prefix;
+            if (name.StartsWith(entity, StringComparison.OrdinalIgnoreCase) && name.Length > entity.Length && name[entity.Length] != '_')
+                name = name.Substring(entity.Length);
+            return columns.FirstOrDefault(c => c.Equals(entity + "_" + name, StringComparison.OrdinalIgnoreCase))
+                ?? columns.FirstOrDefault(c => c.Equals(name, StringComparison.OrdinalIgnoreCase));
+        }
+
+        static List<string> Tables()
+        {
+            return Table("SELECT name FROM sqlite_master WHERE type IN ('table','view')", new Dictionary<string, object>()).Rows.Cast<DataRow>().Select(r => (string)r[0]).ToList();
+        }
+
+        static List<string> Columns(string table)
+        {
+            return Table("PRAGMA table_info(" + table + ")", new Dictionary<string, object>()).Rows.Cast<DataRow>().Select(r => (string)r["name"]).ToList();
+        }
+
+        static SqliteCommand Command(string sql, Dictionary<string, object> values)
+        {
+            SqliteCommand cmd = new SqliteCommand(sql, db);
+            foreach (KeyValuePair<string, object> v in values)
+                cmd.Parameters.AddWithValue("@" + v.Key, v.Value ?? DBNull.Value);
+            return cmd;
+        }
+
+        /// <summary>Runs a query; whole-number columns come back as Int32, as the client reads its IDs and counts.</summary>
+        public static DataTable Table(string sql, Dictionary<string, object> values)
+        {
+            DataTable raw = new DataTable("Table");
+            using (SqliteDataReader reader = Command(sql, values).ExecuteReader())
+                raw.Load(reader);
+            DataTable table = new DataTable("Table");
+            foreach (DataColumn c in raw.Columns)
+                table.Columns.Add(c.ColumnName, c.DataType == typeof(long) ? typeof(int) : c.DataType);
+            foreach (DataRow r in raw.Rows)
+                table.Rows.Add(r.ItemArray.Select(v => v is long ? (object)Convert.ToInt32(v) : v).ToArray());
+            return table;
+        }
+
+        /// <summary>Runs a statement that changes data (MainService.ExecuteQuery).</summary>
+        public static int Execute(string sql)
+        {
+            return Command(sql, new Dictionary<string, object>()).ExecuteNonQuery();
+        }
+    }
+}

@@ -1,0 +1,32 @@
+-- Schema of the HRM server stand-in's SQLite database: table HRM_X holds XInfo, one column X_<Member> a member.
+
+CREATE TABLE HRM_Branch (Branch_ID INTEGER PRIMARY KEY AUTOINCREMENT, Branch_Code TEXT, Branch_Name TEXT, Branch_Address TEXT, Branch_Phone TEXT, Branch_Fax TEXT, Branch_Email TEXT, Branch_RepName TEXT, Branch_RepPos TEXT, Branch_BHXH TEXT, Branch_InsurancePlace TEXT, Branch_ManagementLevel TEXT, Branch_RegionCode TEXT, Branch_InsType INT, Branch_MinBasicSalary DECIMAL, Branch_BankAccount TEXT, Branch_BankName TEXT, Branch_BHXHBossofDistrict TEXT, Branch_BHXHBossofProvince TEXT, Branch_BHXHOfficers TEXT, Branch_ScheduledMan TEXT);
+CREATE TABLE HRM_Department (Department_ID INTEGER PRIMARY KEY AUTOINCREMENT, Department_BranchID INT, Department_MasterID INT, Department_Code TEXT, Department_Name TEXT, Department_Description TEXT, Department_IsHRM BIT, Department_LastUser TEXT);
+CREATE TABLE HRM_Ethnic (Ethnic_ID INTEGER PRIMARY KEY AUTOINCREMENT, Ethnic_Name TEXT);
+CREATE TABLE HRM_Level (Level_ID INTEGER PRIMARY KEY AUTOINCREMENT, Level_Name TEXT);
+CREATE TABLE HRM_Region (Region_ID INTEGER PRIMARY KEY AUTOINCREMENT, Region_Code TEXT, Region_Name TEXT);
+CREATE TABLE HRM_Hospital (Hospital_ID INTEGER PRIMARY KEY AUTOINCREMENT, Hospital_Code TEXT, Hospital_Name TEXT, Hospital_RegionCode TEXT);
+CREATE TABLE HRM_InsType (InsType_ID INTEGER PRIMARY KEY AUTOINCREMENT, InsType_Code TEXT, InsType_Name TEXT);
+CREATE TABLE HRM_Rate (Rate_ID INTEGER PRIMARY KEY AUTOINCREMENT, Rate_FromDate DATETIME, Rate_ToDate DATETIME, Rate_Social DECIMAL, Rate_Medical DECIMAL, Rate_Unemployed DECIMAL);
+CREATE TABLE HRM_BasicSalary (BasicSalary_ID INTEGER PRIMARY KEY AUTOINCREMENT, BasicSalary_FromDate DATETIME, BasicSalary_ToDate DATETIME, BasicSalary_Amount DECIMAL);
+CREATE TABLE HRM_Tax (Tax_ID INTEGER PRIMARY KEY AUTOINCREMENT, Tax_FromAmount DECIMAL, Tax_ToAmount DECIMAL, Tax_Rate DECIMAL);
+CREATE TABLE HRM_Holiday (Holiday_ID INTEGER PRIMARY KEY AUTOINCREMENT, Holiday_Name TEXT, Holiday_Date DATETIME);
+CREATE TABLE HRM_InterestRate (InterestRate_ID INTEGER PRIMARY KEY AUTOINCREMENT, InterestRate_Date DATETIME, InterestRate_Rate DECIMAL);
+CREATE TABLE HRM_Language (Language_ID INTEGER PRIMARY KEY AUTOINCREMENT, Language_Name TEXT);
+CREATE TABLE HRM_Religion (Religion_ID INTEGER PRIMARY KEY AUTOINCREMENT, Religion_Name TEXT);
+CREATE TABLE HRM_MaritalStatus (MaritalStatus_ID INTEGER PRIMARY KEY AUTOINCREMENT, MaritalStatus_Name TEXT);
+CREATE TABLE HRM_Standard (Standard_ID INTEGER PRIMARY KEY AUTOINCREMENT, Standard_Name TEXT);
+CREATE TABLE HRM_National (National_ID INTEGER PRIMARY KEY AUTOINCREMENT, National_Name TEXT);
+CREATE TABLE HRM_Leave (Leave_ID INTEGER PRIMARY KEY AUTOINCREMENT, Leave_Name TEXT, Leave_BranchCode TEXT);
+CREATE TABLE HRM_TypeOfLeaveWork (TypeOfLeaveWork_ID INTEGER PRIMARY KEY AUTOINCREMENT, TypeOfLeaveWork_Name TEXT, TypeOfLeaveWork_BranchCode TEXT);
+CREATE TABLE HRM_EvaluationCriteria (EvaluationCriteria_ID INTEGER PRIMARY KEY AUTOINCREMENT, EvaluationCriteria_Name TEXT, EvaluationCriteria_Description TEXT, EvaluationCriteria_Probation BIT);
+CREATE TABLE HRM_Position (Position_ID INTEGER PRIMARY KEY AUTOINCREMENT, Position_Name TEXT, Position_BranchCode TEXT);
+CREATE TABLE HRM_Grade (Grade_ID INTEGER PRIMARY KEY AUTOINCREMENT, Grade_Name TEXT, Grade_BranchCode TEXT);
+CREATE TABLE HRM_Employee (Employee_ID INTEGER PRIMARY KEY AUTOINCREMENT, Employee_BranchID INT, Employee_Code TEXT, Employee_CardNo TEXT, Employee_FirstName TEXT, Employee_LastName TEXT, Employee_Alias TEXT, Employee_Sex BIT, Employee_DateOfBirth DATETIME, Employee_PlaceOfBirth TEXT, Employee_NativeCountry TEXT, Employee_Address TEXT, Employee_Phone TEXT, Employee_Nationality INT, Employee_EthlicID INT, Employee_ReligionID INT, Employee_MaterialStatusID INT, Employee_Education INT, Employee_Culture TEXT, Employee_Specialist TEXT, Employee_IDCardNo TEXT, Employee_IDCardIssueDate DATETIME, Employee_IDCardIssueAuthority TEXT, Employee_PassportNo TEXT, Employee_PassportIssueDate DATETIME, Employee_PassportExpireDate DATETIME, Employee_SIBookNo TEXT, Employee_SIBookIssueDate DATETIME, Employee_SIBookIssueAuthority TEXT, Employee_MedicalNo TEXT, Employee_MedicalDate DATETIME, Employee_MedicalPlace TEXT, Employee_MedicalRegionCode TEXT, Employee_BankName TEXT, Employee_BankAccountNo TEXT, Employee_StartDate DATETIME, Employee_EndDate DATETIME, Employee_Description TEXT, Employee_IsOfficer BIT, Employee_IsQuited BIT, Employee_Type BIT, Employee_LeaveWorkID INT, Employee_UnemployIns BIT, Employee_UnemployInsDate DATETIME, Employee_PartyDate DATETIME, Employee_ArmyFromDate DATETIME, Employee_ArmyToDate DATETIME, Employee_ArmyPosition TEXT, Employee_UnJobFactor BIT, Employee_UnOverFactor BIT, Employee_IsInitial BIT);
+CREATE TABLE HRM_Parameter (Parameter_ID INTEGER PRIMARY KEY AUTOINCREMENT, Parameter_Name TEXT UNIQUE, Parameter_Value TEXT);
+CREATE TABLE HRM_User (User_UserName TEXT PRIMARY KEY, User_Password TEXT, User_Email TEXT, User_FullName TEXT, User_Address TEXT, User_Phone TEXT, User_BranchID INT, User_DepartmentID INT, User_Position TEXT, User_RegionCode TEXT);
+CREATE TABLE HRM_Role (Role_Name TEXT PRIMARY KEY);
+CREATE TABLE HRM_UserRole (UserRole_UserName TEXT, UserRole_RoleName TEXT, PRIMARY KEY (UserRole_UserName, UserRole_RoleName));
+CREATE TABLE HRM_Module (Module_ID TEXT PRIMARY KEY, Module_Name TEXT);
+CREATE TABLE HRM_RoleRight (RoleRight_RoleID TEXT, RoleRight_ModuleID TEXT, RoleRight_View BIT, RoleRight_Create BIT, RoleRight_Update BIT, RoleRight_Print BIT, RoleRight_Delete BIT, PRIMARY KEY (RoleRight_RoleID, RoleRight_ModuleID));
+CREATE TABLE HRM_PositionDetail (PD_ID INTEGER PRIMARY KEY AUTOINCREMENT, PD_EmployeeID INT, PD_DepartmentID INT, PD_PositionID INT, PD_GradeID INT, PD_LevelID INT, PD_BeginDate DATETIME, PD_EndDate DATETIME, PD_DateSalary DATETIME, PD_DatePositionBegin DATETIME, PD_DatePositionEnd DATETIME, PD_Job TEXT, PD_BasicSalary DECIMAL, PD_MinSalary DECIMAL, PD_BasicFactor DECIMAL, PD_PositionFactor DECIMAL, PD_OverFactor DECIMAL, PD_JobFactor DECIMAL, PD_AreaFactor DECIMAL, PD_OtherFactor DECIMAL, PD_PositionAllowance DECIMAL, PD_LunchAllowance DECIMAL, PD_TelephoneAllowance DECIMAL, PD_TotalSalary DECIMAL, PD_LaterInsurance BIT, PD_IsActive BIT, PD_Description TEXT);
