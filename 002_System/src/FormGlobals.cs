@@ -22,7 +22,7 @@ public static class FormGlobals
     private static List<ResourceManager> m_lstResource = new List<ResourceManager>();
     private static ConditionalWeakTable<TextBox, TextBoxHandle> m_TextBoxHandles = new ConditionalWeakTable<TextBox, TextBoxHandle>();
     private static ConditionalWeakTable<Control, object> m_Required = new ConditionalWeakTable<Control, object>();
-    private static ErrorProvider m_ErrorProvider = new ErrorProvider();
+    private static ErrorProvider m_ErrorProvider;
 
     #region App
     /// <summary>
@@ -208,7 +208,7 @@ public static class FormGlobals
 
     private static IEnumerable<Control> Control_All(Control parent)
     {
-        foreach (Control c in parent.Controls)
+        foreach (Control c in parent.Controls.Cast<Control>().ToList())
         {
             yield return c;
             foreach (Control child in Control_All(c))
@@ -482,21 +482,18 @@ public static class FormGlobals
     /// </summary>
     public static bool Panel_CheckError(Control panel)
     {
+        if (m_ErrorProvider == null) m_ErrorProvider = new ErrorProvider();
         Control firstError = null;
-        foreach (Control c in Control_All(panel))
+        foreach (Control c in Control_All(panel).ToList())
         {
-            string sError = "";
-            if (!c.Visible)
-            {
-                m_ErrorProvider.SetError(c, "");
-                continue;
-            }
             object objTemp;
-            TextBoxHandle handle;
-            if (m_Required.TryGetValue(c, out objTemp) && Convert.ToString(Control_GetValue(c)).Trim() == "")
-                sError = "Chưa nhập dữ liệu";
-            else if (c is TextBox && m_TextBoxHandles.TryGetValue((TextBox)c, out handle))
-                sError = handle.GetError();
+            TextBoxHandle handle = null;
+            bool bRequired = m_Required.TryGetValue(c, out objTemp);
+            if (!bRequired && !(c is TextBox && m_TextBoxHandles.TryGetValue((TextBox)c, out handle))) continue;
+            string sError = "";
+            if (!c.Visible || !c.Enabled) sError = "";
+            else if (bRequired && Convert.ToString(Control_GetValue(c)).Trim() == "") sError = "Chưa nhập dữ liệu";
+            else if (c is TextBox && m_TextBoxHandles.TryGetValue((TextBox)c, out handle)) sError = handle.GetError();
             m_ErrorProvider.SetError(c, sError);
             if (sError != "" && firstError == null) firstError = c;
         }

@@ -113,7 +113,7 @@ namespace HRMService
         }
 
         /// <summary>Turns rows into what the operation returns; out int arguments get the row count; a page and a
-        /// page size among the arguments cut the rows to that page (pages count from 1).</summary>
+        /// page size among the arguments cut the rows to that page (pages count from 0, as the forms' pagers do).</summary>
         static object Result(DataTable rows, Type type, ParameterInfo[] ps, object[] args, Dictionary<string, object> values)
         {
             for (int i = 0; i < ps.Length; i++)
@@ -122,7 +122,7 @@ namespace HRMService
             string page = values.Keys.FirstOrDefault(k => Regex.IsMatch(k, "page", RegexOptions.IgnoreCase) && k != size);
             if (size != null && page != null && Convert.ToInt32(values[size]) > 0)
             {
-                int n = Convert.ToInt32(values[size]), skip = (Math.Max(1, Convert.ToInt32(values[page])) - 1) * n;
+                int n = Convert.ToInt32(values[size]), skip = Math.Max(0, Convert.ToInt32(values[page])) * n;
                 for (int r = rows.Rows.Count - 1; r >= 0; r--)
                     if (r < skip || r >= skip + n) rows.Rows.RemoveAt(r);
             }
