@@ -1,0 +1,88 @@
+using System;
+using System.Drawing;
+using System.Reflection;
+using System.Windows.Forms;
+using HRM.HRMServiceProxy;
+
+namespace HRM
+{
+    /// <summary>
+    /// Hộp thoại chung để thêm mới hoặc sửa một bản ghi danh mục (như frmInsTypeInfo): một ô nhập cho mỗi thuộc tính
+    /// được kê ra của đối tượng XInfo, nút Lưu và Đóng. Lưu gọi hàm save của nơi mở; không có quyền sửa thì chỉ xem.
+    /// </summary>
+    public class frmInfoBase : Form
+    {
+        private readonly object info;
+        private readonly Func<object, bool> save;
+        private readonly TableLayoutPanel pnlInput = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 2, AutoScroll = true, Padding = new Padding(8) };
+        private readonly Button btnSave = new Button { Text = "&Lưu", Tag = "luu", Width = 80 };
+        private readonly Button btnExit = new Button { Text = "Đó&ng", Tag = "dong", Width = 80, DialogResult = DialogResult.Cancel };
+
+        /// <summary>fields: cặp tên thuộc tính, nhãn của các ô nhập, theo thứ tự hiện.</summary>
+        public frmInfoBase(string title, object info, RoleRightInfo role, Func<object, bool> save, params string[] fields)
+        {
+            this.info = info;
+            this.save = save;
+            Text = title;
+            FormBorderStyle = FormBorderStyle.FixedDialog;
+            StartPosition = FormStartPosition.CenterParent;
+            MaximizeBox = MinimizeBox = ShowInTaskbar = false;
+            pnlInput.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 150));
+            pnlInput.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100));
+            for (int i = 0; i + 1 < fields.Length; i += 2)
+            {
+                PropertyInfo p = info.GetType().GetProperty(fields[i]);
+                Control input = p.PropertyType == typeof(bool) ? new CheckBox { Checked = (bool)p.GetValue(info, null) }
+                    : p.PropertyType == typeof(DateTime) ? new DateTimePicker { Format = DateTimePickerFormat.Custom, CustomFormat = "dd/MM/yyyy", Value = Date((DateTime)p.GetValue(info, null)) }
+                    : (Control)new TextBox { Text = Convert.ToString(p.GetValue(info, null)) };
+                input.Name = p.Name;
+                input.Width = 260;
+                input.Enabled = role == null || role.Update || role.Create;
+                pnlInput.Controls.Add(new Label { Text = fields[i + 1], AutoSize = true, Anchor = AnchorStyles.Left });
+                pnlInput.Controls.Add(input);
+            }
+            FlowLayoutPanel pnlCommand = new FlowLayoutPanel { Name = "pnlCommand", Dock = DockStyle.Bottom, Height = 36, FlowDirection = FlowDirection.RightToLeft };
+            pnlCommand.Controls.AddRange(new Control[] { btnExit, btnSave });
+            btnSave.Enabled = role == null || role.Update || role.Create;
+            btnSave.Click += btnSave_Click;
+            Controls.Add(pnlInput);
+            Controls.Add(pnlCommand);
+            AcceptButton = btnSave;
+            CancelButton = btnExit;
+            ClientSize = new Size(460, Math.Min(560, 60 + 28 * (fields.Length / 2)));
+        }
+
+        private static DateTime Date(DateTime d)
+        {
+            return d < DateTimePicker.MinimumDateTime ? DateTime.Today : d;
+        }
+
+        private void btnSave_Click(object sender, EventArgs e)
+        {
+            foreach (Control input in pnlInput.Controls)
+            {
+                PropertyInfo p = info.GetType().GetProperty(input.Name);
+                if (p == null)
+                    continue;
+                try
+                {
+                    object value = input is CheckBox ? ((CheckBox)input).Checked : input is DateTimePicker ? (object)((DateTimePicker)input).Value.Date : Convert.ChangeType(input.Text.Trim(), p.PropertyType);
+                    p.SetValue(info, value, null);
+                }
+                catch (FormatException)
+                {
+                    MessageBox.Show(UpdateUI.GetString("loi"), UIParamater.TitleProject, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    input.Focus();
+                    return;
+                }
+            }
+            if (save(info))
+            {
+                DialogResult = DialogResult.OK;
+                Close();
+            }
+            else
+                MessageBox.Show(UpdateUI.GetString("capnhatkhongthanhcong"), UIParamater.TitleProject, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+        }
+    }
+}
