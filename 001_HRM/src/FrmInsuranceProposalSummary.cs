@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using HRM.BusinessLogic;
 using System.Data;
 using System.ServiceModel;
-using HRM.Framework;
 using HRM.Common;
 using HRM.HRMServiceProxy;
 

@@ -73,6 +73,8 @@ namespace HRM
             {
                 Application.EnableVisualStyles();
                 Application.SetCompatibleTextRenderingDefault(false);
+                // On Mono, WCF calls made on a thread with the WinForms synchronization context hang after a dozen calls
+                WindowsFormsSynchronizationContext.AutoInstall = false;
 
                 // 1) Kiểm tra một chương trình có đang chạy hay không
                 //    Nếu đang chạy thì không chạy thêm -----------------

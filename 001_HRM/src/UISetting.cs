@@ -603,7 +603,7 @@ namespace HRM
             string ColumnName,
             string ColumnHeader, string Alignment,
             int Width,
-            bool IsVisible, bool IsReadOnly) {
+            bool IsVisible = true, bool IsReadOnly = true) {
             DataGridViewTextBoxColumn col = new DataGridViewTextBoxColumn();
             // "L" and an empty code align left, "R" aligns right. "C" and any unrecognised code
             // align centre.
@@ -633,7 +633,8 @@ namespace HRM
             // field by name.
             col.Name = ColumnName;
             col.HeaderText = ColumnHeader;
-            col.Width = Width;
+            // .NET raises a width under MinimumWidth to it; Mono throws instead
+            col.Width = Math.Max(Width, col.MinimumWidth);
             col.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
             dgv.Columns.Add(col);
             col.Visible = IsVisible;
@@ -675,7 +676,8 @@ namespace HRM
             col.HeaderText = ColumnHeader;
             // The column binds to the data field of the same name as the column.
             col.DataPropertyName = ColumnName;
-            col.Width = Width;
+            // .NET raises a width under MinimumWidth to it; Mono throws instead
+            col.Width = Math.Max(Width, col.MinimumWidth);
             col.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
             dgv.Columns.Add(col);
             col.Visible = IsVisible;

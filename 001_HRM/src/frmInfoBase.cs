@@ -33,7 +33,7 @@ namespace HRM
             {
                 PropertyInfo p = info.GetType().GetProperty(fields[i]);
                 Control input = p.PropertyType == typeof(bool) ? new CheckBox { Checked = (bool)p.GetValue(info, null) }
-                    : p.PropertyType == typeof(DateTime) ? new DateTimePicker { Format = DateTimePickerFormat.Custom, CustomFormat = "dd/MM/yyyy", Value = Date((DateTime)p.GetValue(info, null)) }
+                    : p.PropertyType == typeof(DateTime) ? Date((DateTime)p.GetValue(info, null))
                     : (Control)new TextBox { Text = Convert.ToString(p.GetValue(info, null)) };
                 input.Name = p.Name;
                 input.Width = 260;
@@ -52,9 +52,23 @@ namespace HRM
             ClientSize = new Size(460, Math.Min(560, 60 + 28 * (fields.Length / 2)));
         }
 
-        private static DateTime Date(DateTime d)
+        /// <summary>Đổi ô nhập của một thuộc tính thành hộp chọn một dòng của table (cột giá trị, cột hiển thị), vd. chọn nhân viên.</summary>
+        public void Lookup(string field, System.Data.DataTable table, string valueMember, string displayMember)
         {
-            return d < DateTimePicker.MinimumDateTime ? DateTime.Today : d;
+            Control old = pnlInput.Controls[field];
+            object value = info.GetType().GetProperty(field).GetValue(info, null);
+            ComboBox box = new ComboBox { Name = field, Width = old.Width, Enabled = old.Enabled, DropDownStyle = ComboBoxStyle.DropDownList, DataSource = table, ValueMember = valueMember, DisplayMember = displayMember };
+            pnlInput.Controls.Add(box);
+            pnlInput.Controls.SetChildIndex(box, pnlInput.Controls.GetChildIndex(old));
+            pnlInput.Controls.Remove(old);
+            Load += delegate { box.SelectedValue = value; };
+        }
+
+        /// <summary>A date box; a date never set shows unchecked and stays unset when saved.</summary>
+        private static DateTimePicker Date(DateTime d)
+        {
+            bool set = d >= DateTimePicker.MinimumDateTime;
+            return new DateTimePicker { Format = DateTimePickerFormat.Custom, CustomFormat = "dd/MM/yyyy", ShowCheckBox = true, Value = set ? d : DateTime.Today, Checked = set };
         }
 
         private void btnSave_Click(object sender, EventArgs e)
@@ -66,7 +80,7 @@ namespace HRM
                     continue;
                 try
                 {
-                    object value = input is CheckBox ? ((CheckBox)input).Checked : input is DateTimePicker ? (object)((DateTimePicker)input).Value.Date : Convert.ChangeType(input.Text.Trim(), p.PropertyType);
+                    object value = input is CheckBox ? ((CheckBox)input).Checked : input is ComboBox ? Convert.ChangeType(((ComboBox)input).SelectedValue, p.PropertyType) : input is DateTimePicker ? (object)(((DateTimePicker)input).Checked ? ((DateTimePicker)input).Value.Date : DateTime.MinValue) : Convert.ChangeType(input.Text.Trim(), p.PropertyType);
                     p.SetValue(info, value, null);
                 }
                 catch (FormatException)

@@ -8,7 +8,7 @@ using Microsoft.Reporting.WinForms;
 
 namespace HRM
 {
-	public partial class frmInsurance : HRM.FormBase
+	public partial class frmInsurance : FormBase
 	{
 		#region -- Validate --
 

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Linq;
 using HRM.Common;
-using HRM.Common.Forms;
 using SourceGrid;
 using SourceGrid.Cells.Editors;
 using System.Data;
@@ -12,7 +11,6 @@ using SourceGrid.Cells.Controllers;
 using SourceGrid.Cells;
 using HRM.BusinessLogic;
 using HRM.HRMServiceProxy;
-using HRM.Controller;
 
 namespace HRM
 {
@@ -211,7 +209,7 @@ namespace HRM
             DateTime dtLastPremiumDate = DateTime.MinValue;
             // If the from date does not parse, dtSalaryDate stays DateTime.MinValue and is sent as
             // is to Premium_GetAmount.
-            if (DateTextBox.Date_TryParseEx(txtDetail_Fromdate.Text, ref fDate))
+            if (Globals.Date_TryParseEx(txtDetail_Fromdate.Text, ref fDate))
             {
                 dtSalaryDate = fDate;
             }
@@ -651,7 +649,7 @@ namespace HRM
                 DateTime dtQTSalary = DateTime.MinValue;
                 DateTime dtePremiumUpdateDate = DateTime.MinValue;
                 DateTime dtValue = DateTime.MinValue;
-                if (DateTextBox.Date_TryParseEx(txtDetail_Fromdate.Text, ref dtValue))
+                if (Globals.Date_TryParseEx(txtDetail_Fromdate.Text, ref dtValue))
                 {
                     dtQTSalary = dtValue;
                 }

@@ -1,9 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
-using HRM.Vendor;
 using HRM.BusinessLogic;
 using HRM.HRMServiceProxy;
 using System.Data.SqlClient;

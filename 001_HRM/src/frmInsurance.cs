@@ -3,9 +3,9 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using HRM.BusinessLogic;
-using HRM.DAOFactory;
 using System.Drawing;
 using HRM.HRMServiceProxy;
+using RateInfo = HRM.BusinessLogic.RateInfo;
 
 namespace HRM
 {

@@ -32,7 +32,7 @@ namespace HRM
             pager.PageSize = UIParamater.pageSize;
             tsToolbar.Items.AddRange(new ToolStripItem[] { btnNew, new ToolStripSeparator(), btnEdit, new ToolStripSeparator(), btnDel, pager });
             dgvList = new dgvUser { Name = "dgvList", Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, AllowUserToDeleteRows = false, RowHeadersVisible = false, SelectionMode = DataGridViewSelectionMode.FullRowSelect, BackgroundColor = SystemColors.Window, MultiSelect = false };
-            dgvList.CellDoubleClick += delegate (object s, DataGridViewCellEventArgs e) { if (e.RowIndex >= 0) Row_Edit(); };
+            dgvList.CellDoubleClick += delegate (object s, DataGridViewCellEventArgs e) { if (e.RowIndex >= 0 && ChooseMode) DialogResult = DialogResult.OK; else if (e.RowIndex >= 0) Row_Edit(); };
             Controls.Add(dgvList);
             Controls.Add(tsToolbar);
             ClientSize = new Size(794, 568);
@@ -100,6 +100,9 @@ namespace HRM
             int count;
             DataTable dt = GetPage(out count, pager.PageIndex, pager.PageSize);
             pager.TotalRow = count;
+            for (int i = 0, k = 0; i + 1 < columns.Length; i += 2)
+                if (dt.Columns.Contains(columns[i]))
+                    dt.Columns[columns[i]].SetOrdinal(k++);
             dgvList.DataSource = dt;
             foreach (DataGridViewColumn c in dgvList.Columns)
                 c.Visible = false;
@@ -108,9 +111,29 @@ namespace HRM
                 {
                     dgvList.Columns[columns[i]].Visible = true;
                     dgvList.Columns[columns[i]].HeaderText = columns[i + 1];
-                    dgvList.Columns[columns[i]].DisplayIndex = i / 2;
                     dgvList.Columns[columns[i]].Width = 160;
                 }
+        }
+
+        /// <summary>Mở bằng ShowDialog để chọn một dòng: nhấp đúp dòng đó trả về OK, lớp con đọc nó qua SelectedValue.</summary>
+        protected bool ChooseMode;
+
+        protected string SelectedValue(string column)
+        {
+            return dgvList.CurrentRow == null ? "" : Convert.ToString(dgvList.CurrentRow.Cells[column].Value);
+        }
+
+        /// <summary>Hộp chọn một số from..to (tháng, năm, số ngày) đứng đầu thanh công cụ; đổi số thì nạp lại.</summary>
+        protected ToolStripComboBox AddNumberBox(string label, int from, int to, int value)
+        {
+            ToolStripComboBox box = new ToolStripComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Width = 60 };
+            for (int i = from; i <= to; i++)
+                box.Items.Add(i);
+            box.SelectedItem = value;
+            box.SelectedIndexChanged += delegate { pager.PageIndex = 0; LoadData(); };
+            tsToolbar.Items.Insert(0, box);
+            tsToolbar.Items.Insert(0, new ToolStripLabel(label));
+            return box;
         }
 
         protected int SelectedID

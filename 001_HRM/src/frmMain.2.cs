@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using DevAge.Drawing;
 using DevAge.Windows.Forms;
 using HRM.Common;
-using HRM.Infrastructure.Utilities;
 using HRM.Controller;
 using HRM.HRMServiceProxy;
 using SourceGrid;

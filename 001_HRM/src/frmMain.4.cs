@@ -10,11 +10,9 @@ using System.Windows.Forms;
 using WeifenLuo.WinFormsUI.Docking;
 using HRM.HRMServiceProxy;
 
-using HRM.CKJ;
 using System.Globalization;
 using System.Media;
 using HRM.BusinessLogic;
-using HRM.DataAccess;
 
 using Microsoft.Win32; 
 using System.Security.Principal;
@@ -255,7 +253,7 @@ namespace HRM
                     // every detail row imported here carries the same document id.
                     _DetailInfo = new BhDetailInfo()
                     {
-                        Detail_Documentid = (Int64)intRowCount,
+                        Detail_Documentid = intRowCount,
                         Detail_Insbookno = _EmployeeInfo.SIBookNo,
                         Detail_Employeecode = _EmployeeInfo.Code,
                         Detail_Fromdate = _PDInfo.BeginDate,

@@ -433,19 +433,19 @@ namespace HRM
 
                     if (isExportExcel == "1")
                     {
-                        // The template is picked by ddlReportName.Tag, not by sMaD02TS. An empty
+                        // The template is picked by f.ddlReportName.Tag, not by sMaD02TS. An empty
                         // templateFile means the file was not found.
                         templateFile = File.Exists(Path.Combine(Application.StartupPath,
-                             "ReportTemplate\\" + ddlReportName.Tag.ToString() + ".xls")) ?
+                             "ReportTemplate\\" + f.ddlReportName.Tag.ToString() + ".xls")) ?
                            Path.Combine(Application.StartupPath,
-                            "ReportTemplate\\" + ddlReportName.Tag.ToString() + ".xls") : string.Empty;
+                            "ReportTemplate\\" + f.ddlReportName.Tag.ToString() + ".xls") : string.Empty;
                         // The return here and at 425 only leaves this lambda, so the Process.Start
                         // call after the progress step still runs and opens the folder even when
                         // nothing was written.
                         if (templateFile == string.Empty)
                         {
                             string message = string.Format("Không tìm thấy mẫu {0}", Path.Combine(Application.StartupPath,
-                                "ReportTemplate\\" + ddlReportName.Text));
+                                "ReportTemplate\\" + f.ddlReportName.Text));
                             FormGlobals.Message_Error(message);
                             return;
                         }

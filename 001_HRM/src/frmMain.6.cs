@@ -1522,7 +1522,7 @@ namespace HRM
             dockPaneStripToolWindowGradient1.InactiveTabGradient = tabGradient7;
             dockPaneStripSkin1.ToolWindowGradient = dockPaneStripToolWindowGradient1;
             dockPanelSkin1.DockPaneStripSkin = dockPaneStripSkin1;
-            this.dockPanelHRM.Skin = dockPanelSkin1;
+            this.dockPanelHRM.Theme = new HRM.Docking.DockTheme(dockPanelSkin1);
             this.dockPanelHRM.TabIndex = 17;
             // 
             // frmMain

@@ -8,10 +8,7 @@ using DevAge.Drawing;
 using WeifenLuo.WinFormsUI.Docking;
 
 using HRM.BusinessLogic;
-using HRM.DataAccess;
-using HRM.MyMessageBox;
 
-using HRM.Hrm2003;
 
 namespace HRM
 {
@@ -498,7 +495,7 @@ namespace HRM
             {
                 // ds, templateFile, dicParameters and sXLSFilePath all come from the context. The
                 // returned path is kept in sFilePath.
-                sFilePath = ExcelHelper.Excel_ExportWithTemplate(context.ds, context.templateFile, context.dicParameters, context.sXLSFilePath);
+                sFilePath = ExcelHelper.Excel_ExportWithTemplate(context.ds, context.templateFile, context.dicParameters);
             }
         }
     }

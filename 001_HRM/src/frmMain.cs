@@ -10,7 +10,6 @@ using System.Windows.Forms;
 using HRM.Utilities;
 using HRM.BusinessLogic;
 using HRM.Common;
-using HRM.Win;
 using HRM.HRMServiceProxy;
 using System.ServiceModel;
 using EmployeeInfo = HRM.HRMServiceProxy.EmployeeInfo;

@@ -3,7 +3,6 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using HRM.Controller;
 using HRM.HRMServiceProxy;
 
 #endregion

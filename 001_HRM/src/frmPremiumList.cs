@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using HRM.Message;
 using HRM.Presentation;
 using HRM.HRMServiceProxy;
 using System.Data;

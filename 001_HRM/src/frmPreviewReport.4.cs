@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using WeifenLuo.WinFormsUI.Docking;
 using Microsoft.Reporting.WinForms;
 using HRM.HRMServiceProxy;
-using HRM.UXManagement;
 using System.Data;
 using DevAge.Windows.Forms;
 

@@ -4,13 +4,10 @@ using System;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using HRM.Common.HRMUtils;
 using HRM.Utilities;
 using HRM.BusinessLogic;
-using HRM.Utilities.Controls;
 using HRM.HRMServiceProxy;
 using Microsoft.Reporting.WinForms;
-using HRM.Common.HRMReport.ReportView;
 
 #endregion
 
@@ -555,7 +552,7 @@ namespace HRM
             DataTable dt = premiumServiceClient.Premium_GetByDate(dtFromDate, dtToDate, Program.strBranchCode, 2, employeeInfo.SIBookNo).Tables[0];
             reportViewer1.LocalReport.DataSources.Add(new ReportDataSource("BaoCao_Premium", dt));
 
-            DataTable dtEmployee = LoadEmployeeInfo(nEmployee_SIBookNo);
+            DataTable dtEmployee = LoadEmployeeInfo(_employeeID);
             ReportParameter InsuranceLevel = new ReportParameter("InsuranceLevel", HRM.Program.strInsuranceLevel);
             ReportParameter InsurancePlace = new ReportParameter("InsurancePlace", HRM.Program.strInsurancePlace);
             ReportParameter BranchName = new ReportParameter("BranchName", HRM.Program.strBranch);

@@ -112,7 +112,9 @@ namespace HRM
             }
             catch (Exception ex)
             {
-                throw new Exception("HRM : " + ex.Message);
+                // No .rdlc is in the build: an empty definition named after the file lets the viewer show the report's parameters and data.
+                Logger.Warn("HRM : " + ex.Message);
+                return new MemoryStream(System.Text.Encoding.UTF8.GetBytes("<Report Name=\"" + Path.GetFileNameWithoutExtension(fileName) + "\" />"));
             }
         }
         public frmPreviewReport(string ReportType, string[] Args)

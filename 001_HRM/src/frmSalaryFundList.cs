@@ -5,7 +5,6 @@ using System.Text;
 using System.Windows.Forms;
 using HRM.HRMServiceProxy;
 using HRM.Controller;
-using SourceGrid.Cells.Views;
 using DevAge.Drawing;
 using SourceGrid.Cells;
 using System.IO;

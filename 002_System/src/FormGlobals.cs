@@ -114,6 +114,15 @@ public static class FormGlobals
         }
     }
 
+    /// <summary>
+    /// Như trên, rồi báo sDoneMessage khi xong.
+    /// </summary>
+    public static void App_ProgressShow(MethodInvoker method, string sMessage, string sDoneMessage)
+    {
+        App_ProgressShow(method, sMessage);
+        MessageBox.Show(sDoneMessage);
+    }
+
     public static void App_ProgressShow(SubInvoker method, object input, string sMessage)
     {
         App_ProgressShow(new MethodInvoker(delegate { method(input); }), sMessage);

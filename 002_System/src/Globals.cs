@@ -34,6 +34,7 @@ public static class Globals
 	public static string CS_DISPLAY_DATETIME_FORMAT = "dd-MMM-yyyy HH:mm";
 	public static string CS_DISPLAY_TIMEDATE_FORMAT = "HH:mm dd-MMM-yyyy";
 	public static string CS_DISPLAY_NUMBER_FORMAT = "#,##0";
+	public static string CS_DISPLAY_NUMBER_WITHOUT_FORMAT = "0";
 
 	public static string CS_EDIT_MONTHYEAR_FORMAT = "MM/yyyy";
 	public static string CS_EDIT_DATE_FORMAT = "dd/MM/yyyy";

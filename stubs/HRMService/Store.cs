@@ -19,8 +19,8 @@ namespace HRMService
         static SqliteConnection db;
         static readonly Dictionary<string, string> operations = new Dictionary<string, string>();
         /// <summary>Tables whose columns carry another prefix than the entity's name, and columns named otherwise than their member.</summary>
-        static readonly Dictionary<string, string> prefixes = new Dictionary<string, string> { { "PositionDetail", "PD" }, { "LabourContract", "LC" }, { "Header", "Document" } };
-        static readonly Dictionary<string, string> aliases = new Dictionary<string, string> { { "Employee_IsQuit", "Employee_IsQuited" } };
+        static readonly Dictionary<string, string> prefixes = new Dictionary<string, string> { { "PositionDetail", "PD" }, { "LabourContract", "LC" }, { "Header", "Document" }, { "CheckTime", "Check" } };
+        static readonly Dictionary<string, string> aliases = new Dictionary<string, string> { { "Employee_IsQuit", "Employee_IsQuited" }, { "Header_BranhCode", "Header_BranchCode" } };
 
         public static void Open(string file, string folder)
         {
@@ -57,8 +57,9 @@ namespace HRMService
             for (int i = 0; i < ps.Length; i++)
                 if (!ps[i].IsOut) values[ps[i].Name] = args[i];
             string op = method.Name, sql;
-            int cut = op.IndexOf('_');
-            string entity = cut > 0 ? op.Substring(0, cut) : contract, verb = op.Substring(cut + 1), table = "HRM_" + entity;
+            // DoiSo's operations carry the table's whole name: HRM_Doiso_Insert works on HRM_Doiso
+            int cut = op.IndexOf('_', op.StartsWith("HRM_") ? 4 : 0);
+            string entity = cut > 0 ? op.Substring(op.StartsWith("HRM_") ? 4 : 0, cut - (op.StartsWith("HRM_") ? 4 : 0)) : contract, verb = op.Substring(cut + 1), table = "HRM_" + entity;
             if (op == "Query")
                 return Result(Table((string)args[0], new Dictionary<string, object>()), method.ReturnType, ps, args, values);
             if (op == "ExecuteQuery")
@@ -140,7 +141,7 @@ namespace HRMService
         static object Info(DataRow row, Type type)
         {
             object info = Activator.CreateInstance(type);
-            string entity = type.Name.Substring(0, type.Name.Length - 4);
+            string entity = type.Name.Substring(type.Name.StartsWith("HRM_") ? 4 : 0, type.Name.Length - 4 - (type.Name.StartsWith("HRM_") ? 4 : 0));
             List<string> columns = row.Table.Columns.Cast<DataColumn>().Select(c => c.ColumnName).ToList();
             foreach (PropertyInfo p in Members(type))
             {
@@ -166,7 +167,8 @@ namespace HRMService
             if (name.StartsWith(entity, StringComparison.OrdinalIgnoreCase) && name.Length > entity.Length && name[entity.Length] != '_')
                 name = name.Substring(entity.Length);
             return columns.FirstOrDefault(c => c.Equals(entity + "_" + name, StringComparison.OrdinalIgnoreCase))
-                ?? columns.FirstOrDefault(c => c.Equals(name, StringComparison.OrdinalIgnoreCase));
+                ?? columns.FirstOrDefault(c => c.Equals(name, StringComparison.OrdinalIgnoreCase))
+                ?? columns.FirstOrDefault(c => c.Replace("_", "").Equals(entity + name.Replace("_", ""), StringComparison.OrdinalIgnoreCase));
         }
 
         static List<string> Tables()
@@ -191,6 +193,7 @@ namespace HRMService
         public static DataTable Table(string sql, Dictionary<string, object> values)
         {
             DataTable raw = new DataTable("Table");
+            new DataSet { EnforceConstraints = false }.Tables.Add(raw); // a join repeats the key columns of its tables
             using (SqliteDataReader reader = Command(sql, values).ExecuteReader())
                 raw.Load(reader);
             DataTable table = new DataTable("Table");

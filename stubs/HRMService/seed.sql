@@ -59,3 +59,8 @@ INSERT INTO HRM_Module (Module_ID, Module_Name) VALUES
 ('ED', 'BaoCaoHuongTroCap'),
 ('DN', 'CaLamViec');
 INSERT INTO HRM_RoleRight SELECT 'hrm', Module_ID, 1, 1, 1, 1, 1 FROM HRM_Module;
+-- Insurance: the collection rates (percent) and the basic salary in force, which a declaration cannot be made without
+INSERT INTO HRM_Rate (Rate_FromDate, Rate_ToDate, Rate_Social, Rate_Medical, Rate_Unemployed) VALUES ('2014-01-01', '2017-12-31', 26, 4.5, 2), ('2018-01-01', NULL, 25.5, 4.5, 2);
+INSERT INTO HRM_BasicSalary (BasicSalary_FromDate, BasicSalary_ToDate, BasicSalary_Amount) VALUES ('2019-07-01', '2023-06-30', 1490000), ('2023-07-01', NULL, 1800000);
+-- Rates and days the attendance, payroll and late-payment screens read (percent, VND, days)
+INSERT INTO HRM_Parameter (Parameter_Name, Parameter_Value) VALUES ('CloseBook', '25'), ('SocialInsurancePercent', '17.5'), ('SocialInsurancePercentLabour', '8'), ('MedicalInsurancePercent', '3'), ('MedicalInsurancePercentLabour', '1.5'), ('UnemployedIns', '1'), ('UnemployedInsCompany', '1'), ('TradeUnion', '2'), ('MinBasicSalary', '1800000'), ('TotalDateWork', '26'), ('FamilySalary', '11000000'), ('Joining', '4400000');

@@ -101,7 +101,7 @@ namespace Microsoft.Reporting.WinForms
         {
             byte[] bytes = ReadAll(report);
             _definition = XDocument.Load(new MemoryStream(bytes));
-            _definitionName = ResourceName(bytes);
+            _definitionName = ResourceName(bytes) ?? (string)_definition.Root.Attribute("Name");
         }
 
         public void LoadSubreportDefinition(string reportName, Stream report)

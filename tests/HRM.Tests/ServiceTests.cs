@@ -13,7 +13,7 @@ namespace HRM.Tests
         static readonly Type Program = typeof(Service).Assembly.GetType("HRM.Program");
         static object Get(string field) { return Program.GetField(field).GetValue(null); }
 
-        [Fact(Skip = "needs stubs/HRMService")]
+        [Fact]
         public void LoadRoleRight_And_LoadSystem_FillTheSession()
         {
             Program.GetField("strUserName").SetValue(null, "admin");

@@ -879,4 +879,13 @@ namespace HRM.HRMServiceProxy {
         [System.Runtime.Serialization.DataMemberAttribute()] public System.DateTime ExpireDate { get; set; }
         [System.Runtime.Serialization.DataMemberAttribute()] public string AuthorIssue { get; set; }
     }
+
+    // DetailInfo's members that the declaration lines carry besides the generated ones (Reference.cs).
+    public partial class DetailInfo {
+        [System.Runtime.Serialization.DataMemberAttribute()] public string PositionName { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()] public int OldOverFactor_Percent { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()] public int OldJobFactor_Percent { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()] public int NewOverFactor_Percent { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()] public int NewJobFactor_Percent { get; set; }
+    }
 }

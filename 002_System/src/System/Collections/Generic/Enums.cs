@@ -30,6 +30,9 @@ namespace System.Collections.Generic
         WebData = 6,
         RegExData = 7,
         TimeExData = 8,
+        DateTime = DateData,
+        Integer = IntegerData,
+        Amount = NumberData,
     }
 
     /// <summary>

@@ -1,0 +1,40 @@
+using System.Data;
+using System.Windows.Forms;
+using HRM.HRMServiceProxy;
+
+namespace HRM
+{
+    /// <summary>Đợt tuyển dụng (Tuyển dụng > Đợt tuyển dụng): ứng viên của các đợt tuyển dụng và trạng thái của họ.</summary>
+    public class frmCRList : frmListBase
+    {
+        private readonly CRClient wcf = Service.CR();
+
+        public frmCRList()
+        {
+            Init("dottuyendung", "Đợt tuyển dụng", UIParamater.Quyen_DotTuyenDung, "CR_ID", "Candidate_No", "Mã ứng viên", "Candidate_FullName", "Họ và tên", "CR_RecruitmentID", "Đợt", "CR_Status", "Trạng thái");
+            FormClosed += delegate { wcf.Close(); };
+        }
+
+        protected override DataTable GetPage(out int count, int page, int size)
+        {
+            return wcf.CR_GetList(out count, -1, "", 0, page, size).Tables[0];
+        }
+
+        protected override Form InfoForm(int id)
+        {
+            frmInfoBase frm = new frmInfoBase(Text, id > 0 ? wcf.CR_GetInfo(id) : new CRInfo(), listRole, o => id > 0 ? wcf.CR_Update((CRInfo)o) : wcf.CR_Insert((CRInfo)o) > 0,
+                "CandidateID", "Ứng viên", "RecruitmentID", "Đợt tuyển dụng", "Status", "Trạng thái");
+            int count;
+            using (CandidateClient candidate = Service.Candidate())
+                frm.Lookup("CandidateID", candidate.Candidate_GetList(out count, 0, "", "", 0, 0).Tables[0], "Candidate_ID", "Candidate_FullName");
+            using (RecruitmentClient recruitment = Service.Recruitment())
+                frm.Lookup("RecruitmentID", recruitment.Recruitment_GetAll(0).Tables[0], "Recruitment_ID", "Recruitment_Name");
+            return frm;
+        }
+
+        protected override bool Delete(int id)
+        {
+            return wcf.CR_Delete(id);
+        }
+    }
+}

@@ -1,0 +1,54 @@
+using System;
+using System.Reflection;
+using System.Windows.Forms;
+using HRM.BusinessLogic;
+using HRM.HRMServiceProxy;
+using Xunit;
+
+namespace HRM.Tests
+{
+    /// <summary>
+    /// The insurance jobs against the HRM server at Settings.ServiceAddress (stubs/HRMService,
+    /// seeded with admin/admin, branch 1 and the collection rates 26/4.5/2 from 2014 and
+    /// 25.5/4.5/2 from 2018).
+    /// </summary>
+    public class InsuranceTests
+    {
+        static readonly Type Program = typeof(Service).Assembly.GetType("HRM.Program");
+
+        static void SignIn()
+        {
+            Program.GetField("strUserName").SetValue(null, "admin");
+            Program.GetField("strPassword").SetValue(null, "admin");
+            Program.GetField("intBranchID").SetValue(null, 1);
+            Service.LoadRoleRight();
+            Service.LoadSystem();
+        }
+
+        [Fact]
+        public void FundList_ShowsTheBranchMonths()
+        {
+            SignIn();
+            string branch = (string)Program.GetField("strBranchBHXH").GetValue(null);
+            DateTime month = new DateTime(DateTime.Now.Year, 2, 1);
+            Service.SalaryFund().SalaryFund_Insert(new SalaryFundInfo { BranchCode = branch, Month = month, Quater = "1/" + month.Year, IsApproved = 1, BHXH_Employee = 12, BHXH_Amount = 60000000 });
+
+            frmFundList form = new frmFundList("HS");
+            DataGridView grid = (DataGridView)typeof(frmFundList).GetField("dgvList", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+
+            DataGridViewRow row = grid.Rows[grid.Rows.Count - 1];
+            Assert.Equal(month.ToString("MM/yyy"), row.Cells["SalaryFund_Month"].Value);
+            Assert.Equal(60000000m.ToString("#,##0"), row.Cells["SalaryFund_BHXHAmount"].Value);
+            Assert.Equal("Mở sổ", row.Cells["SalaryFund_IsApproved_Text"].Value);
+        }
+
+        [Fact]
+        public void RateController_TakesTheRatesInForceOnTheDate()
+        {
+            Assert.Equal(26m, Rate_Controller.Instance().Rate_GetInfoByDate(new DateTime(2016, 5, 1)).Rate_Social);
+            Assert.Equal(25.5m, Rate_Controller.Instance().Rate_GetInfoByDate(new DateTime(2020, 5, 1)).Rate_Social);
+            Assert.True(Rate_Controller.Instance().Rate_CheckDate(new DateTime(2017, 10, 1), new DateTime(2018, 3, 1)));
+            Assert.False(Rate_Controller.Instance().Rate_CheckDate(new DateTime(2019, 1, 1), new DateTime(2019, 12, 1)));
+        }
+    }
+}
