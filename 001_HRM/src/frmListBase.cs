@@ -100,10 +100,17 @@ namespace HRM
             int count;
             DataTable dt = GetPage(out count, pager.PageIndex, pager.PageSize);
             pager.TotalRow = count;
-            for (int i = 0, k = 0; i + 1 < columns.Length; i += 2)
-                if (dt.Columns.Contains(columns[i]))
-                    dt.Columns[columns[i]].SetOrdinal(k++);
-            dgvList.DataSource = dt;
+            // The listed columns first, in their order (a copy: Mono's grid shows a reordered table's cells out of place)
+            List<string> order = new List<string>();
+            for (int i = 0; i + 1 < columns.Length; i += 2)
+                if (dt.Columns.Contains(columns[i]) && !order.Contains(columns[i]))
+                    order.Add(columns[i]);
+            foreach (DataColumn c in dt.Columns)
+                if (!order.Contains(c.ColumnName))
+                    order.Add(c.ColumnName);
+            DataTable view = dt.DefaultView.ToTable(false, order.ToArray());
+            view.AcceptChanges();
+            dgvList.DataSource = view;
             foreach (DataGridViewColumn c in dgvList.Columns)
                 c.Visible = false;
             for (int i = 0; i + 1 < columns.Length; i += 2)
