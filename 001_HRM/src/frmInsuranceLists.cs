@@ -64,7 +64,7 @@ namespace HRM
     {
         public FrmOfferedList()
         {
-            Init("denghitrocap", "Thanh toán chế độ (C70a)", UIParamater.Quyen_DeNghiTroCap, "LR_ID", "Employee_Code", "Mã NV", "Employee_FullName", "Họ và tên", "LR_FromDate", "Từ ngày", "LR_ToDate", "Đến ngày");
+            Init("denghitrocap", "Thanh toán chế độ (C70a)", UIParamater.Quyen_DeNghiTroCap, "LeaveRecord_ID", "Employee_Code", "Mã NV", "Employee_FullName", "Họ và tên", "LeaveRecord_FromDate", "Từ ngày", "LeaveRecord_ToDate", "Đến ngày");
         }
 
         protected override DataTable GetPage(out int count, int page, int size)

@@ -383,6 +383,7 @@ namespace HRM
             Dictionary<string, object> dicParameters = new Dictionary<string, object>();
             if (f.Show_Form(isExportExcel == "1" ? (int)HrmExport.Export : (int)HrmExport.Print) == DialogResult.OK)
             {
+                _period = f.period; _month = f.month; _year = f.year;
                 //Tao thu muc mac dinh de luu file
                 string filePath = Util.CreateFolderTemplate();
 

@@ -61,9 +61,9 @@ namespace HRMService
             int cut = op.IndexOf('_', op.StartsWith("HRM_") ? 4 : 0);
             string entity = cut > 0 ? op.Substring(op.StartsWith("HRM_") ? 4 : 0, cut - (op.StartsWith("HRM_") ? 4 : 0)) : contract, verb = op.Substring(cut + 1), table = "HRM_" + entity;
             if (op == "Query")
-                return Result(Table((string)args[0], new Dictionary<string, object>()), method.ReturnType, ps, args, values);
+                return Result(Table(SqlServerToSqlite((string)args[0]), new Dictionary<string, object>()), method.ReturnType, ps, args, values);
             if (op == "ExecuteQuery")
-                return Execute((string)args[0]) >= 0;
+                return Execute(SqlServerToSqlite((string)args[0])) >= 0;
             if (operations.TryGetValue(op, out sql))
                 return Result(Table(sql, values), method.ReturnType, ps, args, values);
             List<string> columns = Columns(table);
@@ -111,6 +111,14 @@ namespace HRMService
             }
             DataTable rows = Table("SELECT * FROM " + table + (where.Count > 0 ? " WHERE " + string.Join(" AND ", where) : "") + (columns.Contains(id) ? " ORDER BY " + id : ""), values);
             return Result(rows, method.ReturnType, ps, args, values);
+        }
+
+        /// <summary>The client's own SQL is SQL Server's: its "SELECT TOP n …" and "DBO." read as SQLite's "… LIMIT n" and nothing.</summary>
+        static string SqlServerToSqlite(string sql)
+        {
+            sql = Regex.Replace(sql, @"\bDBO\.", "", RegexOptions.IgnoreCase);
+            Match top = Regex.Match(sql, @"^\s*SELECT\s+TOP\s+(\d+)\s+", RegexOptions.IgnoreCase);
+            return top.Success ? "SELECT " + sql.Substring(top.Length) + " LIMIT " + top.Groups[1].Value : sql;
         }
 
         /// <summary>Turns rows into what the operation returns; out int arguments get the row count; a page and a

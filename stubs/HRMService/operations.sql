@@ -179,3 +179,5 @@ SELECT * FROM HRM_CheckTime WHERE Check_ID = CAST(@Check_ID AS INT);
 SELECT c.*, e.Employee_ID FROM HRM_CheckTime c JOIN HRM_Employee e ON e.Employee_CardNo = c.Check_CardNo JOIN HRM_PositionDetail p ON p.PD_EmployeeID = e.Employee_ID AND p.PD_IsActive = 1 WHERE (@DepartmentID = 0 OR p.PD_DepartmentID = @DepartmentID) AND c.Check_Date >= @Start AND c.Check_Date < date(@End, '+1 day') ORDER BY c.Check_Date;
 -- IssueInsBook_GetList
 SELECT i.*, e.Employee_Code, e.Employee_LastName || ' ' || e.Employee_FirstName AS Employee_FullName FROM HRM_IssueInsBook i JOIN HRM_Employee e ON e.Employee_ID = i.IssueInsBook_EmployeeID WHERE (@branchID = 0 OR e.Employee_BranchID = @branchID) AND (@_month = 0 OR CAST(strftime('%m', i.IssueInsBook_Date) AS INT) = @_month) AND (@_year = 0 OR CAST(strftime('%Y', i.IssueInsBook_Date) AS INT) = @_year) ORDER BY i.IssueInsBook_ID;
+-- LeaveRecord_GetList
+SELECT lr.*, e.Employee_Code, e.Employee_LastName || ' ' || e.Employee_FirstName AS Employee_FullName FROM HRM_LeaveRecord lr LEFT JOIN HRM_Employee e ON e.Employee_ID = lr.LeaveRecord_EmployeeID ORDER BY lr.LeaveRecord_ID;

@@ -69,7 +69,7 @@ namespace Microsoft.Reporting.WinForms
                         RowHeadersVisible = false,
                         BackgroundColor = Color.White,
                         Width = Math.Max(200, _page.ClientSize.Width - 30),
-                        Height = Math.Min(table.Value.Rows.Count, 15) * 22 + 26,
+                        Height = Math.Min(table.Value.Rows.Count, 15) * 22 + 46,
                         DataSource = table.Value,
                     };
                     _page.Controls.Add(grid);
