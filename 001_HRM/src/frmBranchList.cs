@@ -141,9 +141,9 @@ namespace HRM
                 dgvList.Rows[i].Cells["Branch_RepName"].Value = data.Tables[0].Rows[i]["Branch_RepName"].ToString();
                 dgvList.Rows[i].Cells["Branch_RepPos"].Value = data.Tables[0].Rows[i]["Branch_RepPos"].ToString();
                 dgvList.Rows[i].Cells["Branch_MedicalInsurancePercent"].Value = Convert.ToDecimal(data.Tables[0].Rows[i]["Branch_MedicalInsurancePercent"]).ToString(UIParamater.Cham2So);
-                dgvList.Rows[i].Cells["Branch_SocialInsurancePercent"].Value = Convert.ToDecimal(data.Tables[0].Rows[i]["Branch_MedicalInsurancePercent"]).ToString(UIParamater.Cham2So); 
-                dgvList.Rows[i].Cells["Branch_MedicalInsurancePercentLabour"].Value = Convert.ToDecimal(data.Tables[0].Rows[i]["Branch_MedicalInsurancePercent"]).ToString(UIParamater.Cham2So);
-                dgvList.Rows[i].Cells["Branch_SocialInsurancePercentLabour"].Value = Convert.ToDecimal(data.Tables[0].Rows[i]["Branch_MedicalInsurancePercent"]).ToString(UIParamater.Cham2So);
+                dgvList.Rows[i].Cells["Branch_SocialInsurancePercent"].Value = Convert.ToDecimal(data.Tables[0].Rows[i]["Branch_SocialInsurancePercent"]).ToString(UIParamater.Cham2So); 
+                dgvList.Rows[i].Cells["Branch_MedicalInsurancePercentLabour"].Value = Convert.ToDecimal(data.Tables[0].Rows[i]["Branch_MedicalInsurancePercentLabour"]).ToString(UIParamater.Cham2So);
+                dgvList.Rows[i].Cells["Branch_SocialInsurancePercentLabour"].Value = Convert.ToDecimal(data.Tables[0].Rows[i]["Branch_SocialInsurancePercentLabour"]).ToString(UIParamater.Cham2So);
                 dgvList.Rows[i].Cells["Branch_MinBasicSalary"].Value = data.Tables[0].Rows[i]["Branch_MinBasicSalary"].ToString();
                 dgvList.Rows[i].Cells["Branch_ManagementLevel"].Value = data.Tables[0].Rows[i]["Branch_ManagementLevel"].ToString();
                 // Family deduction uses the Phay2So format. The insurance and fee columns use

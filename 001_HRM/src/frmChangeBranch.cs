@@ -115,9 +115,9 @@ namespace HRM
                 // These columns go through Convert.ToDecimal, which rejects DBNull, so the service
                 // must return a number for each of them.
                 dgvList.Rows[i].Cells["Branch_MedicalInsurancePercent"].Value = Convert.ToDecimal(dsBranch.Tables[0].Rows[i]["Branch_MedicalInsurancePercent"]).ToString(UIParamater.Cham2So);
-                dgvList.Rows[i].Cells["Branch_SocialInsurancePercent"].Value = Convert.ToDecimal(dsBranch.Tables[0].Rows[i]["Branch_MedicalInsurancePercent"]).ToString(UIParamater.Cham2So);
-                dgvList.Rows[i].Cells["Branch_MedicalInsurancePercentLabour"].Value = Convert.ToDecimal(dsBranch.Tables[0].Rows[i]["Branch_MedicalInsurancePercent"]).ToString(UIParamater.Cham2So);
-                dgvList.Rows[i].Cells["Branch_SocialInsurancePercentLabour"].Value = Convert.ToDecimal(dsBranch.Tables[0].Rows[i]["Branch_MedicalInsurancePercent"]).ToString(UIParamater.Cham2So);
+                dgvList.Rows[i].Cells["Branch_SocialInsurancePercent"].Value = Convert.ToDecimal(dsBranch.Tables[0].Rows[i]["Branch_SocialInsurancePercent"]).ToString(UIParamater.Cham2So);
+                dgvList.Rows[i].Cells["Branch_MedicalInsurancePercentLabour"].Value = Convert.ToDecimal(dsBranch.Tables[0].Rows[i]["Branch_MedicalInsurancePercentLabour"]).ToString(UIParamater.Cham2So);
+                dgvList.Rows[i].Cells["Branch_SocialInsurancePercentLabour"].Value = Convert.ToDecimal(dsBranch.Tables[0].Rows[i]["Branch_SocialInsurancePercentLabour"]).ToString(UIParamater.Cham2So);
                 dgvList.Rows[i].Cells["Branch_MinBasicSalary"].Value = dsBranch.Tables[0].Rows[i]["Branch_MinBasicSalary"].ToString();
                 dgvList.Rows[i].Cells["Branch_ManagementLevel"].Value = dsBranch.Tables[0].Rows[i]["Branch_ManagementLevel"].ToString();
                 // Family salary uses the Phay2So format, while the other decimal columns use

@@ -132,4 +132,11 @@ public class PagerToolStripItem : ToolStripControlHost
         if (cboPageSize.Items.Contains(m_PageSize))
             cboPageSize.SelectedItem = m_PageSize;
     }
+
+    protected override void Dispose(bool disposing)
+    {
+        // Mono's ToolStripControlHost lays its panel out again when it is finalized, off the UI thread: only an
+        // explicit Dispose releases it
+        if (disposing) base.Dispose(disposing);
+    }
 }

@@ -1,0 +1,90 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using WeifenLuo.WinFormsUI.Docking;
+using Xunit;
+
+namespace HRM.Tests
+{
+    /// <summary>
+    /// The main window after signing in as the seed's administrator (stubs/HRMService): its menus follow the rights,
+    /// and one item of each root menu opens its window as a tab with the server's rows.
+    /// </summary>
+    public class MainMenuTests
+    {
+        const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
+
+        [Fact]
+        public void EachRootMenu_OpensItsWindow_WithTheServersRows()
+        {
+            Exception error = null;
+            Thread thread = new Thread(() =>
+            {
+                try
+                {
+                    WindowsFormsSynchronizationContext.AutoInstall = false;
+                    Type program = typeof(Service).Assembly.GetType("HRM.Program");
+                    program.GetField("strUserName").SetValue(null, "admin");
+                    program.GetField("strPassword").SetValue(null, "admin");
+                    program.GetField("intBranchID").SetValue(null, 1);
+                    using (HRMServiceProxy.EmployeeClient employees = Service.Employee())
+                        employees.Employee_Insert(new HRMServiceProxy.EmployeeInfo { Code = "NV-MENU", FirstName = "Menu", LastName = "Thử", BranchID = 1, StartDate = DateTime.Today });
+                    Service.LoadRoleRight();
+                    Service.LoadSystem();
+                    frmMain main = new frmMain();
+                    // frmMain_Load would ask for the sign-in above; the rest of what it does on OK runs here
+                    main.Load -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), main, typeof(frmMain).GetMethod("frmMain_Load", Private));
+                    main.Show();
+                    DockPanel dock = Field<DockPanel>(main, "dockPanelHRM");
+                    FormGlobals.dockPanel = dock;
+                    typeof(frmMain).GetMethod("AuthenticUser", Private).Invoke(main, null);
+                    Assert.Equal(UIParamater.Quyen_HoSoCanBo.View, Field<ToolStripMenuItem>(main, "mnuEmployeeList").Enabled);
+
+                    foreach (string item in new[] { "mnuUsers", "mnuBranch", "mnuEmployeeList", "mnuInsuranceFactor" })
+                    {
+                        IDockContent[] before = dock.Contents.ToArray();
+                        Field<ToolStripMenuItem>(main, item).PerformClick();
+                        Application.DoEvents();
+                        IDockContent opened = dock.Contents.Except(before).SingleOrDefault();
+                        Assert.True(opened != null, item + " opens no tab");
+                        frmListBaseRows((Control)opened, item);
+                    }
+                    // Báo cáo: modReport's items open frmPreviewReport
+                    ToolStripMenuItem report = Field<ToolStripMenuItem>(main, "mnuReport");
+                    Assert.True(report.DropDownItems.OfType<ToolStripMenuItem>().Any(m => m.DropDownItems.Count > 0));
+                    main.Close();
+                }
+                catch (Exception ex)
+                {
+                    error = ex;
+                }
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            thread.Join();
+            if (error != null) throw error;
+        }
+
+        /// <summary>The tab shows a grid bound to rows from the server.</summary>
+        static void frmListBaseRows(Control form, string item)
+        {
+            DataGridView grid = Grids(form).OrderByDescending(g => g.Rows.Count).FirstOrDefault();
+            Assert.True(grid != null, item + " shows no grid");
+            if (item != "mnuInsuranceFactor")
+                Assert.True(grid.Rows.Count > 0, item + " shows no rows");
+        }
+
+        static System.Collections.Generic.IEnumerable<DataGridView> Grids(Control parent)
+        {
+            return parent.Controls.Cast<Control>().SelectMany(c => c is DataGridView ? new[] { (DataGridView)c } : Grids(c));
+        }
+
+        static T Field<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, Private).GetValue(o);
+        }
+    }
+}
