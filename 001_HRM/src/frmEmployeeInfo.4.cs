@@ -9,7 +9,6 @@ using System.Text;
 using System.IO;
 using DevAge.Windows.Forms;
 using DevAge.Drawing;
-using HRM.Utils;
 
 namespace HRM
 {

@@ -8,7 +8,7 @@ namespace HRM
 {
     /// <summary>
     /// Hồ sơ cán bộ (Nhân sự > Hồ sơ cán bộ): danh sách nhân viên đang làm việc, tìm theo mã, tên, số sổ; thêm, sửa hồ
-    /// sơ qua frmNhanSu, xóa khi hồ sơ chưa được dùng. Các danh sách cảnh báo (sinh nhật, hợp đồng, nghỉ hưu, …) là lớp
+    /// sơ qua frmEmployeeInfo, xóa khi hồ sơ chưa được dùng. Các danh sách cảnh báo (sinh nhật, hợp đồng, nghỉ hưu, …) là lớp
     /// con: cùng các cột nhân viên và cùng hộp thoại hồ sơ, chỉ khác cách lấy các dòng.
     /// </summary>
     public class frmEmployeeList : frmListBase
@@ -51,7 +51,7 @@ namespace HRM
 
         protected override Form InfoForm(int id)
         {
-            return new frmNhanSu(id);
+            return new frmEmployeeInfo(id, BranchID, 0, UIParamater.Employee_Active, listRole);
         }
 
         protected override int Using(int id)

@@ -80,7 +80,7 @@ namespace HRM
                     continue;
                 try
                 {
-                    object value = input is CheckBox ? ((CheckBox)input).Checked : input is ComboBox ? Convert.ChangeType(((ComboBox)input).SelectedValue, p.PropertyType) : input is DateTimePicker ? (object)(((DateTimePicker)input).Checked ? ((DateTimePicker)input).Value.Date : DateTime.MinValue) : Convert.ChangeType(input.Text.Trim(), p.PropertyType);
+                    object value = input is CheckBox ? ((CheckBox)input).Checked : input is ComboBox ? (((ComboBox)input).SelectedValue == null ? (p.PropertyType.IsValueType ? Activator.CreateInstance(p.PropertyType) : null) : Convert.ChangeType(((ComboBox)input).SelectedValue, p.PropertyType)) : input is DateTimePicker ? (object)(((DateTimePicker)input).Checked ? ((DateTimePicker)input).Value.Date : DateTime.MinValue) : Convert.ChangeType(input.Text.Trim(), p.PropertyType);
                     p.SetValue(info, value, null);
                 }
                 catch (FormatException)

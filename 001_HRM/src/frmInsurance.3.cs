@@ -87,7 +87,7 @@ namespace HRM
                 {
                     txtDetail_Insbookno.Text = lstEmployee.Items[0].SubItems[0].Text;
                     txtEmployee_FullName.Text = lstEmployee.Items[0].SubItems[1].Text;
-                    _EmployeeID = Convert.ToInt32(lstEmployee.Items[0].SubItems[2].Text);
+                    _EmployeeID = Convert.ToInt32(lstEmployee.Items[0].SubItems[3].Text);
                     txtDetail_Insbookno.SelectAll();
                     lstEmployee.Visible = false;
                 }

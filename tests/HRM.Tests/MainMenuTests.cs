@@ -52,9 +52,17 @@ namespace HRM.Tests
                         Assert.True(opened != null, item + " opens no tab");
                         frmListBaseRows((Control)opened, item);
                     }
-                    // Báo cáo: modReport's items open frmPreviewReport
-                    ToolStripMenuItem report = Field<ToolStripMenuItem>(main, "mnuReport");
-                    Assert.True(report.DropDownItems.OfType<ToolStripMenuItem>().Any(m => m.DropDownItems.Count > 0));
+                    // Báo cáo: modReport's item asks for the period (accepted here), then the report shows the employees
+                    ToolStripMenuItem report = Field<ToolStripMenuItem>(main, "mnuReport").DropDownItems.OfType<ToolStripMenuItem>()
+                        .SelectMany(m => m.DropDownItems.OfType<ToolStripMenuItem>()).First(m => m.Text == "Danh sách nhân viên");
+                    System.Windows.Forms.Timer accept = new System.Windows.Forms.Timer { Interval = 500 };
+                    accept.Tick += delegate { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) f.DialogResult = DialogResult.OK; };
+                    accept.Start();
+                    IDockContent[] shown = dock.Contents.ToArray();
+                    report.PerformClick();
+                    Application.DoEvents();
+                    accept.Stop();
+                    frmListBaseRows((Control)dock.Contents.Except(shown).Single(), "mnuReport");
                     main.Close();
                 }
                 catch (Exception ex)

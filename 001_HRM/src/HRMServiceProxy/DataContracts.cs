@@ -497,6 +497,12 @@ namespace HRM.HRMServiceProxy {
         [System.Runtime.Serialization.DataMemberAttribute()] public int DepartmentID { get; set; }
         [System.Runtime.Serialization.DataMemberAttribute()] public int PositionID { get; set; }
         [System.Runtime.Serialization.DataMemberAttribute()] public bool IsActive { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()] public int ContractTypeID { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()] public string No { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()] public System.DateTime Date { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()] public System.DateTime BeginDate { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()] public System.DateTime FinishDate { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()] public decimal Salary { get; set; }
     }
 
     [System.Runtime.Serialization.DataContractAttribute(Name="LabourLanguageInfo", Namespace="http://HRMService")]
