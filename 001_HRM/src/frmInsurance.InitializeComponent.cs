@@ -101,17 +101,18 @@ namespace HRM
             label13 = Lbl(grbPhatSinh, "label13", "Họ tên", 200, 22);
             txtEmployee_FullName = Txt(grbPhatSinh, "txtEmployee_FullName", 250, 19, 180);
             txtEmployee_FullName.ReadOnly = true;
-            label18 = Lbl(grbPhatSinh, "label18", "Phương án", 440, 22);
-            txtDetail_Instypecode = Txt(grbPhatSinh, "txtDetail_Instypecode", 515, 19, 40);
+            // Phương án after the months: its rates need the insurance history that leaving Đến tháng loads
+            label18 = Lbl(grbPhatSinh, "label18", "Phương án", 440, 50);
+            txtDetail_Instypecode = Txt(grbPhatSinh, "txtDetail_Instypecode", 515, 47, 40);
             label15 = Lbl(grbPhatSinh, "label15", "Từ tháng", 8, 50);
             txtDetail_Fromdate = Txt(grbPhatSinh, "txtDetail_Fromdate", 90, 47, 70);
             label16 = Lbl(grbPhatSinh, "label16", "Đến tháng", 170, 50);
             txtDetail_Todate = Txt(grbPhatSinh, "txtDetail_Todate", 240, 47, 70);
             label17 = Lbl(grbPhatSinh, "label17", "Số tháng", 320, 50);
             txtDetail_Totalmonth = Txt(grbPhatSinh, "txtDetail_Totalmonth", 380, 47, 40);
-            cbxDetail_Takecard = new CheckBox { Name = "cbxDetail_Takecard", Text = "Thu thẻ", Location = new Point(440, 48), AutoSize = true };
+            cbxDetail_Takecard = new CheckBox { Name = "cbxDetail_Takecard", Text = "Thu thẻ", Location = new Point(440, 20), AutoSize = true };
             grbPhatSinh.Controls.Add(cbxDetail_Takecard);
-            txtCountMonth = Txt(grbPhatSinh, "txtCountMonth", 515, 47, 40);
+            txtCountMonth = Txt(grbPhatSinh, "txtCountMonth", 515, 19, 40);
             toolTip1.SetToolTip(txtCountMonth, "Số tháng trả thẻ");
             label10 = Lbl(grbPhatSinh, "label10", "Tỷ lệ BHXH", 8, 78);
             txtDetail_Socialrate = Txt(grbPhatSinh, "txtDetail_Socialrate", 90, 75, 50);
