@@ -22,37 +22,11 @@ namespace HRM.Tests
             return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
         }
 
-        /// <summary>Signs in as admin and runs the code on an STA thread, as the program's forms run.</summary>
-        static void OnUiThread(Action action)
-        {
-            Exception error = null;
-            Thread thread = new Thread(() =>
-            {
-                try
-                {
-                    WindowsFormsSynchronizationContext.AutoInstall = false;
-                    Program.GetField("strUserName").SetValue(null, "admin");
-                    Program.GetField("strPassword").SetValue(null, "admin");
-                    Program.GetField("intBranchID").SetValue(null, 1);
-                    Program.GetField("taskbarNotifier").SetValue(null, new TaskbarNotifier());
-                    Service.LoadRoleRight();
-                    action();
-                }
-                catch (Exception ex)
-                {
-                    error = ex;
-                }
-            });
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            thread.Join();
-            if (error != null) throw error;
-        }
 
         [Fact]
         public void EthnicList_ShowsTheServerRows()
         {
-            OnUiThread(() =>
+            SignedIn.Run(() =>
             {
                 Service.Ethnic().Ethnic_Insert(new EthnicInfo { Name = "Tày" });
                 frmEthnicList form = new frmEthnicList();
@@ -66,7 +40,7 @@ namespace HRM.Tests
         [Fact]
         public void InsTypeInfo_SavesANewPlan()
         {
-            OnUiThread(() =>
+            SignedIn.Run(() =>
             {
                 frmInsTypeInfo form = new frmInsTypeInfo(0, UIParamater.Quyen_NghiepVuBaoHiem);
                 Field<TextBox>(form, "txtCode").Text = "TM";

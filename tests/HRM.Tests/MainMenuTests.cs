@@ -20,60 +20,42 @@ namespace HRM.Tests
         [Fact]
         public void EachRootMenu_OpensItsWindow_WithTheServersRows()
         {
-            Exception error = null;
-            Thread thread = new Thread(() =>
+            SignedIn.Run(() =>
             {
-                try
-                {
-                    WindowsFormsSynchronizationContext.AutoInstall = false;
-                    Type program = typeof(Service).Assembly.GetType("HRM.Program");
-                    program.GetField("strUserName").SetValue(null, "admin");
-                    program.GetField("strPassword").SetValue(null, "admin");
-                    program.GetField("intBranchID").SetValue(null, 1);
-                    using (HRMServiceProxy.EmployeeClient employees = Service.Employee())
-                        employees.Employee_Insert(new HRMServiceProxy.EmployeeInfo { Code = "NV-MENU", FirstName = "Menu", LastName = "Thử", BranchID = 1, StartDate = DateTime.Today });
-                    Service.LoadRoleRight();
-                    Service.LoadSystem();
-                    frmMain main = new frmMain();
-                    // frmMain_Load would ask for the sign-in above; the rest of what it does on OK runs here
-                    main.Load -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), main, typeof(frmMain).GetMethod("frmMain_Load", Private));
-                    main.Show();
-                    DockPanel dock = Field<DockPanel>(main, "dockPanelHRM");
-                    FormGlobals.dockPanel = dock;
-                    typeof(frmMain).GetMethod("AuthenticUser", Private).Invoke(main, null);
-                    Assert.Equal(UIParamater.Quyen_HoSoCanBo.View, Field<ToolStripMenuItem>(main, "mnuEmployeeList").Enabled);
+                Service.LoadSystem();
+                using (HRMServiceProxy.EmployeeClient employees = Service.Employee())
+                    employees.Employee_Insert(new HRMServiceProxy.EmployeeInfo { Code = "NV-MENU", FirstName = "Menu", LastName = "Thử", BranchID = 1, StartDate = DateTime.Today });
+                frmMain main = new frmMain();
+                // frmMain_Load would ask for the sign-in above; the rest of what it does on OK runs here
+                main.Load -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), main, typeof(frmMain).GetMethod("frmMain_Load", Private));
+                main.Show();
+                DockPanel dock = Field<DockPanel>(main, "dockPanelHRM");
+                FormGlobals.dockPanel = dock;
+                typeof(frmMain).GetMethod("AuthenticUser", Private).Invoke(main, null);
+                Assert.Equal(UIParamater.Quyen_HoSoCanBo.View, Field<ToolStripMenuItem>(main, "mnuEmployeeList").Enabled);
 
-                    foreach (string item in new[] { "mnuUsers", "mnuBranch", "mnuEmployeeList", "mnuInsuranceFactor" })
-                    {
-                        IDockContent[] before = dock.Contents.ToArray();
-                        Field<ToolStripMenuItem>(main, item).PerformClick();
-                        Application.DoEvents();
-                        IDockContent opened = dock.Contents.Except(before).SingleOrDefault();
-                        Assert.True(opened != null, item + " opens no tab");
-                        frmListBaseRows((Control)opened, item);
-                    }
-                    // Báo cáo: modReport's item asks for the period (accepted here), then the report shows the employees
-                    ToolStripMenuItem report = Field<ToolStripMenuItem>(main, "mnuReport").DropDownItems.OfType<ToolStripMenuItem>()
-                        .SelectMany(m => m.DropDownItems.OfType<ToolStripMenuItem>()).First(m => m.Text == "Danh sách nhân viên");
-                    System.Windows.Forms.Timer accept = new System.Windows.Forms.Timer { Interval = 500 };
-                    accept.Tick += delegate { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) f.DialogResult = DialogResult.OK; };
-                    accept.Start();
-                    IDockContent[] shown = dock.Contents.ToArray();
-                    report.PerformClick();
-                    Application.DoEvents();
-                    accept.Stop();
-                    frmListBaseRows((Control)dock.Contents.Except(shown).Single(), "mnuReport");
-                    main.Close();
-                }
-                catch (Exception ex)
+                foreach (string item in new[] { "mnuUsers", "mnuBranch", "mnuEmployeeList", "mnuInsuranceFactor" })
                 {
-                    error = ex;
+                    IDockContent[] before = dock.Contents.ToArray();
+                    Field<ToolStripMenuItem>(main, item).PerformClick();
+                    Application.DoEvents();
+                    IDockContent opened = dock.Contents.Except(before).SingleOrDefault();
+                    Assert.True(opened != null, item + " opens no tab");
+                    frmListBaseRows((Control)opened, item);
                 }
+                // Báo cáo: modReport's item asks for the period (accepted here), then the report shows the employees
+                ToolStripMenuItem report = Field<ToolStripMenuItem>(main, "mnuReport").DropDownItems.OfType<ToolStripMenuItem>()
+                    .SelectMany(m => m.DropDownItems.OfType<ToolStripMenuItem>()).First(m => m.Text == "Danh sách nhân viên");
+                System.Windows.Forms.Timer accept = new System.Windows.Forms.Timer { Interval = 500 };
+                accept.Tick += delegate { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) f.DialogResult = DialogResult.OK; };
+                accept.Start();
+                IDockContent[] shown = dock.Contents.ToArray();
+                report.PerformClick();
+                Application.DoEvents();
+                accept.Stop();
+                frmListBaseRows((Control)dock.Contents.Except(shown).Single(), "mnuReport");
+                main.Close();
             });
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            thread.Join();
-            if (error != null) throw error;
         }
 
         /// <summary>The tab shows a grid bound to rows from the server.</summary>

@@ -30,37 +30,11 @@ namespace HRM.Tests
                 wcf.Employee_Insert(new EmployeeInfo { BranchID = 1, Code = code, LastName = "Nguyễn Văn", FirstName = code, Sex = true, DateOfBirth = birthday, StartDate = DateTime.Today, IsQuit = quit });
         }
 
-        /// <summary>Signs in as admin and runs the code on an STA thread, as the program's forms run.</summary>
-        static void OnUiThread(Action action)
-        {
-            Exception error = null;
-            Thread thread = new Thread(() =>
-            {
-                try
-                {
-                    WindowsFormsSynchronizationContext.AutoInstall = false;
-                    Program.GetField("strUserName").SetValue(null, "admin");
-                    Program.GetField("strPassword").SetValue(null, "admin");
-                    Program.GetField("intBranchID").SetValue(null, 1);
-                    Program.GetField("taskbarNotifier").SetValue(null, new TaskbarNotifier());
-                    Service.LoadRoleRight();
-                    action();
-                }
-                catch (Exception ex)
-                {
-                    error = ex;
-                }
-            });
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            thread.Join();
-            if (error != null) throw error;
-        }
 
         [Fact]
         public void EmployeeList_ShowsTheServerEmployees()
         {
-            OnUiThread(() =>
+            SignedIn.Run(() =>
             {
                 Employee("EL-01", new DateTime(1990, 5, 1), false);
                 frmEmployeeList form = new frmEmployeeList(false);
@@ -72,7 +46,7 @@ namespace HRM.Tests
         [Fact]
         public void BirthDayList_ShowsWorkingEmployeesBornThisMonth()
         {
-            OnUiThread(() =>
+            SignedIn.Run(() =>
             {
                 DateTime today = DateTime.Today;
                 Employee("BD-IN", new DateTime(1988, today.Month, 1), false);
