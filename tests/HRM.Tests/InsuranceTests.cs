@@ -18,10 +18,7 @@ namespace HRM.Tests
 
         static void SignIn()
         {
-            Program.GetField("strUserName").SetValue(null, "admin");
-            Program.GetField("strPassword").SetValue(null, "admin");
-            Program.GetField("intBranchID").SetValue(null, 1);
-            Service.LoadRoleRight();
+            SignedIn.Session();
             Service.LoadSystem();
         }
 

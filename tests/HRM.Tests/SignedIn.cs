@@ -8,6 +8,16 @@ namespace HRM.Tests
     /// <summary>Runs test code signed in as the seed's administrator, on an STA thread, as the program's forms run.</summary>
     public static class SignedIn
     {
+        /// <summary>The session of the seed's administrator at branch 1, with the rights, as frmLogin leaves it.</summary>
+        public static void Session()
+        {
+            Type program = typeof(Service).Assembly.GetType("HRM.Program");
+            program.GetField("strUserName").SetValue(null, "admin");
+            program.GetField("strPassword").SetValue(null, "admin");
+            program.GetField("intBranchID").SetValue(null, 1);
+            Service.LoadRoleRight();
+        }
+
         public static void Run(Action action)
         {
             Exception error = null;
@@ -17,12 +27,8 @@ namespace HRM.Tests
                 {
                     // As Program.Main does: Mono's WCF calls hang under the WinForms synchronization context
                     WindowsFormsSynchronizationContext.AutoInstall = false;
-                    Type program = typeof(Service).Assembly.GetType("HRM.Program");
-                    program.GetField("strUserName").SetValue(null, "admin");
-                    program.GetField("strPassword").SetValue(null, "admin");
-                    program.GetField("intBranchID").SetValue(null, 1);
-                    program.GetField("taskbarNotifier").SetValue(null, new TaskbarNotifier());
-                    Service.LoadRoleRight();
+                    typeof(Service).Assembly.GetType("HRM.Program").GetField("taskbarNotifier").SetValue(null, new TaskbarNotifier());
+                    Session();
                     action();
                 }
                 catch (Exception ex)
