@@ -10,7 +10,7 @@ namespace HRM
             {
                 using (CertificateClient wcf = Service.Certificate())
                     return CertificateID > 0 ? wcf.Certificate_Update((CertificateInfo)o) : wcf.Certificate_Insert((CertificateInfo)o) > 0;
-            }, "Name", "Tên bằng", "Grade", "Xếp loại", "Speciality", "Chuyên ngành", "AuthorityIssue", "Nơi cấp", "IssueDate", "Ngày cấp", "Description", "Ghi chú")
+            }, "Name", "Tên bằng", "Grade", "Xếp loại", "Kind", "H.Thức đào tạo", "Speciality", "Chuyên ngành", "AuthorityIssue", "Nơi cấp", "IssueDate", "Ngày cấp", "Description", "Ghi chú")
         {
         }
     }

@@ -540,6 +540,22 @@ namespace HRM
 
         private void LoadPremium()
         {
+            try
+            {
+                DataTable dt = Service.Premium().Premium_GetAllByEmployeeID(_employeeID).Tables[0];
+                dgvPremium.Rows.Clear();
+                for (int i = 0; i < dt.Rows.Count; i++)
+                {
+                    dgvPremium.Rows.Insert(i, 1);
+                    foreach (DataGridViewColumn col in dgvPremium.Columns)
+                        if (dt.Columns.Contains(col.Name))
+                            dgvPremium.Rows[i].Cells[col.Name].Value = dt.Rows[i][col.Name] is DateTime ? Convert.ToDateTime(dt.Rows[i][col.Name]).ToString("MM/yyyy") : dt.Rows[i][col.Name] is decimal ? Convert.ToDecimal(dt.Rows[i][col.Name]).ToString("#,##0.###") : dt.Rows[i][col.Name].ToString();
+                }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(UpdateUI.GetString("loi") + ":\n" + ex.Message + "\n" + UpdateUI.GetString("ghiloi"));
+            }
         }
         #endregion
 

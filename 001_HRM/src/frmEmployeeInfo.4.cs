@@ -120,7 +120,8 @@ namespace HRM
                 MessageBox.Show("Bạn cần phải lưu thông tin nhân viên này trước!", UIParamater.TitleProject, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
-      
+            if (new frmPremiumInfo(0, _employeeID, 0, _listRole).ShowDialog(this) == DialogResult.OK)
+                LoadPremium();
         }
         void btnPremiumEdit_Click(object sender, EventArgs e)
         {
@@ -130,7 +131,8 @@ namespace HRM
                 {
                     int _id = Convert.ToInt32(dgvPremium.SelectedRows[0].Cells["Detail_ID"].Value);
                     PremiumID = Convert.ToInt32(dgvPremium.SelectedRows[0].Cells["Premium_ID"].Value);
-              
+                    if (new frmPremiumInfo(PremiumID, _employeeID, _id, _listRole).ShowDialog(this) == DialogResult.OK)
+                        LoadPremium();
                 }
                 else
                 {

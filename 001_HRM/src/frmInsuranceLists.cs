@@ -47,8 +47,9 @@ namespace HRM
 
         protected override Form InfoForm(int id)
         {
-            if (id > 0) return null;
-            frmInfoBase frm = new frmInfoBase("Đề nghị cấp sổ BHXH", new IssueInsBookInfo { Date = DateTime.Today }, listRole, o => Service.IssueInsBook().IssueInsBook_Insert((IssueInsBookInfo)o) > 0, "EmployeeID", "Nhân viên", "Date", "Ngày đề nghị");
+            IssueInsBookInfo info = id > 0 ? new IssueInsBookInfo { EmployeeID = Convert.ToInt32(SelectedValue("IssueInsBook_EmployeeID")), Date = Convert.ToDateTime(dgvList.CurrentRow.Cells["IssueInsBook_Date"].Value) } : new IssueInsBookInfo { Date = DateTime.Today };
+            // The service has no update: an edited request replaces the old one
+            frmInfoBase frm = new frmInfoBase("Đề nghị cấp sổ BHXH", info, listRole, o => Service.IssueInsBook().IssueInsBook_Insert((IssueInsBookInfo)o) > 0 && (id == 0 || Service.IssueInsBook().IssueInsBook_Delete(id)), "EmployeeID", "Nhân viên", "Date", "Ngày đề nghị");
             frm.Lookup("EmployeeID", Service.Employee().Employee_GetAllWithBranch(Program.intBranchID).Tables[0], "Employee_ID", "Employee_FullName");
             return frm;
         }
@@ -65,6 +66,12 @@ namespace HRM
         public FrmOfferedList()
         {
             Init("denghitrocap", "Thanh toán chế độ (C70a)", UIParamater.Quyen_DeNghiTroCap, "LeaveRecord_ID", "Employee_Code", "Mã NV", "Employee_FullName", "Họ và tên", "LeaveRecord_FromDate", "Từ ngày", "LeaveRecord_ToDate", "Đến ngày");
+            Activated += delegate { LoadData(); };
+        }
+
+        protected override Form InfoForm(int id)
+        {
+            return new frmLeaveRecord(id, 0, listRole);
         }
 
         protected override DataTable GetPage(out int count, int page, int size)
@@ -84,6 +91,13 @@ namespace HRM
         public frmEmployee_QTChucDanh()
         {
             Init("nhapchucdanh", "Quá trình chức danh", UIParamater.Quyen_PhatSinhBaoHiem, "Detail_Id", "SOBHXH", "Số sổ BHXH", "HOTEN", "Họ và tên", "MACV", "Chức danh", "TUTHANG", "Từ tháng", "DENTHANG", "Đến tháng", "MAPB", "Phòng ban");
+            btnNew.Visible = false;
+        }
+
+        /// <summary>Sửa chức danh of a line, as frmMauepChucDanh_Edit writes it; lines come from the declarations.</summary>
+        protected override Form InfoForm(int id)
+        {
+            return id == 0 ? null : new frmInfoBase("Sửa chức danh", Service.Detail().Detail_GetInfo(id), listRole, o => Service.Detail().Detail_Update((DetailInfo)o), "PositionName", "Chức danh");
         }
 
         protected override DataTable GetPage(out int count, int page, int size)

@@ -10,8 +10,9 @@ namespace HRM
             {
                 using (LeaveRecordClient wcf = Service.LeaveRecord())
                     return LeaveRecordID > 0 ? wcf.LeaveRecord_Update((LeaveRecordInfo)o) : wcf.LeaveRecord_Insert((LeaveRecordInfo)o) > 0;
-            }, "FromDate", "Từ ngày", "ToDate", "Đến ngày", "ALDays", "Số ngày phép năm", "ALBefore", "Phép năm kỳ trước", "CODays", "Số ngày nghỉ bù", "COBefore", "Nghỉ bù kỳ trước")
+            }, "EmployeeID", "Nhân viên", "FromDate", "Từ ngày", "ToDate", "Đến ngày", "ALDays", "Số ngày phép năm", "ALBefore", "Phép năm kỳ trước", "CODays", "Số ngày nghỉ bù", "COBefore", "Nghỉ bù kỳ trước")
         {
+            frmEmployeeList.ChooseEmployee(this);
         }
     }
 }

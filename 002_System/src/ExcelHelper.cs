@@ -73,8 +73,8 @@ public sealed class ExcelHelper
 					case "DateTime":
 						cell = row.CreateCell(colIdx);
 						// Dates are stored as serial numbers and display as dates only through a
-						// date format.
-						cell.SetCellValue(Convert.ToDateTime(dataValue));
+						// date format; DBNull leaves the cell blank.
+						if (!ReferenceEquals(dataValue, System.DBNull.Value)) cell.SetCellValue(Convert.ToDateTime(dataValue));
 						break;
 					default:
 						if (data.Table.Columns[col.FieldName].DataType.IsValueType) {

@@ -24,7 +24,7 @@ namespace HRM.Tests
         }
 
         /// <summary>One document of the branch for period 1 of month/year, with a line for each (plan code, book number, takes a card).</summary>
-        static void Document(string branch, int month, int year, params object[][] lines)
+        internal static void Document(string branch, int month, int year, params object[][] lines)
         {
             HRMServiceProxy.MainServiceClient main = Service.MainService();
             main.ExecuteQuery(string.Format("INSERT INTO HRM_Header (Document_BranchCode, Document_Month, Document_Year, Document_Period, Document_Type) VALUES ('{0}', {1}, {2}, 1, 'HS')", branch, month, year));

@@ -52,7 +52,7 @@ namespace HRM.BusinessLogic
             return BusinessQuery.Table("SELECT 0 AS Chon, v.Employee_FullName AS HOTEN, v.Detail_InsBookNo AS SOBHXH, v.Employee_DateOfBirth AS NGAYSINH, v.Detail_PositionName AS MACV,"
                 + " v.Detail_FromDate AS TUTHANG, v.Detail_ToDate AS DENTHANG, dp.Department_Code AS MAPB, v.Detail_ID AS Detail_Id"
                 + " FROM vw_HRM_BHXH v LEFT JOIN HRM_PositionDetail pd ON pd.PD_EmployeeID = v.Employee_ID AND pd.PD_IsActive = 1 LEFT JOIN HRM_Department dp ON dp.Department_ID = pd.PD_DepartmentID"
-                + " WHERE v.Detail_InsTypeCode = 'CD' AND v.Document_BranchCode = " + BusinessQuery.Text(BranchCode)
+                + " WHERE v.Detail_InsTypeCode = 'CD' AND v.Document_BranchCode = (SELECT Branch_BHXH FROM HRM_Branch WHERE Branch_Code = " + BusinessQuery.Text(BranchCode) + ")"
                 + (DepartmentID > 0 ? " AND pd.PD_DepartmentID = " + DepartmentID : "") + (Year > 0 ? " AND v.Document_Year = " + Year : "")
                 + (KeyWord != "" ? " AND (v.Detail_InsBookNo LIKE " + BusinessQuery.Text("%" + KeyWord + "%") + " OR v.Employee_FullName LIKE " + BusinessQuery.Text("%" + KeyWord + "%") + ")" : "")
                 + (Type == 1 ? " AND COALESCE(v.Employee_IsQuited, 0) = 0" : "") + " ORDER BY v.Detail_InsBookNo, v.Detail_FromDate");

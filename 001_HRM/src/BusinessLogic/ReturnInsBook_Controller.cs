@@ -19,15 +19,16 @@ namespace HRM.BusinessLogic
             return _instance;
         }
 
-        /// <summary>One page of the branch's requests of a status, with TotalCount on each row.</summary>
+        /// <summary>One page of the branch's requests (branch 0: every branch) of a status, with TotalCount on each row.</summary>
         public DataTable ReturnInsBook_GetAll(int BranchID, int Type, int PageIndex, int PageSize, string OrderBy)
         {
             return BusinessQuery.Table("SELECT * FROM (SELECT ROW_NUMBER() OVER (ORDER BY r.ReturnInsBook_ID) AS RN, COUNT(*) OVER () AS TotalCount,"
                 + " r.ReturnInsBook_ID AS ReturnInsBook_Id, r.ReturnInsBook_Date, r.ReturnInsBook_EmployeeId AS Employee_Id, r.ReturnInsBook_SiBookNo AS Employee_SiBookNo,"
-                + " r.ReturnInsBook_CardNo AS Employee_CardNo, r.ReturnInsBook_FullName AS Employee_FullName, e.Employee_DateOfBirth,"
+                + " r.ReturnInsBook_CardNo AS Employee_CardNo, r.ReturnInsBook_FullName AS Employee_FullName, e.Employee_DateOfBirth, dp.Department_Name, p.Position_Name, 0 AS \"Check\","
                 + " (SELECT x.Detail_InsTypeCode FROM HRM_Detail x WHERE x.Detail_InsBookNo = r.ReturnInsBook_SiBookNo ORDER BY x.Detail_ID DESC LIMIT 1) AS Detail_InsTypeCode"
-                + " FROM HRM_ReturnInsBook r LEFT JOIN HRM_Employee e ON e.Employee_ID = r.ReturnInsBook_EmployeeId"
-                + " WHERE r.ReturnInsBook_BranchId = " + BranchID + " AND r.ReturnInsBook_Type = " + Type + ") t WHERE RN > " + (PageIndex * PageSize) + " AND RN <= " + ((PageIndex + 1) * PageSize));
+                + " FROM HRM_ReturnInsBook r LEFT JOIN HRM_Employee e ON e.Employee_ID = r.ReturnInsBook_EmployeeId LEFT JOIN HRM_PositionDetail pd ON pd.PD_EmployeeID = e.Employee_ID AND pd.PD_IsActive = 1"
+                + " LEFT JOIN HRM_Department dp ON dp.Department_ID = pd.PD_DepartmentID LEFT JOIN HRM_Position p ON p.Position_ID = pd.PD_PositionID"
+                + " WHERE (" + BranchID + " = 0 OR r.ReturnInsBook_BranchId = " + BranchID + ") AND r.ReturnInsBook_Type = " + Type + ") t WHERE RN > " + (PageIndex * PageSize) + " AND RN <= " + ((PageIndex + 1) * PageSize));
         }
 
         /// <summary>Records a request; returns its ID.</summary>

@@ -129,6 +129,7 @@ namespace HRM.HRMServiceProxy {
         [System.Runtime.Serialization.DataMemberAttribute()] public string AuthorityIssue { get; set; }
         [System.Runtime.Serialization.DataMemberAttribute()] public System.DateTime IssueDate { get; set; }
         [System.Runtime.Serialization.DataMemberAttribute()] public string Description { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()] public string Kind { get; set; }
     }
 
     [System.Runtime.Serialization.DataContractAttribute(Name="CFamilyInfo", Namespace="http://HRMService")]
@@ -202,6 +203,7 @@ namespace HRM.HRMServiceProxy {
         [System.Runtime.Serialization.DataMemberAttribute()] public string Morality { get; set; }
         [System.Runtime.Serialization.DataMemberAttribute()] public string Discipline { get; set; }
         [System.Runtime.Serialization.DataMemberAttribute()] public string Accept { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()] public System.DateTime Date { get; set; }
     }
 
     [System.Runtime.Serialization.DataContractAttribute(Name="ContractTypeInfo", Namespace="http://HRMService")]
