@@ -16,7 +16,7 @@ namespace HRM
         public frmPremiumInfo(int premiumID, int employeeID, int detailID, RoleRightInfo listRole)
             : base("Quá trình đóng bảo hiểm", Info(premiumID, employeeID), listRole, o => Save((PremiumInfo)o),
                 "FromDate", "Từ tháng", "ToDate", "Đến tháng", "InsTypeCode", "Phương án", "Type", "HS/ML", "Salary", "Mức lương", "BasicFactor", "Hệ số lương",
-                "PositionFactor", "PC chức vụ", "OverSeniorityFactor", "PC TNVK", "SeniorityFactor", "PC TNN", "AreaFactor", "PC khu vực", "WorkUnit", "Đơn vị", "Description", "Ghi chú")
+                "PositionFactor", "PC chức vụ", "OverSeniorityFactor", "PC TNVK", "SeniorityFactor", "PC TNN", "AreaFactor", "PC khu vực", "WorkUnit", "Đơn vị", "Job", "Nghề nghiệp", "Description", "Ghi chú")
         {
             FormClosed += delegate { if (DialogResult == DialogResult.OK && AfterCreateEvent != null) AfterCreateEvent(); };
         }
