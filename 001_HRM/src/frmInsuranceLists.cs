@@ -66,7 +66,7 @@ namespace HRM
         public FrmOfferedList()
         {
             Init("denghitrocap", "Thanh toán chế độ (C70a)", UIParamater.Quyen_DeNghiTroCap, "LeaveRecord_ID", "Employee_Code", "Mã NV", "Employee_FullName", "Họ và tên", "LeaveRecord_FromDate", "Từ ngày", "LeaveRecord_ToDate", "Đến ngày");
-            Activated += delegate { LoadData(); };
+            VisibleChanged += delegate { if (Visible) LoadData(); };
         }
 
         protected override Form InfoForm(int id)
