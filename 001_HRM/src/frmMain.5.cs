@@ -216,7 +216,7 @@ namespace HRM
         private void mnuTeamviewer_Click(object sender, EventArgs e)
         {
             // TeamViewerQS.exe must sit in the startup folder; this call has no error handling.
-            Process.Start(Application.StartupPath + "\\TeamViewerQS.exe");
+            Process.Start(Application.StartupPath + "/TeamViewerQS.exe");
         }
 
         private void thưViệnMẫuTờKhaiBáoCáoToolStripMenuItem_Click(object sender, EventArgs e)
@@ -437,16 +437,16 @@ namespace HRM
                         // The template is picked by f.ddlReportName.Tag, not by sMaD02TS. An empty
                         // templateFile means the file was not found.
                         templateFile = File.Exists(Path.Combine(Application.StartupPath,
-                             "ReportTemplate\\" + f.ddlReportName.Tag.ToString() + ".xls")) ?
+                             "ReportTemplate/" + f.ddlReportName.Tag.ToString() + ".xls")) ?
                            Path.Combine(Application.StartupPath,
-                            "ReportTemplate\\" + f.ddlReportName.Tag.ToString() + ".xls") : string.Empty;
+                            "ReportTemplate/" + f.ddlReportName.Tag.ToString() + ".xls") : string.Empty;
                         // The return here and at 425 only leaves this lambda, so the Process.Start
                         // call after the progress step still runs and opens the folder even when
                         // nothing was written.
                         if (templateFile == string.Empty)
                         {
                             string message = string.Format("Không tìm thấy mẫu {0}", Path.Combine(Application.StartupPath,
-                                "ReportTemplate\\" + f.ddlReportName.Text));
+                                "ReportTemplate/" + f.ddlReportName.Text));
                             FormGlobals.Message_Error(message);
                             return;
                         }
@@ -662,7 +662,7 @@ namespace HRM
             {
                 filePath = sf.FileName;
 
-                var sPath = Path.Combine(Application.StartupPath, "ExportTemplate\\VBCK_THUHOITHE.doc");
+                var sPath = Path.Combine(Application.StartupPath, "ExportTemplate/VBCK_THUHOITHE.doc");
                 // File.Copy does not overwrite. If the chosen path already exists, the copy
                 // throws.
                 File.Copy(sPath, filePath);
@@ -682,7 +682,7 @@ namespace HRM
                     {
                         filePath = sf.FileName;
 
-                        var sPath = Path.Combine(Application.StartupPath, "ExportTemplate\\D07-TS.xls");
+                        var sPath = Path.Combine(Application.StartupPath, "ExportTemplate/D07-TS.xls");
                         File.Copy(sPath, filePath);
                         Process.Start(filePath);
                     }
@@ -701,7 +701,7 @@ namespace HRM
             {
                 filePath = sf.FileName;
 
-                var sPath = Path.Combine(Application.StartupPath, "ExportTemplate\\PL-D01-TS.xls");
+                var sPath = Path.Combine(Application.StartupPath, "ExportTemplate/PL-D01-TS.xls");
                 File.Copy(sPath, filePath);
                 Process.Start(filePath);
             }
@@ -720,7 +720,7 @@ namespace HRM
             {
                 filePath = sf.FileName;
 
-                var sPath = Path.Combine(Application.StartupPath, "ExportTemplate\\PL-D01b-TS.xls");
+                var sPath = Path.Combine(Application.StartupPath, "ExportTemplate/PL-D01b-TS.xls");
                 File.Copy(sPath, filePath);
                 Process.Start(filePath);
            }
@@ -739,7 +739,7 @@ namespace HRM
             {
                 filePath = sf.FileName;
 
-                var sPath = Path.Combine(Application.StartupPath, "ExportTemplate\\D01-TS.doc");
+                var sPath = Path.Combine(Application.StartupPath, "ExportTemplate/D01-TS.doc");
                 File.Copy(sPath, filePath);
                 Process.Start(filePath);
             }
@@ -758,7 +758,7 @@ namespace HRM
             {
                 filePath = sf.FileName;
 
-                var sPath = Path.Combine(Application.StartupPath, "ExportTemplate\\D01b-TS_10106N.doc");
+                var sPath = Path.Combine(Application.StartupPath, "ExportTemplate/D01b-TS_10106N.doc");
                 File.Copy(sPath, filePath);
                 Process.Start(filePath);
             }

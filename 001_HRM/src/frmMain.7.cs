@@ -84,11 +84,11 @@ namespace HRM
                 {
                     // The template path is relative to the application folder, so the
                     // ExportTemplate folder must ship next to the executable.
-                    templateFile = Path.Combine(Application.StartupPath, @"ExportTemplate\D02-TS_TangMoi.xls");
+                    templateFile = Path.Combine(Application.StartupPath, @"ExportTemplate/D02-TS_TangMoi.xls");
                 }
                 else
                 {
-                    templateFile = Path.Combine(Application.StartupPath, @"ExportTemplate\D02-TS_Giam.xls");
+                    templateFile = Path.Combine(Application.StartupPath, @"ExportTemplate/D02-TS_Giam.xls");
                 }
 
                 HRMServiceProxy.BranchClient Branch = Service.Branch();

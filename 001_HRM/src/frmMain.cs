@@ -255,7 +255,7 @@ namespace HRM
                     cboLanguage.SelectedIndex = 1;
                     break;
             }
-            helpProvider1.HelpNamespace = Application.StartupPath + @"\huongdan_HRM goc.pdf";
+            helpProvider1.HelpNamespace = Application.StartupPath + @"/huongdan_HRM goc.pdf";
             tlbVersion.Text = UpdateUI.GetString(tlbVersion.Tag.ToString()) +
                               ": " + Program.Version.ToString().Substring(0, 1) + "." + Program.Version.ToString().Substring(1, 1) + "." +
                               Program.Version.ToString().Substring(2, 1) + "." + Program.Version.ToString().Substring(3);
@@ -448,7 +448,7 @@ namespace HRM
                 MessageBox.Show("Phần mềm đã tải về phiên bản mới.\nHãy nhấn nút OK để bắt đầu cập nhật ngay", "SIS", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 string tempPath = Path.GetTempPath() + "HRMUpdate";
                 string appPath = Application.StartupPath;
-                string arg1 = Path.Combine(tempPath, @"AutoUpdate\AutoUpdate.exe");
+                string arg1 = Path.Combine(tempPath, @"AutoUpdate/AutoUpdate.exe");
 
                 System.Diagnostics.Process.Start(arg1, "1 " + tempPath.Trim().Replace(" ", "$$") + " " + appPath.Trim().Replace(" ", "$$") + " " + fAutoUp.FileList);
 

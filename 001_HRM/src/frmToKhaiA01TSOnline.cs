@@ -496,7 +496,7 @@ namespace HRM
                 }
 
                 // The template is read from ExportTemplate under the application folder.
-                templateFile = Path.Combine(Application.StartupPath, @"ExportTemplate\TK1-TS.xml");
+                templateFile = Path.Combine(Application.StartupPath, @"ExportTemplate/TK1-TS.xml");
                 ds = new DataSet();
                 var kq = dt.Copy();
                 // The merge callback matches fields by this table name, so renaming it means

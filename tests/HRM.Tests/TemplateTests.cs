@@ -1,0 +1,104 @@
+using System;
+using System.ComponentModel;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using HRM.BusinessLogic;
+using NPOI.HSSF.UserModel;
+using NPOI.SS.UserModel;
+using Xunit;
+
+namespace HRM.Tests
+{
+    /// <summary>
+    /// The Nộp HS Online items of the main window that write a document from the templates the build puts next to
+    /// the program (tests/run starts the runner from tests/HRM.Tests/bin, so Application.StartupPath holds them).
+    /// </summary>
+    public class TemplateTests
+    {
+        static readonly Type Program = typeof(Service).Assembly.GetType("HRM.Program");
+
+        /// <summary>
+        /// Runs a menu handler of frmMain, answering its dialogs as a user would: the parameter form with its values,
+        /// the save dialog with fileName, a message with OK.
+        /// </summary>
+        static void Click(string handler, string fileName)
+        {
+            frmMain main = new frmMain();
+            Timer answer = new Timer { Interval = 300 };
+            answer.Tick += delegate
+            {
+                Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal);
+                ComboBox name = dialog == null ? null : Controls(dialog).OfType<ComboBox>().FirstOrDefault(c => c.Text.EndsWith(Path.GetExtension(fileName)));
+                if (dialog is frmReportParameterSum)
+                    ((Button)dialog.AcceptButton).PerformClick();
+                else if (name != null)
+                {
+                    name.Text = fileName;
+                    ((Button)dialog.AcceptButton).PerformClick();
+                }
+                else if (dialog != null)
+                    dialog.DialogResult = DialogResult.OK;
+            };
+            answer.Start();
+            try
+            {
+                typeof(frmMain).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, new object[] { null, EventArgs.Empty });
+            }
+            catch (TargetInvocationException e) when (e.InnerException is Win32Exception)
+            {
+                // Mono finds no program here to open the written file or its folder
+            }
+            finally
+            {
+                answer.Stop();
+                main.Dispose();
+            }
+        }
+
+        static System.Collections.Generic.IEnumerable<Control> Controls(Control parent)
+        {
+            return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Controls(c)));
+        }
+
+        [Fact]
+        public void D02TS_TangMoi_WritesTheDeclarationsNewEmployeesIntoTheTemplate()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "D02-TS-test.xls");
+            File.Delete(file);
+            SignedIn.Run(() =>
+            {
+                Service.LoadSystem();
+                DateTime month = new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1);
+                using (HRMServiceProxy.EmployeeClient employees = Service.Employee())
+                    employees.Employee_Insert(new HRMServiceProxy.EmployeeInfo { Code = "NV-D02", FirstName = "Mẫu", LastName = "Nguyễn Văn", BranchID = 1, SIBookNo = "0120000011", StartDate = month });
+                int document = BhHeader_Controller.Instance().Header_Insert(new BhHeaderInfo { Document_Branchcode = (string)Program.GetField("strBranchBHXH").GetValue(null), Document_Date = month, Document_Month = month.Month, Document_Year = month.Year, Document_Period = 1, Document_Type = "HS" });
+                foreach (string[] line in new[] { new[] { "TM", "0120000011" }, new[] { "GH", "0120000012" } })
+                    Detail_Controller.Instance().Detail_Insert(new BhDetailInfo { Detail_Documentid = document, Detail_Instypecode = line[0], Detail_Insbookno = line[1], Detail_Fromdate = month, Detail_Todate = month, Detail_Newbasicfactor = 2.34m });
+
+                Click("tăngMớiD02TSToolStripMenuItem_Click", file);
+            });
+
+            ISheet sheet;
+            using (FileStream input = File.OpenRead(file))
+                sheet = new HSSFWorkbook(input).GetSheetAt(0);
+            string[] rows = Enumerable.Range(0, sheet.LastRowNum + 1).Select(i => sheet.GetRow(i))
+                .Select(r => r == null ? "" : string.Join("|", r.Cells.Select(c => c.CellType == CellType.Numeric ? c.NumericCellValue.ToString() : c.StringCellValue))).ToArray();
+            Assert.Contains(rows, r => r.Contains("|TM|Nguyễn Văn Mẫu|0120000011|"));
+            Assert.DoesNotContain(rows, r => r.Contains("0120000012"));
+            Assert.Contains("Đợt 1 tháng " + DateTime.Now.Month + " năm " + DateTime.Now.Year, rows);
+        }
+
+        [Fact]
+        public void CamKetTraThe_CopiesItsTemplateWhereTheUserChose()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "VBCK-test.doc");
+            File.Delete(file);
+
+            SignedIn.Run(() => Click("camKếtTrảThẻToolStripMenuItem_Click", file));
+
+            Assert.Equal(File.ReadAllBytes(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ExportTemplate/VBCK_THUHOITHE.doc")), File.ReadAllBytes(file));
+        }
+    }
+}
