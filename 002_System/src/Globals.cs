@@ -1723,7 +1723,7 @@ public static class Globals
 				{
 					inputValue = inputValue.ToString().Replace(CS_DIGIT_GROUP_SYMBOL, "");
 				}
-				if (IsNumeric(inputValue))
+				if (IsNumeric(inputValue) || IsDecimal(inputValue))
 				{
 					returnValue = double.Parse(inputValue.ToString());
 				}

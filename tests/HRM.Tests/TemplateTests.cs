@@ -85,7 +85,7 @@ namespace HRM.Tests
                 sheet = new HSSFWorkbook(input).GetSheetAt(0);
             string[] rows = Enumerable.Range(0, sheet.LastRowNum + 1).Select(i => sheet.GetRow(i))
                 .Select(r => r == null ? "" : string.Join("|", r.Cells.Select(c => c.CellType == CellType.Numeric ? c.NumericCellValue.ToString() : c.StringCellValue))).ToArray();
-            Assert.Contains(rows, r => r.Contains("|TM|Nguyễn Văn Mẫu|0120000011|"));
+            Assert.Contains(rows, r => r.Contains("|TM|Nguyễn Văn Mẫu|0120000011|") && r.Contains("|2.34|"));
             Assert.DoesNotContain(rows, r => r.Contains("0120000012"));
             Assert.Contains("Đợt 1 tháng " + DateTime.Now.Month + " năm " + DateTime.Now.Year, rows);
         }
