@@ -166,17 +166,19 @@ namespace HRMService
             return type.GetProperties().Where(p => p.IsDefined(typeof(DataMemberAttribute), false));
         }
 
-        /// <summary>The column that holds a member or argument: Name itself or Entity_Name, ignoring case.</summary>
+        /// <summary>The column that holds a member or argument: Name itself or Entity_Name, ignoring case (UserName of User: User_UserName).</summary>
         static string Column(List<string> columns, string entity, string name)
         {
             string prefix, alias;
             if (aliases.TryGetValue(entity + "_" + name, out alias)) name = alias.Substring(entity.Length + 1);
             if (prefixes.TryGetValue(entity, out prefix)) entity = prefix;
+            string whole = name;
             if (name.StartsWith(entity, StringComparison.OrdinalIgnoreCase) && name.Length > entity.Length && name[entity.Length] != '_')
                 name = name.Substring(entity.Length);
             return columns.FirstOrDefault(c => c.Equals(entity + "_" + name, StringComparison.OrdinalIgnoreCase))
                 ?? columns.FirstOrDefault(c => c.Equals(name, StringComparison.OrdinalIgnoreCase))
-                ?? columns.FirstOrDefault(c => c.Replace("_", "").Equals(entity + name.Replace("_", ""), StringComparison.OrdinalIgnoreCase));
+                ?? columns.FirstOrDefault(c => c.Replace("_", "").Equals(entity + name.Replace("_", ""), StringComparison.OrdinalIgnoreCase))
+                ?? columns.FirstOrDefault(c => c.Equals(entity + "_" + whole, StringComparison.OrdinalIgnoreCase));
         }
 
         static List<string> Tables()

@@ -16,7 +16,7 @@ namespace HRM.Tests
     {
         static readonly Type Program = typeof(Service).Assembly.GetType("HRM.Program");
 
-        static string SignIn()
+        internal static string SignIn()
         {
             SignedIn.Session();
             Service.LoadSystem();

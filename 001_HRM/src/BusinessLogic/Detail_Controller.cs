@@ -74,10 +74,10 @@ namespace HRM.BusinessLogic
                 + " AND NOT EXISTS (SELECT 1 FROM HRM_Detail o WHERE o.Detail_InsBookNo = v.Detail_InsBookNo AND o.Detail_InsTypeCode = 'ON' AND o.Detail_FromDate >= v.Detail_FromDate)").Rows[0][0].ToString() != "0";
         }
 
-        /// <summary>The lines of a declaration month (period 0: every period) for the TK01 form.</summary>
+        /// <summary>The lines of a declaration month (period 0: every period) with their extra premiums (BSTang_/BSGiam_), for the TK01 form.</summary>
         public DataTable Detail_Get4TK01(int Period, int Month, int Year, int BranchID)
         {
-            return BusinessQuery.Table("SELECT * FROM vw_HRM_BHXH WHERE Employee_BranchID = " + BranchID + " AND Document_Month = " + Month + " AND Document_Year = " + Year
+            return BusinessQuery.Table("SELECT * FROM vw_HRM_BHXH_BoSung WHERE Employee_BranchID = " + BranchID + " AND Document_Month = " + Month + " AND Document_Year = " + Year
                 + (Period > 0 ? " AND Document_Period = " + Period : "") + " ORDER BY Detail_ID");
         }
 

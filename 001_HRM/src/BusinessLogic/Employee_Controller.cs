@@ -20,7 +20,7 @@ namespace HRM.BusinessLogic
             return _instance;
         }
 
-        const string EmployeeColumns = "SELECT e.*, e.Employee_LastName || ' ' || e.Employee_FirstName AS FullName, b.Branch_Name, b.Branch_Code FROM HRM_Employee e LEFT JOIN HRM_Branch b ON b.Branch_ID = e.Employee_BranchID";
+        const string EmployeeColumns = "SELECT * FROM vw_HRM_EmployeeReport e";
 
         /// <summary>The employees of a list of IDs written "(12,15)", for the TK1-TS declaration.</summary>
         public DataTable Employee_GetReport(string EmployeeIDs)
