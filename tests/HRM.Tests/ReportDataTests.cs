@@ -166,6 +166,53 @@ namespace HRM.Tests
         }
 
         [Fact]
+        public void DanhSachNhanVien_ListsTheEmployeesWorkingInTheMonth()
+        {
+            SignedIn.Run(() =>
+            {
+                Employee(new EmployeeInfo { Code = "NV-WORKING", StartDate = new DateTime(2019, 1, 1) });
+                Employee(new EmployeeInfo { Code = "NV-QUIT", StartDate = new DateTime(2019, 1, 1), IsQuit = true, EndDate = new DateTime(2019, 12, 31) });
+                Employee(new EmployeeInfo { Code = "NV-LATER", StartDate = new DateTime(2020, 3, 1) });
+
+                string[] codes = Codes(Data(PersonnelReport("EmployeeList", 2, 2020), "BaoCao_Employee"));
+
+                Assert.Contains("NV-WORKING", codes);
+                Assert.DoesNotContain("NV-QUIT", codes);
+                Assert.DoesNotContain("NV-LATER", codes);
+            });
+        }
+
+        [Fact]
+        public void Mau01a_ListsTheMonthsBookRequestsWithTheirEmployees()
+        {
+            SignedIn.Run(() =>
+            {
+                int id = Employee(new EmployeeInfo { Code = "CS-01" });
+                using (IssueInsBookClient wcf = Service.IssueInsBook())
+                {
+                    wcf.IssueInsBook_Insert(new IssueInsBookInfo { EmployeeID = id, Date = new DateTime(2020, 11, 5) });
+                    wcf.IssueInsBook_Insert(new IssueInsBookInfo { EmployeeID = id, Date = new DateTime(2020, 12, 5) });
+                }
+
+                DataTable rows = Data(new frmPreviewReport("BHXHMau01a", new[] { "Mẫu 01a-TBH", "11", "2020", "" }), "BaoCao_IssueInsBook");
+
+                Assert.Equal(new[] { "CS-01" }, Codes(rows));
+            });
+        }
+
+        [Fact]
+        public void Mau02a_ListsTheMonthsDeclarationLines()
+        {
+            string branch = ReportTests.SignIn();
+            Declaration(branch, 8, 2020, new object[] { "HS", "0119100020", 2.34m, 0m });
+            Declaration(branch, 9, 2020, new object[] { "HS", "0119100021", 2.34m, 0m });
+
+            DataTable rows = Data(new frmPreviewReport("BHXH_Mau02aTBH", new[] { "Mẫu 02a-TBH", "1", "8", "2020", "1", "0" }), "BaoCao_Mau02");
+
+            Assert.Equal(new[] { "0119100020" }, rows.Rows.Cast<DataRow>().Select(r => (string)r["Detail_InsBookNo"]));
+        }
+
+        [Fact]
         public void QuanLyNguoiDung_Sua_ChangesTheUsersRoles()
         {
             SignedIn.Run(() =>
