@@ -131,6 +131,18 @@ namespace HRM.Tests
         }
 
         [Fact]
+        public void KhaiBaoSuDungLD_ListsTheEmployeesTakenOnInTheMonth()
+        {
+            SignedIn.Run(() =>
+            {
+                Employee(new EmployeeInfo { Code = "SD-NEW", StartDate = new DateTime(2021, 4, 12) });
+                Employee(new EmployeeInfo { Code = "SD-OLD", StartDate = new DateTime(2021, 3, 31) });
+
+                Assert.Equal(new[] { "SD-NEW" }, Codes(Data(PersonnelReport("KhaiBaoSuDungLD", 4, 2021), "BaoCao_KhaiBaoLaoDong")));
+            });
+        }
+
+        [Fact]
         public void DSHocViecThoiViec_ListsTheEmployeesWithoutAContract()
         {
             SignedIn.Run(() =>
