@@ -690,9 +690,7 @@ namespace HRM
 
         private void mnuLanguage_Click(object sender, EventArgs e)
         {
-            // The lookup name is "frmLanguagetList", while the form that opens is frmLanguageList.
-            // A window opens only once only if the form is registered under this exact name.
-            if (!findMdiChildren("frmLanguagetList"))
+            if (!findMdiChildren("frmLanguageList"))
             {
                 frmLanguageList frmNgoaiNgu = new frmLanguageList();
                 frmNgoaiNgu.Show(dockPanelHRM);
@@ -811,10 +809,7 @@ namespace HRM
 
         private void mnuInterestRate_Click(object sender, EventArgs e)
         {
-            // The lookup is by the name "frmInterestRate", while the form opened is
-            // frmInterestRateList. Whether a second window is prevented depends on the name that
-            // form registers.
-            if (!findMdiChildren("frmInterestRate"))
+            if (!findMdiChildren("frmInterestRateList"))
             {
                 frmInterestRateList frmInterestRate = new frmInterestRateList();
                 frmInterestRate.Show(dockPanelHRM);

@@ -1523,6 +1523,8 @@ namespace HRM
             dockPaneStripSkin1.ToolWindowGradient = dockPaneStripToolWindowGradient1;
             dockPanelSkin1.DockPaneStripSkin = dockPaneStripSkin1;
             this.dockPanelHRM.Theme = new HRM.Docking.DockTheme(dockPanelSkin1);
+            // a window docked as a document gets its Activated event when its tab becomes active, as an MDI child did in DockPanelSuite 2.x
+            this.dockPanelHRM.ActiveDocumentChanged += delegate { if (this.dockPanelHRM.ActiveDocument != null) this.dockPanelHRM.ActiveDocument.OnActivated(EventArgs.Empty); };
             this.dockPanelHRM.TabIndex = 17;
             // 
             // frmMain

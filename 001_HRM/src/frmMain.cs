@@ -562,6 +562,15 @@ namespace HRM
             UpdateUI.Load_ToolStripMenuItem(ref mnuInsurance);
         }
 
+        /// <summary>
+        /// The windows open as documents in dockPanelHRM. DockPanelSuite 2.x docked them as MDI children of this form;
+        /// 3.x docks them in the panel itself (DocumentStyle.DockingWindow), where Form.MdiChildren does not see them.
+        /// </summary>
+        private new WeifenLuo.WinFormsUI.Docking.DockContent[] MdiChildren
+        {
+            get { return Array.ConvertAll(dockPanelHRM.DocumentsToArray(), d => (WeifenLuo.WinFormsUI.Docking.DockContent)d); }
+        }
+
         private bool findMdiChildren(string formName)
         {
             bool isExisting=false;
@@ -570,7 +579,7 @@ namespace HRM
                 if(MdiChildren[i].Name==formName)
                 {
                     isExisting = true;
-                    MdiChildren[i].BringToFront();
+                    MdiChildren[i].Activate();
                     break;
                 }
             }
@@ -584,7 +593,7 @@ namespace HRM
                 if (MdiChildren[i].Name == formName&&MdiChildren[i].Text==formText)
                 {
                     isExisting = true;
-                    MdiChildren[i].BringToFront();
+                    MdiChildren[i].Activate();
                     break;
                 }
             }

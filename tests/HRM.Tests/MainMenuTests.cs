@@ -25,13 +25,8 @@ namespace HRM.Tests
                 Service.LoadSystem();
                 using (HRMServiceProxy.EmployeeClient employees = Service.Employee())
                     employees.Employee_Insert(new HRMServiceProxy.EmployeeInfo { Code = "NV-MENU", FirstName = "Menu", LastName = "Thử", BranchID = 1, StartDate = DateTime.Today });
-                frmMain main = new frmMain();
-                // frmMain_Load would ask for the sign-in above; the rest of what it does on OK runs here
-                main.Load -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), main, typeof(frmMain).GetMethod("frmMain_Load", Private));
-                main.Show();
+                frmMain main = Main();
                 DockPanel dock = Field<DockPanel>(main, "dockPanelHRM");
-                FormGlobals.dockPanel = dock;
-                typeof(frmMain).GetMethod("AuthenticUser", Private).Invoke(main, null);
                 Assert.Equal(UIParamater.Quyen_HoSoCanBo.View, Field<ToolStripMenuItem>(main, "mnuEmployeeList").Enabled);
 
                 foreach (string item in new[] { "mnuUsers", "mnuBranch", "mnuEmployeeList", "mnuInsuranceFactor" })
@@ -58,6 +53,17 @@ namespace HRM.Tests
             });
         }
 
+        /// <summary>The main window shown as after a sign-in (frmMain_Load would ask for it; the rest of what it does on OK runs here).</summary>
+        internal static frmMain Main()
+        {
+            frmMain main = new frmMain();
+            main.Load -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), main, typeof(frmMain).GetMethod("frmMain_Load", Private));
+            main.Show();
+            FormGlobals.dockPanel = Field<DockPanel>(main, "dockPanelHRM");
+            typeof(frmMain).GetMethod("AuthenticUser", Private).Invoke(main, null);
+            return main;
+        }
+
         /// <summary>The tab shows a grid bound to rows from the server.</summary>
         static void frmListBaseRows(Control form, string item)
         {
@@ -72,7 +78,7 @@ namespace HRM.Tests
             return parent.Controls.Cast<Control>().SelectMany(c => c is DataGridView ? new[] { (DataGridView)c } : Grids(c));
         }
 
-        static T Field<T>(object o, string name)
+        internal static T Field<T>(object o, string name)
         {
             return (T)o.GetType().GetField(name, Private).GetValue(o);
         }
