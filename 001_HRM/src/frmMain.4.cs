@@ -97,6 +97,7 @@ namespace HRM
                 _EmployeeInfo.FirstName = _FileName.Trim();
                 _EmployeeInfo.LastName = strTemp.Trim();
                 _EmployeeInfo.CardNo = "";
+                _EmployeeInfo.BranchID = Program.intBranchID;
 
                 // The highest existing code is fetched again for every row. The previous row's
                 // insert is therefore counted, so codes climb one per inserted employee. If the
@@ -966,10 +967,10 @@ namespace HRM
 
         private void mnuImportEmployee_Click(object sender, EventArgs e)
         {
-            // Only .xls files can be chosen. The file is handled wherever the dialog's FileOk
-            // result is consumed, not in this handler.
+            // Only .xls files can be chosen; the chosen file's employees are imported.
             openFileDialog1.Filter = "(*.xls)|*.xls";
-            openFileDialog1.ShowDialog(this);
+            if (openFileDialog1.ShowDialog(this) == DialogResult.OK)
+                InputData(openFileDialog1.FileName);
         }
 
         private void mnuScienceManagement_Click(object sender, EventArgs e)

@@ -1,8 +1,11 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using WeifenLuo.WinFormsUI.Docking;
+using NPOI.HSSF.UserModel;
+using NPOI.SS.UserModel;
 using Xunit;
 
 namespace HRM.Tests
@@ -49,6 +52,60 @@ namespace HRM.Tests
                 Assert.Empty(dock.Documents);
                 main.Close();
             });
+        }
+
+        [Fact]
+        public void ImportEmployees_SavesTheFilesEmployees()
+        {
+            // the columns InputData reads, one row an employee
+            string[] columns = { "HOTEN", "NGAYSINH", "GIOITINH", "DIACHI", "SOCMND", "NGAYCMND", "NOICAP", "SOBHXH", "SOKCB", "MA_BV", "MAPB", "TUTHANG", "ML", "PC1", "PC2", "PC3", "PC4", "PA", "TYLE", "MA_TINH" };
+            string[][] rows =
+            {
+                new[] { "Le Van Nam", "15/03/1985", "", "Ha Noi", "012345678", "01/02/2010", "CA Ha Noi", "IMP0000001", "HN-01", "001", "", "01/01/2020", "2.34", "0", "0", "0", "0", "TN", "28.5", "01" },
+                new[] { "Tran Thi Hoa", "20/11/1990", "X", "Hai Phong", "087654321", "", "", "IMP0000002", "", "002", "", "01/06/2021", "5500000", "0", "0", "0", "0", "TN", "25", "01" },
+            };
+            string file = Path.Combine(Path.GetTempPath(), "hoso-canbo.xls");
+            HSSFWorkbook book = new HSSFWorkbook();
+            ISheet sheet = book.CreateSheet("HoSo");
+            for (int r = 0; r <= rows.Length; r++)
+            {
+                IRow row = sheet.CreateRow(r);
+                for (int c = 0; c < columns.Length; c++)
+                    row.CreateCell(c).SetCellValue(r == 0 ? columns[c] : rows[r - 1][c]);
+            }
+            using (FileStream fs = File.Create(file))
+                book.Write(fs);
+
+            SignedIn.Run(() =>
+            {
+                Service.LoadSystem();
+                frmMain main = MainMenuTests.Main();
+                // Nhân sự › Import hồ sơ cán bộ: the file dialog is given the file and accepted
+                OpenFileDialog dialog = MainMenuTests.Field<OpenFileDialog>(main, "openFileDialog1");
+                dialog.FileName = file;
+                Timer accept = new Timer { Interval = 500 };
+                accept.Tick += delegate
+                {
+                    Form shown = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.AcceptButton != null);
+                    if (shown != null) { accept.Stop(); ((Button)shown.AcceptButton).PerformClick(); }
+                };
+                accept.Start();
+                MainMenuTests.Field<ToolStripMenuItem>(main, "mnuImportEmployee").PerformClick();
+                accept.Stop();
+                main.Close();
+            });
+            using (HRMServiceProxy.EmployeeClient employees = Service.Employee())
+            {
+                HRMServiceProxy.EmployeeInfo nam = employees.Employee_GetInfoBySIBookNo("IMP0000001"), hoa = employees.Employee_GetInfoBySIBookNo("IMP0000002");
+                Assert.Equal(new[] { "Le Van", "Nam" }, new[] { nam.LastName, nam.FirstName });
+                Assert.Equal(new DateTime(1985, 3, 15), nam.DateOfBirth);
+                Assert.True(nam.Sex);
+                Assert.Equal(new[] { "Tran Thi", "Hoa" }, new[] { hoa.LastName, hoa.FirstName });
+                Assert.False(hoa.Sex);
+                Assert.Equal(new[] { 1, 1 }, new[] { nam.BranchID, hoa.BranchID });
+                Assert.NotEqual(nam.Code, hoa.Code);
+                Assert.Equal("Hai Phong", hoa.Address);
+            }
         }
     }
 }
