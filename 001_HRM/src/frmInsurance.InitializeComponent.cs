@@ -82,6 +82,7 @@ namespace HRM
             txtDocument_Year = Txt(grbChung, "txtDocument_Year", 305, 19, 50);
             label4 = Lbl(grbChung, "label4", "Kỳ", 365, 22);
             txtDocument_Period = Txt(grbChung, "txtDocument_Period", 390, 19, 35);
+            txtDocument_Period.Text = "1";
             label5 = Lbl(grbChung, "label5", "Ngày lập", 435, 22);
             txtDocument_Date = new MaskedTextBox { Name = "txtDocument_Date", Mask = "00/00/0000", Location = new Point(495, 19), Width = 80 };
             grbChung.Controls.Add(txtDocument_Date);
@@ -166,6 +167,9 @@ namespace HRM
             txtOldAmount = Txt(grbMucCuTien, "txtOldAmount", 100, 19, 120);
             label31 = Lbl(grbMucMoiTien, "label31", "Mức lương", 8, 22);
             txtNewAmount = Txt(grbMucMoiTien, "txtNewAmount", 100, 19, 120);
+
+            // the amounts and factors start at 0, as NewText leaves them: CheckValid reads the hidden ones too
+            FormGlobals.TextBox_SetValue(0, txtOldAmount, txtNewAmount, txtDetail_Oldbasicfactor, txtDetail_Oldpositionfactor, txtDetail_Oldoverfactor, txtDetail_Oldjobfactor, txtDetail_Oldareafactor, txtDetail_Newbasicfactor, txtDetail_Newpositionfactor, txtDetail_Newoverfactor, txtDetail_Newjobfactor, txtDetail_Newareafactor, txtCountMonth);
 
             label27 = Lbl(grbPhatSinh, "label27", "Ghi chú", 8, 235);
             txtDetail_Description = Txt(grbPhatSinh, "txtDetail_Description", 90, 232, 540);

@@ -184,6 +184,7 @@ namespace HRM
                 FormGlobals.Control_SetValue(txtDocument_Medical, _RateInfo.Rate_Medical);
                 FormGlobals.Control_SetValue(txtDocument_Unemployed, _RateInfo.Rate_Unemployed);
                 txtDocument_Basicsalary.Text = _wcfSalary.BasicSalary_GetInfoByDate(_ViewDate).Amount.ToString(UIParamater.Phay2So);
+                LoadList();
             }
             txtDetail_Insbookno.Focus();
         }
@@ -386,6 +387,10 @@ namespace HRM
             _col.Add(FormGlobals.Grid_NewColumn<DataGridViewTextBoxColumn>("Thu thẻ", "Detail_Oldjobfactor_Percent", 0));
             _col.Add(FormGlobals.Grid_NewColumn<DataGridViewTextBoxColumn>("Detail_ID", "Detail_Newoverfactor_Percent", 0));
             _col.Add(FormGlobals.Grid_NewColumn<DataGridViewTextBoxColumn>("ID Ctừ", "Detail_Newjobfactor_Percent", 0));
+
+            // Nhập Excel fills the amounts and the factors of each line, whichever the type: hidden columns for the other type
+            foreach (string name in new[] { "Detail_NewAmount", "Detail_OldAmount", "Detail_NewBasicFactor", "Detail_NewPositionFactor", "Detail_NewOverFactor", "Detail_NewJobFactor", "Detail_NewAreaFactor", "Detail_OldBasicFactor", "Detail_OldPositionFactor", "Detail_OldOverFactor", "Detail_OldJobFactor", "Detail_OldAreaFactor" })
+                if (!_col.Exists(c => c.Name == name)) _col.Add(FormGlobals.Grid_NewColumn<DataGridViewTextBoxColumn>(name, name, 0));
 
             // Merged headers group each Tăng/Giảm pair under its insurance name, and the three
             // rate columns under one shared header.
