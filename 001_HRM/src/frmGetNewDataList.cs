@@ -23,6 +23,8 @@ namespace HRM
 
         public string SelectedID { get; private set; }
 
+        private static readonly string[] Shown = { "Check", "Chọn", "Employee_Code", "Mã NV", "Employee_LastName", "Họ", "Employee_FirstName", "Tên", "Employee_SIBookNo", "Số sổ BHXH", "Employee_DateOfBirth", "Ngày sinh", "Department_Name", "Phòng ban" };
+
         public frmGetNewDataList(RoleRightInfo listRole)
         {
             this.listRole = listRole;
@@ -54,7 +56,14 @@ namespace HRM
             dtList.Columns["Check"].SetOrdinal(0);
             dgvList.DataSource = dtList;
             foreach (DataGridViewColumn c in dgvList.Columns)
+            {
                 c.ReadOnly = c.Name != "Check";
+                c.Visible = Array.IndexOf(Shown, c.Name) >= 0;
+            }
+            // the employee's columns under their captions
+            for (int i = 0; i < Shown.Length; i += 2)
+                if (dgvList.Columns.Contains(Shown[i]))
+                    dgvList.Columns[Shown[i]].HeaderText = Shown[i + 1];
         }
 
         protected virtual void btnOK_Click(object sender, EventArgs e)

@@ -62,9 +62,8 @@ namespace HRM
                         {
                             txtDetail_Insbookno.Text = lstEmployee.Items[i].SubItems[0].Text;
                             txtEmployee_FullName.Text = lstEmployee.Items[i].SubItems[1].Text;
-                            // Here the employee ID is read from column 3, as in
-                            // lstEmployee_KeyDown. The Return handler below reads column 2, so the
-                            // list must keep both columns consistent.
+                            // The employee ID is read from column 3, as in lstEmployee_KeyDown and
+                            // the Return handler below.
                             _EmployeeID = Convert.ToInt32(lstEmployee.Items[i].SubItems[3].Text);
                             _MedicalPlace = "";
                             // The medical place is looked up from the cached employee table by

@@ -25,6 +25,9 @@ namespace HRM.Tests
                 using (InsTypeClient types = Service.InsType())
                     types.InsType_Insert(new InsTypeInfo { Code = "TM", Name = "Tăng mới" });
                 Service.LoadSystem();
+                // employees that other tests add carry no book number, where the program's own dialogs save an empty one
+                foreach (DataRow r in LocalDB.dtTableEmployee.Select("Employee_SIBookNo IS NULL"))
+                    r["Employee_SIBookNo"] = "";
                 DateTime month = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
                 frmInsurance form = new frmInsurance(0, UIParamater.Quyen_PhatSinhBaoHiem, month, "HS", 1);
 
