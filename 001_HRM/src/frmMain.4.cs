@@ -97,6 +97,7 @@ namespace HRM
                 _EmployeeInfo.FirstName = _FileName.Trim();
                 _EmployeeInfo.LastName = strTemp.Trim();
                 _EmployeeInfo.CardNo = "";
+                _EmployeeInfo.BranchID = Program.intBranchID;
 
                 // The highest existing code is fetched again for every row. The previous row's
                 // insert is therefore counted, so codes climb one per inserted employee. If the
@@ -690,9 +691,7 @@ namespace HRM
 
         private void mnuLanguage_Click(object sender, EventArgs e)
         {
-            // The lookup name is "frmLanguagetList", while the form that opens is frmLanguageList.
-            // A window opens only once only if the form is registered under this exact name.
-            if (!findMdiChildren("frmLanguagetList"))
+            if (!findMdiChildren("frmLanguageList"))
             {
                 frmLanguageList frmNgoaiNgu = new frmLanguageList();
                 frmNgoaiNgu.Show(dockPanelHRM);
@@ -811,10 +810,7 @@ namespace HRM
 
         private void mnuInterestRate_Click(object sender, EventArgs e)
         {
-            // The lookup is by the name "frmInterestRate", while the form opened is
-            // frmInterestRateList. Whether a second window is prevented depends on the name that
-            // form registers.
-            if (!findMdiChildren("frmInterestRate"))
+            if (!findMdiChildren("frmInterestRateList"))
             {
                 frmInterestRateList frmInterestRate = new frmInterestRateList();
                 frmInterestRate.Show(dockPanelHRM);
@@ -971,10 +967,10 @@ namespace HRM
 
         private void mnuImportEmployee_Click(object sender, EventArgs e)
         {
-            // Only .xls files can be chosen. The file is handled wherever the dialog's FileOk
-            // result is consumed, not in this handler.
+            // Only .xls files can be chosen; the chosen file's employees are imported.
             openFileDialog1.Filter = "(*.xls)|*.xls";
-            openFileDialog1.ShowDialog(this);
+            if (openFileDialog1.ShowDialog(this) == DialogResult.OK)
+                InputData(openFileDialog1.FileName);
         }
 
         private void mnuScienceManagement_Click(object sender, EventArgs e)
