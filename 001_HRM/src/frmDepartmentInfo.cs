@@ -4,6 +4,7 @@ namespace HRM
     using System.ComponentModel;
     using System.Data;
     using System.Drawing;
+    using System.Linq;
     using System.Windows.Forms;
     using HRM.HRMServiceProxy;
     using ListItem = System.Web.UI.WebControls.ListItem;
@@ -43,12 +44,17 @@ namespace HRM
         {
             this.InitializeComponent();
             this.loadBranch();
+            this.cboBranch.SelectedValue = BranchID;
             this._DeptID = DepID;
             this._MasterID = MasterID;
             this._BranchID = BranchID;
             // This must run after _DeptID is set. The tree builders compare each row with _DeptID
             // to keep the department being edited out of its own parent list.
             this.loadDepartment(this._BranchID);
+            if ((this._DeptID == 0) && (this._MasterID > 0))
+            {
+                this.cboDepartment_Name.SelectedItem = this.cboDepartment_Name.Items.Cast<ListItem>().FirstOrDefault(i => i.Value == this._MasterID.ToString());
+            }
             this.wcfDP = Service.Department();
             this.dlgResult = DialogResult.Cancel;
             this._DPInfo = new HRM.HRMServiceProxy.DepartmentInfo();
@@ -486,7 +492,7 @@ namespace HRM
             this.AutoScaleDimensions = new System.Drawing.SizeF(6f, 13f);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.FromArgb(215, 227, 242);
-            this.ClientSize = new System.Drawing.Size(421, 227);
+            this.ClientSize = new System.Drawing.Size(421, 265);
             this.Controls.Add(this.panel2);
             this.Controls.Add(this.toolStrip1);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
@@ -521,9 +527,8 @@ namespace HRM
                 // branch as the parent saves MasterID 0.
                 ListItem item = new ListItem(str3, "0");
                 this.cboDepartment_Name.Items.Add(item);
-                // Every branch header replaces the previous selection. A new department therefore
-                // starts with the last branch in the list selected.
-                if (this._DeptID == 0)
+                // A new department starts under the header of the branch it is opened for.
+                if ((this._DeptID == 0) && (str2 == this._BranchID.ToString()))
                 {
                     this.cboDepartment_Name.SelectedItem = item;
                 }

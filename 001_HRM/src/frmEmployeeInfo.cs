@@ -382,6 +382,7 @@ namespace HRM
                         _wcfEployee.Employee_UpdateImage(_employeeInfo.ID, _Image);
                     }
                     _employeeInfo = _wcfEployee.Employee_GetInfo(_employeeID);
+                    EmployeeID = Nhanvien();
                     string s = _employeeInfo.SIBookNo;
                     txtEmployee_BookNo.Text = s;
                     this.txtEmployee_BookNo.Tag = s;

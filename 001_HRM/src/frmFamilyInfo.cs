@@ -22,6 +22,7 @@ namespace HRM
         public frmFamilyInfo(int FamilyID,int EmployeeID,RoleRightInfo _listRole)
         {
             InitializeComponent();
+            LoadLanguage();
             dlgResult = DialogResult.Cancel;
             _FamilyInfo = new FamilyInfo();
             _FamilyInfo.ID = FamilyID;

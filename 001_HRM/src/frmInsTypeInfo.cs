@@ -60,7 +60,7 @@ namespace HRM {
             // blank.
             if (this.txtCode.Text.Trim().Length == 0) {
                 this.txtCode.Focus();
-                MessageBox.Show(UpdateUI.GetString("chuanhaptongiao"), UIParamater.TitleProject, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show("Chưa nhập mã phương án", UIParamater.TitleProject, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return false;
             }
             return true;

@@ -529,10 +529,10 @@ namespace HRM
                 {
                     f.Close();
                 }
-                this.tltBranch.Text = string.Format("{0} - {1}", Program.strBranchCode, Program.strBranch);
+                StatusStrip_SetText(this.tltBranch, string.Format("{0} - {1}", Program.strBranchCode, Program.strBranch));
                 // The invariant culture gives the employee total the same digit format whatever
                 // the machine's regional settings are.
-                this.tlbTotalEmp.Text = string.Format(" {0}", Program.TotalEmployee.ToString(CultureInfo.InvariantCulture));
+                StatusStrip_SetText(this.tlbTotalEmp, Program.TotalEmployee.ToString(CultureInfo.InvariantCulture));
 
                 // The insurance type can differ between units, so the menu visibility is worked
                 // out again after switching.

@@ -13,13 +13,14 @@ namespace HRM
             {
                 using (PositionDetailClient wcf = Service.PositionDetail())
                     return PositionDetailID > 0 ? wcf.PositionDetail_Update((PositionDetailInfo)o) : wcf.PositionDetail_Insert((PositionDetailInfo)o) > 0;
-            }, "DepartmentID", "Phòng ban", "PositionID", "Chức vụ", "GradeID", "Ngạch", "BeginDate", "Từ ngày", "EndDate", "Đến ngày", "Job", "Công việc",
+            }, "DepartmentID", "Phòng ban", "PositionID", "Chức vụ", "GradeID", "Ngạch", "LevelID", "Bậc", "BeginDate", "Từ ngày", "EndDate", "Đến ngày", "DateSalary", "Ngày xếp lương", "Job", "Công việc",
                "BasicFactor", "HSL cơ bản", "PositionFactor", "HSL chức vụ", "BasicSalary", "Lương cơ bản", "PositionAllowance", "Phụ cấp chức vụ",
                "LunchAllowance", "Phụ cấp ăn trưa", "TelephoneAllowance", "Phụ cấp điện thoại", "TotalSalary", "Lương thực nhận", "IsActive", "Hiện tại", "Description", "Ghi chú")
         {
             Lookup("DepartmentID", Service.Department().Department_GetAllWithBranch(Program.intBranchID).Tables[0], "Department_ID", "Department_Name");
             Lookup("PositionID", Service.Position().Position_GetAll().Tables[0], "Position_ID", "Position_Name");
             Lookup("GradeID", Service.Grade().Grade_GetAll().Tables[0], "Grade_ID", "Grade_Name");
+            Lookup("LevelID", Service.Level().Level_GetAll().Tables[0], "Level_ID", "Level_Name");
         }
 
         public string EmployeeCode

@@ -21,7 +21,8 @@ namespace HRM
         public frmRoles()
         {
             InitializeComponent();
-            LoadRoles();
+            // On Load: Mono binds a grid again, with new columns, when its form is shown
+            Load += delegate { LoadRoles(); };
         }
 
         private void InitializeComponent()

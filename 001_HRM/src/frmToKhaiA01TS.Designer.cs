@@ -183,6 +183,7 @@ namespace HRM
             this.btnExit.Size = new System.Drawing.Size(58, 22);
             this.btnExit.Text = "Thoát";
             this.btnExit.ToolTipText = "(Esc)";
+            this.btnExit.Click += new System.EventHandler(this.btnExit_Click);
             // 
             // frmToKhaiA01TS
             // 
@@ -192,11 +193,13 @@ namespace HRM
             this.Controls.Add(this.toolStrip1);
             this.Controls.Add(this.groupBox3);
             this.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.KeyPreview = true;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "frmToKhaiA01TS";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Mẫu tờ khai tham gia BHXH, BHYT TK01";
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frm_KeyDown);
             this.groupBox3.ResumeLayout(false);
             this.groupBox3.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dgvList)).EndInit();

@@ -26,6 +26,16 @@ namespace HRM
             _rpType = _Type;
         }
 
+        private void btnExit_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+
+        private void frm_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Escape) Close();
+        }
+
         void GetSelectedID()
         {
             // Commits a pending checkbox edit, so a box ticked just before the click is counted.

@@ -346,6 +346,14 @@ namespace HRM
             FormGlobals.App_ProgressShow(new MethodInvoker(() => LoadList(dDT, "")), "Đang tải dữ liệu...");
 
         }
+        private void btnExit_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+        private void frm_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Escape) Close();
+        }
         private void btnExportWord_Click(object sender, EventArgs e)
         {
             GetSelectedID();
@@ -758,6 +766,7 @@ namespace HRM
             this.btnExit.Size = new System.Drawing.Size(58, 22);
             this.btnExit.Text = "Thoát";
             this.btnExit.ToolTipText = "(Esc)";
+            this.btnExit.Click += new System.EventHandler(this.btnExit_Click);
             // 
             // toolStripLabel1
             // 
@@ -769,6 +778,7 @@ namespace HRM
             // 
             this.txtKy.Name = "txtKy";
             this.txtKy.Size = new System.Drawing.Size(40, 25);
+            this.txtKy.TextBox.MinimumSize = new System.Drawing.Size(40, 0);
             // 
             // toolStripLabel2
             // 
@@ -780,6 +790,7 @@ namespace HRM
             // 
             this.txtThang.Name = "txtThang";
             this.txtThang.Size = new System.Drawing.Size(40, 25);
+            this.txtThang.TextBox.MinimumSize = new System.Drawing.Size(40, 0);
             // 
             // toolStripLabel3
             // 
@@ -791,6 +802,7 @@ namespace HRM
             // 
             this.txtNam.Name = "txtNam";
             this.txtNam.Size = new System.Drawing.Size(50, 25);
+            this.txtNam.TextBox.MinimumSize = new System.Drawing.Size(50, 0);
             // 
             // btnHienThi
             // 
@@ -828,11 +840,13 @@ namespace HRM
             this.Controls.Add(this.toolStrip1);
             this.Controls.Add(this.groupBox3);
             this.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
+            this.KeyPreview = true;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "frmToKhaiA01TSOnline";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Mẫu tờ khai tham gia BHXH, BHYT TK01";
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frm_KeyDown);
             this.groupBox3.ResumeLayout(false);
             this.groupBox3.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dgvList)).EndInit();

@@ -54,12 +54,16 @@ namespace HRM
                 dt = wcfUser.UserBranch_GetListChuyenQuan(1, Program.strUserName).Tables[0];
                 wcfUser.Close();
             }
-            dgvList.DataSource = dt;
-            foreach (DataGridViewColumn c in dgvList.Columns)
-                c.Visible = c.Name == "Branch_Code" || c.Name == "Branch_Name" || c.Name == "Branch_Address";
-            if (dgvList.Columns.Contains("Branch_Code")) dgvList.Columns["Branch_Code"].HeaderText = "Mã";
-            if (dgvList.Columns.Contains("Branch_Name")) { dgvList.Columns["Branch_Name"].HeaderText = "Tên đơn vị"; dgvList.Columns["Branch_Name"].Width = 220; }
-            if (dgvList.Columns.Contains("Branch_Address")) dgvList.Columns["Branch_Address"].HeaderText = "Địa chỉ";
+            // Bound as the dialog loads: Mono binds a grid again, with new columns, when its form is shown
+            Load += delegate
+            {
+                dgvList.DataSource = dt;
+                foreach (DataGridViewColumn c in dgvList.Columns)
+                    c.Visible = c.Name == "Branch_Code" || c.Name == "Branch_Name" || c.Name == "Branch_Address";
+                if (dgvList.Columns.Contains("Branch_Code")) dgvList.Columns["Branch_Code"].HeaderText = "Mã";
+                if (dgvList.Columns.Contains("Branch_Name")) { dgvList.Columns["Branch_Name"].HeaderText = "Tên đơn vị"; dgvList.Columns["Branch_Name"].Width = 220; }
+                if (dgvList.Columns.Contains("Branch_Address")) dgvList.Columns["Branch_Address"].HeaderText = "Địa chỉ";
+            };
             return ShowDialog();
         }
 

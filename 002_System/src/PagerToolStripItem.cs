@@ -131,6 +131,9 @@ public class PagerToolStripItem : ToolStripControlHost
         btnNext.Enabled = btnLast.Enabled = m_PageIndex < PageCount - 1;
         if (cboPageSize.Items.Contains(m_PageSize))
             cboPageSize.SelectedItem = m_PageSize;
+        // The panel takes the width of its buttons and label: a ToolStrip does not size a hosted panel
+        Control.Size = Control.PreferredSize;
+        if (Owner != null) Owner.PerformLayout();
     }
 
     protected override void Dispose(bool disposing)

@@ -140,7 +140,7 @@ SELECT * FROM HRM_Header WHERE Document_Month = @_Month AND Document_Year = @_Ye
 -- Header_GetList
 SELECT * FROM HRM_Header WHERE Document_BranchCode = @_BranchCode AND Document_Month = @_Month AND Document_Year = @_Year AND Document_Type = @_Type ORDER BY Document_Period;
 -- Detail_GetList
-SELECT v.*, CASE WHEN Detail_Difference > 0 THEN Detail_Difference * Detail_SocialRate / 100 ELSE 0 END AS BSTang_BHXH, CASE WHEN Detail_Difference < 0 THEN -Detail_Difference * Detail_SocialRate / 100 ELSE 0 END AS BSGiam_BHXH, CASE WHEN Detail_Difference > 0 THEN Detail_Difference * Detail_MedicalRate / 100 ELSE 0 END AS BSTang_BHYT, CASE WHEN Detail_Difference < 0 THEN -Detail_Difference * Detail_MedicalRate / 100 ELSE 0 END AS BSGiam_BHYT, CASE WHEN Detail_Difference > 0 THEN Detail_Difference * Detail_UnemployedRate / 100 ELSE 0 END AS BSTang_BHTN, CASE WHEN Detail_Difference < 0 THEN -Detail_Difference * Detail_UnemployedRate / 100 ELSE 0 END AS BSGiam_BHTN FROM vw_HRM_BHXH v WHERE Detail_DocumentID = @_DocumentID ORDER BY Detail_ID;
+SELECT * FROM vw_HRM_BHXH_BS WHERE Detail_DocumentID = @_DocumentID ORDER BY Detail_ID;
 -- Detail_Delete
 DELETE FROM HRM_Detail WHERE Detail_ID = @DetailID OR (@DetailID = 0 AND Detail_DocumentID = @_DocumentID); SELECT changes();
 -- Detail_Exist

@@ -86,3 +86,5 @@ CREATE TABLE HRM_Visa (Visa_ID INTEGER PRIMARY KEY AUTOINCREMENT, Visa_EmployeeI
 ALTER TABLE HRM_Employee ADD COLUMN Employee_Image BLOB;
 ALTER TABLE HRM_PositionDetail ADD COLUMN PD_OtherAllowance DECIMAL;
 ALTER TABLE HRM_Comment ADD COLUMN Comment_Date DATETIME;
+-- A declaration line with the supplementary amounts (BS) its change makes: Detail_Difference times each rate, increase and decrease apart
+CREATE VIEW vw_HRM_BHXH_BS AS SELECT v.*, CASE WHEN Detail_Difference > 0 THEN Detail_Difference * Detail_SocialRate / 100 ELSE 0 END AS BSTang_BHXH, CASE WHEN Detail_Difference < 0 THEN -Detail_Difference * Detail_SocialRate / 100 ELSE 0 END AS BSGiam_BHXH, CASE WHEN Detail_Difference > 0 THEN Detail_Difference * Detail_MedicalRate / 100 ELSE 0 END AS BSTang_BHYT, CASE WHEN Detail_Difference < 0 THEN -Detail_Difference * Detail_MedicalRate / 100 ELSE 0 END AS BSGiam_BHYT, CASE WHEN Detail_Difference > 0 THEN Detail_Difference * Detail_UnemployedRate / 100 ELSE 0 END AS BSTang_BHTN, CASE WHEN Detail_Difference < 0 THEN -Detail_Difference * Detail_UnemployedRate / 100 ELSE 0 END AS BSGiam_BHTN FROM vw_HRM_BHXH v;

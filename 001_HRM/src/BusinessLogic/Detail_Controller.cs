@@ -77,7 +77,7 @@ namespace HRM.BusinessLogic
         /// <summary>The lines of a declaration month (period 0: every period) for the TK01 form.</summary>
         public DataTable Detail_Get4TK01(int Period, int Month, int Year, int BranchID)
         {
-            return BusinessQuery.Table("SELECT * FROM vw_HRM_BHXH WHERE Employee_BranchID = " + BranchID + " AND Document_Month = " + Month + " AND Document_Year = " + Year
+            return BusinessQuery.Table("SELECT * FROM vw_HRM_BHXH_BS WHERE Employee_BranchID = " + BranchID + " AND Document_Month = " + Month + " AND Document_Year = " + Year
                 + (Period > 0 ? " AND Document_Period = " + Period : "") + " ORDER BY Detail_ID");
         }
 

@@ -73,6 +73,18 @@ namespace HRM.HRMServiceProxy {
         [System.Runtime.Serialization.DataMemberAttribute()] public string Branch_BHXHBossofProvince { get; set; }
         [System.Runtime.Serialization.DataMemberAttribute()] public string Branch_BHXHOfficers { get; set; }
         [System.Runtime.Serialization.DataMemberAttribute()] public string Branch_ScheduledMan { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()] public decimal MedicalInsurancePercent { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()] public decimal SocialInsurancePercent { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()] public decimal MedicalInsurancePercentLabour { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()] public decimal SocialInsurancePercentLabour { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()] public decimal UnemployedInsCompany { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()] public decimal UnemployedIns { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()] public decimal TradeUnion { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()] public decimal FamilySalary { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()] public int CloseBook { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()] public int Joining { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()] public int TotalDateWork { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()] public string Description { get; set; }
     }
 
     [System.Runtime.Serialization.DataContractAttribute(Name="CandidateInfo", Namespace="http://HRMService")]
