@@ -28,7 +28,7 @@ namespace HRM
             btnNew = new ToolStripButton("Thê&m", Properties.Resources._new, delegate { Row_New(); }) { Tag = "taomoi", ToolTipText = "(F2)" };
             btnEdit = new ToolStripButton("&Sửa", Properties.Resources.edit, delegate { Row_Edit(); }) { Tag = "sua", ToolTipText = "(F3)" };
             btnDel = new ToolStripButton("&Xóa", Properties.Resources.Delete, delegate { Row_Delete(); }) { Tag = "xoa", ToolTipText = "(Delete)" };
-            pager = new PagerToolStripItem { Alignment = ToolStripItemAlignment.Right };
+            pager = new PagerToolStripItem();
             pager.PageSize = UIParamater.pageSize;
             tsToolbar.Items.AddRange(new ToolStripItem[] { btnNew, new ToolStripSeparator(), btnEdit, new ToolStripSeparator(), btnDel, pager });
             dgvList = new dgvUser { Name = "dgvList", Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, AllowUserToDeleteRows = false, RowHeadersVisible = false, SelectionMode = DataGridViewSelectionMode.FullRowSelect, BackgroundColor = SystemColors.Window, MultiSelect = false };
