@@ -4,8 +4,6 @@ using WeifenLuo.WinFormsUI.Docking;
 using HRM.Common;
 using CustomUIControls;
 using HRM.HRMServiceProxy;
-using HRM.Report;
-using HRM.DataSetReport;
 using DevAge.Windows.Forms;
 using SourceGrid;
 

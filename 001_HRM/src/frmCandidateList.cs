@@ -25,8 +25,7 @@ namespace HRM
 
         protected override Form InfoForm(int id)
         {
-            return new frmInfoBase(Text, id > 0 ? wcf.Candidate_GetInfo(id) : new CandidateInfo(), listRole, o => id > 0 ? wcf.Candidate_Update((CandidateInfo)o) : wcf.Candidate_Insert((CandidateInfo)o) > 0,
-                "No", "Mã", "LastName", "Họ và tên đệm", "FirstName", "Tên");
+            return new frmCandidate(id, listRole);
         }
 
         protected override int Using(int id)

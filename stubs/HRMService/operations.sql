@@ -255,3 +255,33 @@ SELECT pd.*, d.Department_Name AS DepartmentName, p.Position_Name AS PositionNam
 SELECT lc.*, ct.ContractType_Name, ct.ContractType_Insurance, ct.ContractType_Probation FROM HRM_LabourContract lc LEFT JOIN HRM_ContractType ct ON ct.ContractType_ID = lc.LC_ContractTypeID WHERE lc.LC_EmployeeID = @EmployeeID ORDER BY lc.LC_BeginDate;
 -- Award_GetAllByEmployee
 SELECT a.*, a.Award_Type AS Award_TypeName FROM HRM_Award a WHERE a.Award_EmployeeID = @employeeid ORDER BY a.Award_Date;
+-- Candidate_AutoCreateCode
+SELECT 'UV' || substr('0000' || (COALESCE(MAX(Candidate_ID), 0) + 1), -4) AS Candidate_No FROM HRM_Candidate;
+-- Candidate_Exist
+SELECT COUNT(*) FROM HRM_Candidate WHERE Candidate_No = @CandidateNo AND Candidate_ID <> @CandidateID;
+-- CC_GetList
+SELECT ROW_NUMBER() OVER (ORDER BY CC_ID) AS RowNumber, * FROM HRM_CC WHERE CC_CandidateID = @CandidateID ORDER BY CC_ID;
+-- CC_Exist
+SELECT COUNT(*) FROM HRM_CC WHERE CC_CandidateID = @CC_CandidateID AND CC_AuthorityIssue = @CCNo AND CC_ID <> @CCID;
+-- CWB_GetList
+SELECT ROW_NUMBER() OVER (ORDER BY CWB_ID) AS RowNumber, * FROM HRM_CWB WHERE CWB_CandidateID = @CandidateID ORDER BY CWB_ID;
+-- CWB_Exist
+SELECT COUNT(*) FROM HRM_CWB WHERE CWB_CandidateID = @CandidateID AND CWB_CompanyName = @CWBNo AND CWB_ID <> @CWBID;
+-- CFamily_GetList
+SELECT ROW_NUMBER() OVER (ORDER BY CFamily_ID) AS RowNumber, * FROM HRM_CFamily WHERE CFamily_CandidateID = @CandidateID ORDER BY CFamily_ID;
+-- CFamily_Exist
+SELECT COUNT(*) FROM HRM_CFamily WHERE CFamily_CandidateID = @CandidateID AND CFamily_Name = @CFamilyNo AND CFamily_ID <> @CFamilyID;
+-- CLanguage_GetList
+SELECT ROW_NUMBER() OVER (ORDER BY CLanguage_ID) AS RowNumber, * FROM HRM_CLanguage WHERE CLanguage_CandidateID = @CandidateID ORDER BY CLanguage_ID;
+-- CLanguage_Exist
+SELECT COUNT(*) FROM HRM_CLanguage WHERE CLanguage_CandidateID = @CandidateID AND CLanguage_Name = @CLanguageNo AND CLanguage_ID <> @CLanguageID;
+-- CCriteria_GetInfo
+SELECT * FROM HRM_CCriteria WHERE CCriteria_CandidateID = @_CCriteria_CandidateID AND CCriteria_Name = @_CCriteria_Name AND CCriteria_Ordinal = @_CCriteria_Ordinal AND CCriteria_RecruitmentID = @_CCriteria_RecruitmentID;
+-- CCriteria_Delete
+DELETE FROM HRM_CCriteria WHERE CCriteria_CandidateID = @CandidateID AND CCriteria_RecruitmentID = @RecruitmentID; SELECT 1;
+-- CInterview_GetInfo
+SELECT * FROM HRM_CInterview WHERE CInterview_CandidateID = @CandidateID AND CInterview_RecruitmentID = @RecruitmentID AND CInterview_Ordinal = @Ordinal;
+-- CR_Exist
+SELECT COUNT(*) FROM HRM_CR WHERE CR_CandidateID = @CandidateID AND CR_RecruitmentID = @RecruitmentID AND CR_ID <> @CRID;
+-- CR_CandidateMatriculate
+UPDATE HRM_CR SET CR_Status = @Status WHERE CR_ID = @CR_ID AND CR_CandidateID = @Canidate_ID; SELECT changes();

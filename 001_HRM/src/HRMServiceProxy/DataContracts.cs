@@ -84,6 +84,35 @@ namespace HRM.HRMServiceProxy {
         [System.Runtime.Serialization.DataMemberAttribute()] public string No { get; set; }
         [System.Runtime.Serialization.DataMemberAttribute()] public string FirstName { get; set; }
         [System.Runtime.Serialization.DataMemberAttribute()] public string LastName { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()] public string Alias { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()] public bool Sex { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()] public System.DateTime Birthday { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()] public string BirthPlace { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()] public string Address { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()] public string Phone { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()] public int MaritalStatusID { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()] public int EthnicID { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()] public int ReligionID { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()] public string IDCardNo { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()] public System.DateTime IDCardIssueDate { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()] public string IDCardIssueAuthority { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()] public System.DateTime Date { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()] public bool Resident { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()] public string Transport { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()] public string Description { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()] public int StandardID { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()] public System.DateTime WhenAvailable { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()] public decimal MinSalaryExpected { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()] public bool WorkOnShift { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()] public bool SpecialSkill1 { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()] public bool SpecialSkill2 { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()] public bool SpecialSkill3 { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()] public bool SpecialSkill4 { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()] public bool Acquaintance { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()] public string AcquaintanceName { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()] public bool PartimeCourse { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()] public string CourseName { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()] public int CourseTime { get; set; }
     }
 
     [System.Runtime.Serialization.DataContractAttribute(Name="CCInfo", Namespace="http://HRMService")]
@@ -228,6 +257,16 @@ namespace HRM.HRMServiceProxy {
         [System.Runtime.Serialization.DataMemberAttribute()] public int CandidateID { get; set; }
         [System.Runtime.Serialization.DataMemberAttribute()] public int RecruitmentID { get; set; }
         [System.Runtime.Serialization.DataMemberAttribute()] public int Status { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()] public int DepartmentID { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()] public int PositionID { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()] public string FinancialController { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()] public System.DateTime SalaryDate { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()] public System.DateTime ProbationStartDate { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()] public int ProbationPeriod { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()] public decimal ProbationSalary { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()] public decimal TraningSalary { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()] public decimal ConfomationSalary { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()] public string Others { get; set; }
     }
 
     [System.Runtime.Serialization.DataContractAttribute(Name="CWBInfo", Namespace="http://HRMService")]
@@ -731,6 +770,7 @@ namespace HRM.HRMServiceProxy {
         public System.Runtime.Serialization.ExtensionDataObject ExtensionData { get { return this.extensionDataField; } set { this.extensionDataField = value; } }
         [System.Runtime.Serialization.DataMemberAttribute()] public int ID { get; set; }
         [System.Runtime.Serialization.DataMemberAttribute()] public string Name { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()] public int Year { get; set; }
     }
 
     [System.Runtime.Serialization.DataContractAttribute(Name="RegionInfo", Namespace="http://HRMService")]
