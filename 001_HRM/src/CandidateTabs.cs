@@ -42,10 +42,10 @@ namespace HRM
             L.Row(t, "Nơi sinh", txtBirthPlace = new TextBox { Name = "txtBirthPlace" });
             L.Row(t, "Địa chỉ", txtAddress = new TextBox { Name = "txtAddress" });
             L.Row(t, "Điện thoại", txtPhone = new TextBox { Name = "txtPhone" });
-            L.Row(t, "Tình trạng hôn nhân", cboMaritalStatus = new ComboBox { Name = "cboMaritalStatus", DropDownStyle = ComboBoxStyle.DropDownList });
-            L.Row(t, "Dân tộc", cboEthlic = new ComboBox { Name = "cboEthlic", DropDownStyle = ComboBoxStyle.DropDownList });
-            L.Row(t, "Tôn giáo", cboReligion = new ComboBox { Name = "cboReligion", DropDownStyle = ComboBoxStyle.DropDownList });
-            L.Row(t, "Trình độ", cboStandard = new ComboBox { Name = "cboStandard", DropDownStyle = ComboBoxStyle.DropDownList });
+            L.Row(t, "Tình trạng hôn nhân", cboMaritalStatus = L.Combo("cboMaritalStatus"));
+            L.Row(t, "Dân tộc", cboEthlic = L.Combo("cboEthlic"));
+            L.Row(t, "Tôn giáo", cboReligion = L.Combo("cboReligion"));
+            L.Row(t, "Trình độ", cboStandard = L.Combo("cboStandard"));
             L.Row(t, "Số CMND", txtIDCardNo = new TextBox { Name = "txtIDCardNo" });
             L.Row(t, "Ngày cấp", L.Date(mtxIDCardIssueDate = new MaskedTextBox(), "mtxIDCardIssueDate"));
             L.Row(t, "Nơi cấp", txtIDCardIssueAuthority = new TextBox { Name = "txtIDCardIssueAuthority" });
@@ -131,6 +131,36 @@ namespace HRM
             foreach (System.Data.DataRow r in rows.Rows)
                 dgvCC.Rows.Add(r["RowNumber"], r["CC_ID"], r["CC_AuthorityIssue"], r["CC_Name"], r["CC_Speciality"], r["CC_Grade"], L.Day(r["CC_FromDate"]),
                     L.Day(r["CC_ToDate"]), L.Day(r["CC_IssueDate"]));
+        }
+
+        /// <summary>The key of the message for the first personal detail missing (code, names, sex, birthday); null when all are given.</summary>
+        public string CheckPersonal()
+        {
+            Control missing = txtCode.Text.Trim().Length == 0 ? txtCode : txtLastName.Text.Trim().Length == 0 ? txtLastName : txtFirstName.Text.Trim().Length == 0 ? txtFirstName
+                : !rdnMale.Checked && !rdnFemale.Checked ? rdnMale : UISetting.GetDate(mtxBirthday.Text) == DateTime.MinValue ? (Control)mtxBirthday : null;
+            if (missing != null)
+                missing.Focus();
+            return missing == txtCode ? "masokhongduoctrong" : missing == txtLastName ? "hotrong" : missing == txtFirstName ? "tentrong" : missing == rdnMale ? "chuachongioitinh"
+                : missing == mtxBirthday ? "ngaysinhkhonghople" : null;
+        }
+
+        /// <summary>A certificate is saved only for a saved candidate, and names its school.</summary>
+        public bool CheckValidCC(int candidateID)
+        {
+            string message = candidateID == 0 ? "chualuuthongtincanhan" : txtCC_AuthorityIssue.Text.Trim().Length == 0 ? "tenkhongduocdetrong" : null;
+            if (message != null)
+            {
+                txtCC_AuthorityIssue.Focus();
+                MessageBox.Show(UpdateUI.GetString(message), UIParamater.TitleProject, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
+            return message == null;
+        }
+
+        public void NewCC()
+        {
+            txtCC_AuthorityIssue.Text = txtCC_Name.Text = txtCC_Speciality.Text = txtCC_Grade.Text = "";
+            mtxCC_FromDate.Text = mtxCC_ToDate.Text = mtxCC_IssueDate.Text = "";
+            txtCC_AuthorityIssue.Focus();
         }
 
         /// <summary>The lists the personal and language tabs choose from.</summary>

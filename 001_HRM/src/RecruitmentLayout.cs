@@ -57,6 +57,18 @@ namespace HRM
             return panel;
         }
 
+        public static ToolStripButton Command(string name, string text, EventHandler click)
+        {
+            ToolStripButton b = new ToolStripButton(text) { Name = name };
+            b.Click += click;
+            return b;
+        }
+
+        public static ComboBox Combo(string name)
+        {
+            return new ComboBox { Name = name, DropDownStyle = ComboBoxStyle.DropDownList, Width = 200 };
+        }
+
         public static Button Button(Button b, string name, string text, EventHandler click)
         {
             b.Name = name;

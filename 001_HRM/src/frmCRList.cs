@@ -22,14 +22,7 @@ namespace HRM
 
         protected override Form InfoForm(int id)
         {
-            frmInfoBase frm = new frmInfoBase(Text, id > 0 ? wcf.CR_GetInfo(id) : new CRInfo(), listRole, o => id > 0 ? wcf.CR_Update((CRInfo)o) : wcf.CR_Insert((CRInfo)o) > 0,
-                "CandidateID", "Ứng viên", "RecruitmentID", "Đợt tuyển dụng", "Status", "Trạng thái");
-            int count;
-            using (CandidateClient candidate = Service.Candidate())
-                frm.Lookup("CandidateID", candidate.Candidate_GetList(out count, 0, "", "", 0, 0).Tables[0], "Candidate_ID", "Candidate_FullName");
-            using (RecruitmentClient recruitment = Service.Recruitment())
-                frm.Lookup("RecruitmentID", recruitment.Recruitment_GetAll(0).Tables[0], "Recruitment_ID", "Recruitment_Name");
-            return frm;
+            return new frmCR(id, listRole);
         }
 
         protected override bool Delete(int id)

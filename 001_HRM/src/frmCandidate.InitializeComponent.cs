@@ -45,13 +45,8 @@ namespace HRM
             StartPosition = FormStartPosition.CenterParent;
             KeyPreview = true;
             toolStrip1 = new ToolStrip { Name = "toolStrip1", GripStyle = ToolStripGripStyle.Hidden };
-            btnNew = new ToolStripButton("Thêm mới (F2)") { Name = "btnNew" };
-            btnNew.Click += btnNew_Click;
-            btnSave = new ToolStripButton("Lưu (F3)") { Name = "btnSave" };
-            btnSave.Click += btnSave_Click;
-            btnCancel = new ToolStripButton("Đóng") { Name = "btnCancel" };
-            btnCancel.Click += btnCancel_Click;
-            toolStrip1.Items.AddRange(new ToolStripItem[] { btnNew, toolStripSeparator1 = new ToolStripSeparator(), btnSave, toolStripSeparator2 = new ToolStripSeparator(), btnCancel });
+            toolStrip1.Items.AddRange(new ToolStripItem[] { btnNew = L.Command("btnNew", "Thêm mới (F2)", btnNew_Click), toolStripSeparator1 = new ToolStripSeparator(),
+                btnSave = L.Command("btnSave", "Lưu (F3)", btnSave_Click), toolStripSeparator2 = new ToolStripSeparator(), btnCancel = L.Command("btnCancel", "Đóng", btnCancel_Click) });
             tabCandidate = new TabControl { Name = "tabCandidate", Dock = DockStyle.Fill };
 
             tabs = new CandidateTabs(tabCandidate);
@@ -212,25 +207,14 @@ namespace HRM
         private void btnCCNew_Click(object sender, EventArgs e)
         {
             _CCInfo.ID = 0;
-            txtCC_AuthorityIssue.Text = txtCC_Name.Text = txtCC_Speciality.Text = txtCC_Grade.Text = "";
-            mtxCC_FromDate.Text = mtxCC_ToDate.Text = mtxCC_IssueDate.Text = "";
-            txtCC_AuthorityIssue.Focus();
+            tabs.NewCC();
         }
 
         /// <summary>Saves the certificate being edited, as the work background and family tabs save theirs.</summary>
         private void btnCCSave_Click(object sender, EventArgs e)
         {
-            if (_CandidateInfo.ID == 0)
-            {
-                MessageBox.Show(UpdateUI.GetString("chualuuthongtincanhan"), UIParamater.TitleProject, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            if (!tabs.CheckValidCC(_CandidateInfo.ID))
                 return;
-            }
-            if (txtCC_AuthorityIssue.Text.Trim().Length == 0)
-            {
-                txtCC_AuthorityIssue.Focus();
-                MessageBox.Show(UpdateUI.GetString("tenkhongduocdetrong"), UIParamater.TitleProject, MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                return;
-            }
             AccdemicIn();
             if (!(_CCInfo.ID > 0 ? listRole.Update : listRole.Create))
             {

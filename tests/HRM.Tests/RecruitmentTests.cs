@@ -31,6 +31,7 @@ namespace HRM.Tests
             Field<RadioButton>(form, "rdnFemale").Checked = true;
             Field<MaskedTextBox>(form, "mtxBirthday").Text = "15/06/1995";
             Field<MaskedTextBox>(form, "mtxDate").Text = "01/03/2026";
+            Field<TextBox>(form, "txtIDCardNo").Text = "012345678";
         }
 
         static void Family(Form form, string name, string relationship, string age)
@@ -65,6 +66,59 @@ namespace HRM.Tests
                     Assert.Equal("Trần Văn Ba", rows.Rows[0]["CFamily_Name"]);
                     Assert.Equal(1, count);
                 }
+            });
+        }
+
+        [Fact]
+        public void Round_MatriculatingTheCandidateCreatesTheEmployee()
+        {
+            SignedIn.Run(() =>
+            {
+                using (EthnicClient wcf = Service.Ethnic()) wcf.Ethnic_Insert(new EthnicInfo { Name = "Kinh" });
+                using (ReligionClient wcf = Service.Religion()) wcf.Religion_Insert(new ReligionInfo { Name = "Không" });
+                using (MaritalStatusClient wcf = Service.MaritalStatus()) wcf.MaritalStatus_Insert(new MaritalStatusInfo { Name = "Độc thân" });
+                using (DepartmentClient wcf = Service.Department()) wcf.Department_Insert(new DepartmentInfo { BranchID = 1, Code = "TD", Name = "Phòng tuyển dụng" });
+                using (PositionClient wcf = Service.Position()) wcf.Position_Insert(new PositionInfo { Name = "Nhân viên" });
+                using (RecruitmentClient wcf = Service.Recruitment()) wcf.Recruitment_Insert(new RecruitmentInfo { Name = "Đợt T2", Year = DateTime.Today.Year });
+                // frmCRList opens the round as a dialog; Tiếp nhận closes it and opens the new employee's record as a dialog, closed here as the user would
+                frmCR form = new frmCR(0, UIParamater.Quyen_DotTuyenDung);
+                Exception error = null;
+                form.Shown += delegate
+                {
+                    try
+                    {
+                        Personal(form, "UV-T2", "Phạm Văn", "Hùng");
+                        Field<ComboBox>(form, "cboRecruitment").SelectedIndex = 0;
+                        Click(form, "btnSave_Click");
+                        Family(form, "Phạm Thị Lan", "Mẹ", "55");
+                        Field<TextBox>(form, "txtKnowledge").Text = "8";
+                        Field<MaskedTextBox>(form, "mtxProbationStartDate").Text = "01/04/2026";
+                        Field<ComboBox>(form, "cboDuyet3").SelectedValue = 1;
+                        Click(form, "btnSave_Click");
+                        Timer close = new Timer { Interval = 500 };
+                        close.Tick += delegate { foreach (Form f in Application.OpenForms) if (f is frmEmployeeInfo) { f.Close(); break; } };
+                        close.Start();
+                        Click(form, "btnOk_Click");
+                        close.Stop();
+                    }
+                    catch (Exception ex)
+                    {
+                        error = ex;
+                        form.Close();
+                    }
+                };
+                form.ShowDialog();
+                if (error != null) throw error;
+                int employee = Field<EmployeeInfo>(form, "_EmployeeInfo").ID;
+                int cr = Field<CRInfo>(form, "_CRInfo").ID;
+                form.Dispose();
+                Assert.True(employee > 0);
+                using (EmployeeClient wcf = Service.Employee())
+                    Assert.Equal("Phạm Văn", wcf.Employee_GetInfo(employee).LastName);
+                using (FamilyClient wcf = Service.Family())
+                    Assert.Equal("Phạm Thị Lan", wcf.Family_GetWithEmployee(employee).Tables[0].Rows[0]["Family_Name"]);
+                using (CRClient wcf = Service.CR())
+                    Assert.Equal(8, wcf.CR_GetInfo(cr).Status);
             });
         }
     }
