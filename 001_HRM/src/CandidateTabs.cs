@@ -114,8 +114,8 @@ namespace HRM
 
             t = L.Table(null);
             L.Row(t, "Ngoại ngữ", txtCLanguage_Name = new TextBox { Name = "txtCLanguage_Name" });
-            L.Row(t, "Tự đánh giá", mcbCLanguage_SelfRating = new CustomUIControls.MultiColumnComboBox { Name = "mcbCLanguage_SelfRating" });
-            L.Row(t, "Nhận xét khi phỏng vấn", mcbCLanguage_CommentsOfInterview = new CustomUIControls.MultiColumnComboBox { Name = "mcbCLanguage_CommentsOfInterview" });
+            L.Row(t, "Tự đánh giá", mcbCLanguage_SelfRating = new MultiColumnComboBox { Name = "mcbCLanguage_SelfRating", DropDownStyle = ComboBoxStyle.DropDownList });
+            L.Row(t, "Nhận xét khi phỏng vấn", mcbCLanguage_CommentsOfInterview = new MultiColumnComboBox { Name = "mcbCLanguage_CommentsOfInterview", DropDownStyle = ComboBoxStyle.DropDownList });
             L.Row(t, "", L.Choice(new Panel(), L.Button(btnCLanguageNew = new Button(), "btnCLanguageNew", "Thêm", null), L.Button(btnCLanguageSave = new Button(), "btnCLanguageSave", "Lưu", null)));
             L.Grid(L.Page(tabCandidate, tabPage8 = new TabPage(), "tabPage8", "Ngoại ngữ"), dgvCLanguage = new dgvUser(), "dgvCLanguage", t,
                 L.Column(new DataGridViewTextBoxColumn(), "CLanguage_RowNumber", "STT"), L.Column(new DataGridViewTextBoxColumn(), "CLanguage_ID", null),

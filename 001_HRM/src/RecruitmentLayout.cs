@@ -20,16 +20,19 @@ namespace HRM
             return page;
         }
 
-        /// <summary>A table of label/input pairs, two pairs a row, filling the page (or, with no page, for Grid's editor).</summary>
-        public static TableLayoutPanel Table(Control page)
+        /// <summary>A table of label/input pairs, two pairs a row, filling the page (or, with no page, for Grid's editor), as high as its rows.</summary>
+        public static TableLayoutPanel Table(ScrollableControl page)
         {
-            TableLayoutPanel t = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 4, AutoScroll = true, Padding = new Padding(6) };
+            TableLayoutPanel t = new TableLayoutPanel { Dock = DockStyle.Top, AutoSize = true, ColumnCount = 4, Padding = new Padding(6) };
             t.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 150));
             t.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 50));
             t.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 150));
             t.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 50));
             if (page != null)
+            {
+                page.AutoScroll = true;
                 page.Controls.Add(t);
+            }
             return t;
         }
 
@@ -97,9 +100,6 @@ namespace HRM
             grid.BackgroundColor = SystemColors.Window;
             grid.Columns.AddRange(columns);
             editor.Dock = DockStyle.Top;
-            editor.AutoSize = true;
-            if (editor is TableLayoutPanel)
-                ((TableLayoutPanel)editor).AutoScroll = false;
             page.Controls.Add(grid);
             page.Controls.Add(editor);
         }
