@@ -295,10 +295,10 @@ namespace HRM
         {
             tabs.LoadLists();
             UISetting.LoadYears(ref cboYear);
-            UISetting.NapTrangThaiHoSo(ref cboStatus);
             UISetting.NapTrangThaiDuyet(ref cboDuyet1);
             UISetting.NapTrangThaiDuyet(ref cboDuyet2);
             UISetting.NapTrangThaiDuyet(ref cboDuyet3);
+            UISetting.NapTrangThaiHoSo(ref cboStatus);
             UISetting.LoadDepartment(ref cboLocate);
             UISetting.LoadDepartment(ref cboCInterview2_DepartmentOffer);
             foreach (ComboBox cbo in new[] { cboPosition, cboPositionCandidate, cboCInterview1_Position, cboCInterview2_Position, cboCInterview2_PositionOffer, cboCInterview3_Position })
