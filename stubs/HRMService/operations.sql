@@ -276,3 +276,33 @@ SELECT ROW_NUMBER() OVER (ORDER BY i.IssueInsBook_ID) AS RowNumber, i.*, e.* FRO
 SELECT * FROM vw_HRM_BHXH WHERE Document_BranchCode = @BranchCode AND Document_Month = @_month AND Document_Year = @_year AND (@_IsAll = 1 OR @period = 0 OR Document_Period = @period) ORDER BY Detail_ID;
 -- Detail_GetForForm02_TEST
 SELECT * FROM vw_HRM_BHXH WHERE Document_BranchCode = @BranchCode AND Document_Month = @_month AND Document_Year = @_year AND (@_IsAll = 1 OR @period = 0 OR Document_Period = @period) AND (COALESCE(@_TypeCode, '') = '' OR Detail_Type = @_TypeCode) ORDER BY Detail_ID;
+-- Candidate_AutoCreateCode
+SELECT 'UV' || substr('0000' || (COALESCE(MAX(Candidate_ID), 0) + 1), -4) AS Candidate_No FROM HRM_Candidate;
+-- Candidate_Exist
+SELECT COUNT(*) FROM HRM_Candidate WHERE Candidate_No = @CandidateNo AND Candidate_ID <> @CandidateID;
+-- CC_GetList
+SELECT ROW_NUMBER() OVER (ORDER BY CC_ID) AS RowNumber, * FROM HRM_CC WHERE CC_CandidateID = @CandidateID ORDER BY CC_ID;
+-- CC_Exist
+SELECT COUNT(*) FROM HRM_CC WHERE CC_CandidateID = @CC_CandidateID AND CC_AuthorityIssue = @CCNo AND CC_ID <> @CCID;
+-- CWB_GetList
+SELECT ROW_NUMBER() OVER (ORDER BY CWB_ID) AS RowNumber, * FROM HRM_CWB WHERE CWB_CandidateID = @CandidateID ORDER BY CWB_ID;
+-- CWB_Exist
+SELECT COUNT(*) FROM HRM_CWB WHERE CWB_CandidateID = @CandidateID AND CWB_CompanyName = @CWBNo AND CWB_ID <> @CWBID;
+-- CFamily_GetList
+SELECT ROW_NUMBER() OVER (ORDER BY CFamily_ID) AS RowNumber, * FROM HRM_CFamily WHERE CFamily_CandidateID = @CandidateID ORDER BY CFamily_ID;
+-- CFamily_Exist
+SELECT COUNT(*) FROM HRM_CFamily WHERE CFamily_CandidateID = @CandidateID AND CFamily_Name = @CFamilyNo AND CFamily_ID <> @CFamilyID;
+-- CLanguage_GetList
+SELECT ROW_NUMBER() OVER (ORDER BY CLanguage_ID) AS RowNumber, * FROM HRM_CLanguage WHERE CLanguage_CandidateID = @CandidateID ORDER BY CLanguage_ID;
+-- CLanguage_Exist
+SELECT COUNT(*) FROM HRM_CLanguage WHERE CLanguage_CandidateID = @CandidateID AND CLanguage_Name = @CLanguageNo AND CLanguage_ID <> @CLanguageID;
+-- CCriteria_GetInfo
+SELECT * FROM HRM_CCriteria WHERE CCriteria_CandidateID = @_CCriteria_CandidateID AND CCriteria_Name = @_CCriteria_Name AND CCriteria_Ordinal = @_CCriteria_Ordinal AND CCriteria_RecruitmentID = @_CCriteria_RecruitmentID;
+-- CCriteria_Delete
+DELETE FROM HRM_CCriteria WHERE CCriteria_CandidateID = @CandidateID AND CCriteria_RecruitmentID = @RecruitmentID; SELECT 1;
+-- CInterview_GetInfo
+SELECT * FROM HRM_CInterview WHERE CInterview_CandidateID = @CandidateID AND CInterview_RecruitmentID = @RecruitmentID AND CInterview_Ordinal = @Ordinal;
+-- CR_Exist
+SELECT COUNT(*) FROM HRM_CR WHERE CR_CandidateID = @CandidateID AND CR_RecruitmentID = @RecruitmentID AND CR_ID <> @CRID;
+-- CR_CandidateMatriculate
+UPDATE HRM_CR SET CR_Status = @Status WHERE CR_ID = @CR_ID AND CR_CandidateID = @Canidate_ID; SELECT changes();
