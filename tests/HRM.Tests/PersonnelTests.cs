@@ -38,6 +38,8 @@ namespace HRM.Tests
             {
                 Employee("EL-01", new DateTime(1990, 5, 1), false);
                 frmEmployeeList form = new frmEmployeeList(false);
+                // other tests add employees too: the list's search finds this one whatever page it falls on
+                ((ToolStripTextBox)typeof(frmEmployeeList).GetField("txtKeyword", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).Text = "EL-01";
                 Assert.Contains("EL-01", Codes(form));
                 form.Dispose();
             });
