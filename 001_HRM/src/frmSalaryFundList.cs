@@ -297,6 +297,8 @@ namespace HRM
             _wcfSalary = Service.Salary();
             _SalaryFundInfo = new SalaryFundInfo();
             _SalaryFundInfo.Month = DateTime.ParseExact(_date + "/" + _year.ToString(), "MM/yyyy", null);
+            _SalaryFundInfo.BranchCode = Program.strBranchBHXH;
+            _SalaryFundInfo.Quater = (_month + 2) / 3 + "/" + _year;
             DataTable dteSalary = _wcfSalaryFund.SalaryFund_GetDate(Program.strBranchBHXH).Tables[0];
             for (int i = 0; i < dteSalary.Rows.Count; i++)
             {

@@ -65,7 +65,16 @@ namespace HRMService
             if (op == "ExecuteQuery")
                 return Execute(SqlServerToSqlite((string)args[0])) >= 0;
             if (operations.TryGetValue(op, out sql))
+            {
+                // An XInfo argument (X_Update and the like) gives its members as @parameters
+                foreach (ParameterInfo info in ps.Where(q => !q.IsOut && q.ParameterType.IsDefined(typeof(DataContractAttribute), false)))
+                {
+                    object o = values[info.Name];
+                    values.Remove(info.Name);
+                    if (o != null) foreach (PropertyInfo m in Members(o.GetType())) values[m.Name] = m.GetValue(o, null);
+                }
                 return Result(Table(sql, values), method.ReturnType, ps, args, values);
+            }
             List<string> columns = Columns(table);
             string id = Column(columns, entity, "ID");
             object key = ps.Length > 0 && !ps[0].IsOut ? args[0] : null;

@@ -1,5 +1,5 @@
 -- Seed of the HRM server stand-in: one administrator (admin / admin) in role hrm with every right, one branch.
-INSERT INTO HRM_Branch (Branch_Code, Branch_Name, Branch_Address, Branch_Phone, Branch_RepName, Branch_RepPos, Branch_BHXH, Branch_InsType, Branch_RegionCode, Branch_MinBasicSalary) VALUES ('CN01', 'Chi nhánh Hà Nội', 'Hà Nội', '024 0000 0000', 'Nguyễn Văn A', 'Giám đốc', 'BHXH quận Ba Đình', 0, '01', 1490000);
+INSERT INTO HRM_Branch (Branch_Code, Branch_Name, Branch_Address, Branch_Phone, Branch_RepName, Branch_RepPos, Branch_BHXH, Branch_InsurancePlace, Branch_InsType, Branch_RegionCode, Branch_MinBasicSalary) VALUES ('CN01', 'Chi nhánh Hà Nội', 'Hà Nội', '024 0000 0000', 'Nguyễn Văn A', 'Giám đốc', 'TA0001A', 'BHXH quận Ba Đình', 0, '01', 1490000);
 INSERT INTO HRM_Parameter (Parameter_Name, Parameter_Value) VALUES ('CompanyName', 'Công ty mẫu'), ('LastestVersion', '10576');
 INSERT INTO HRM_User (User_UserName, User_Password, User_FullName, User_BranchID) VALUES ('admin', 'admin', 'Quản trị hệ thống', 1);
 INSERT INTO HRM_Role (Role_Name) VALUES ('hrm'), ('hrm_viewall'), ('hrm_chuyenquan');
