@@ -17,7 +17,7 @@ namespace HRM.Tests
     {
         static readonly Type Program = typeof(Service).Assembly.GetType("HRM.Program");
 
-        static T Field<T>(object form, string name)
+        internal static T Field<T>(object form, string name)
         {
             return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
         }

@@ -17,7 +17,7 @@ namespace HRM.Tests
     {
         static readonly Type Program = typeof(Service).Assembly.GetType("HRM.Program");
 
-        static string[] Codes(frmListBase form)
+        internal static string[] Codes(frmListBase form)
         {
             form.LoadData();
             DataGridView grid = (DataGridView)typeof(frmListBase).GetField("dgvList", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);

@@ -1,0 +1,228 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using HRM.HRMServiceProxy;
+using Xunit;
+
+namespace HRM.Tests
+{
+    /// <summary>
+    /// Attendance, payroll and insurance jobs against the HRM server at Settings.ServiceAddress (stubs/HRMService,
+    /// seeded with admin/admin, branch 1 and the rates in seed.sql): the data entered comes back through the forms.
+    /// </summary>
+    public class StandInJobsTests
+    {
+        static readonly DateTime Monday = DateTime.Today.AddDays(1 - Convert.ToInt16(DateTime.Today.DayOfWeek.ToString("D")));
+
+        static void Call(object form, string handler, params object[] args)
+        {
+            form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, args);
+        }
+
+        /// <summary>Selects the tree node of the branch (department 0) or of the department, as a click does.</summary>
+        static void Select(object form, int department)
+        {
+            TreeView tree = CatalogueTests.Field<TreeView>(form, "tvBranch");
+            TreeNode branch = tree.Nodes[0].Nodes.Cast<TreeNode>().First(n => Convert.ToInt32(n.Tag) == 1);
+            TreeNode node = department == 0 ? branch : branch.Nodes.Cast<TreeNode>().First(n => Convert.ToInt32(n.Tag) == department);
+            Call(form, "tvBranch_AfterSelect", tree, new TreeViewEventArgs(node));
+        }
+
+        /// <summary>A department of branch 1 with one working employee in it; returns the employee's ID.</summary>
+        static int Employee(string name, out int department, decimal salary = 0, decimal factor = 0, bool later = false, bool contract = false)
+        {
+            Service.LoadSystem();
+            department = Service.Department().Department_Insert(new DepartmentInfo { BranchID = 1, Name = "Phòng " + name, Code = name });
+            int id = Service.Employee().Employee_Insert(new EmployeeInfo { BranchID = 1, Code = name, LastName = "Trần", FirstName = name, IsOfficer = true, SIBookNo = name, DateOfBirth = new DateTime(1990, 1, 1), StartDate = new DateTime(2015, 1, 1) });
+            Service.PositionDetail().PositionDetail_Insert(new PositionDetailInfo { EmployeeID = id, DepartmentID = department, IsActive = true, BasicSalary = salary, BasicFactor = factor, LaterInsurance = later, BeginDate = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1).AddMonths(-1) });
+            if (contract)
+            {
+                int type = Service.ContractType().ContractType_Insert(new ContractTypeInfo { Code = "HD" + name, Name = "Không thời hạn", Probation = 1, Insurance = true });
+                Service.LabourContract().LabourContract_Insert(new LabourContractInfo { EmployeeID = id, ContractTypeID = type, IsActive = true, No = name, BeginDate = new DateTime(2015, 1, 1) });
+            }
+            return id;
+        }
+
+        static int Shift(string name)
+        {
+            return Service.Shift().Shift_Insert(new ShiftInfo { Name = name, TimeIn = "08:00", TimeOut = "17:00", TimeInB = "", TimeOutB = "", Description = "" });
+        }
+
+        [Fact]
+        public void EmployeeShiftList_ShowsTheDepartmentsEmployeesWithTheWeeksOfficeShifts()
+        {
+            SignedIn.Run(() =>
+            {
+                Shift("HC");
+                int department;
+                Employee("PC-01", out department);
+
+                frmEmployeeShiftList form = new frmEmployeeShiftList();
+                Select(form, department);
+
+                DataGridView grid = CatalogueTests.Field<DataGridView>(form, "dgvEmployeeShift");
+                Assert.Equal(new[] { "Trần PC-01" }, grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["FullName"].Value)));
+                Assert.Equal("HC", grid.Rows[0].Cells[Monday.Day.ToString()].Value);
+                Assert.Null(grid.Rows[0].Cells[Monday.AddDays(6).Day.ToString()].Value);
+                form.Dispose();
+            });
+        }
+
+        [Fact]
+        public void ViewAttendance_ShowsTheShiftAndTheClockedTimes()
+        {
+            SignedIn.Run(() =>
+            {
+                int shift = Shift("Ca sáng"), department;
+                int employee = Employee("CC-01", out department);
+                Service.EmployeeShift().EmployeeShift_Insert(new EmployeeShiftInfo { EmployeeID = employee, DepartmentID = department, ShiftID = shift, Date = Monday });
+                Service.MarkWork().MarkWork_Insert(new MarkWorkInfo { EmployeeID = employee, ShiftID = shift, CheckDate = Monday, TimeIn = Monday.AddHours(8), TimeOut = Monday.AddHours(17.5), OverTime = 0.5m, Cong = 1 });
+
+                frmViewAttendance form = new frmViewAttendance(1, department, Monday);
+
+                SourceGrid.Grid grid = CatalogueTests.Field<SourceGrid.Grid>(form, "dgvList");
+                Assert.Equal("Trần CC-01", grid[2, 0].Value);
+                Assert.Equal("Ca sáng", grid[2, 1].Value);
+                Assert.Equal("08:00 - 17:30", grid[2, 2].Value);
+                Assert.Null(grid[2, 4].Value);
+                form.Dispose();
+            });
+        }
+
+        [Fact]
+        public void SalaryList_CalculatesTheMonthsSalaryFromTheAttendance()
+        {
+            SignedIn.Run(() =>
+            {
+                int department;
+                int employee = Employee("TL-01", out department, 5200000m, contract: true);
+                DateTime day = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
+                foreach (DateTime d in new[] { day, day.AddDays(1) })
+                    Service.MarkWork().MarkWork_Insert(new MarkWorkInfo { EmployeeID = employee, CheckDate = d, TimeIn = d.AddHours(8), TimeOut = d.AddHours(17), Cong = 1 });
+
+                frmSalaryList form = new frmSalaryList();
+                Select(form, 0);
+                Call(form, "btnSalary_Click", null, EventArgs.Empty);
+                Select(form, department);
+
+                DataGridView grid = CatalogueTests.Field<DataGridView>(form, "dgvSalary");
+                DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().Single();
+                Assert.Equal("Trần TL-01", row.Cells["FullName"].Value);
+                Assert.Equal(2m.ToString(UIParamater.Cham2So), row.Cells["Salary_TotalDateWork"].Value);
+                Assert.Equal(400000m.ToString(UIParamater.Phay2So), row.Cells["Salary_Basic"].Value);
+                form.Dispose();
+            });
+        }
+
+        [Fact]
+        public void SalaryFundList_OpenBookMakesTheMonthsRowFromItsSalaries()
+        {
+            SignedIn.Run(() =>
+            {
+                int year = DateTime.Today.Year - 1;
+                foreach (int employee in new[] { 9001, 9002 })
+                    Service.Salary().Salary_Insert(new SalaryInfo { EmployeeID = employee, Date = new DateTime(year, 10, 1), BasicFactor = 5000000, BasicSalary = 5000000, SocialInc = 875000, MedicalInc = 150000 });
+                Service.LoadSystem();
+                string branch = (string)typeof(Service).Assembly.GetType("HRM.Program").GetField("strBranchBHXH").GetValue(null);
+
+                frmSalaryFundList form = new frmSalaryFundList();
+                CatalogueTests.Field<ToolStripComboBox>(form, "cboMonth").Text = "10";
+                CatalogueTests.Field<ToolStripComboBox>(form, "cboYear").Text = year.ToString();
+                Call(form, "btnOpenBook_Click", null, EventArgs.Empty);
+
+                DataRow fund = Service.SalaryFund().SalaryFund_GetData(10, year, branch).Tables[0].Rows.Cast<DataRow>().Single();
+                Assert.Equal("4/" + year, fund["SalaryFund_Quater"]);
+                Assert.Equal(2, Convert.ToInt32(fund["SalaryFund_BHXHEmployee"]));
+                Assert.Equal(10000000m, Convert.ToDecimal(fund["SalaryFund_BHXHAmount"]));
+                form.Dispose();
+            });
+        }
+
+        [Fact]
+        public void PremiumList_ListsTheEmployeesSavedPeriodsWithTheGapBetween()
+        {
+            SignedIn.Run(() =>
+            {
+                int department;
+                int employee = Employee("QT-01", out department);
+                int first = Service.Premium().Premium_Insert(new PremiumInfo { EmployeeID = employee, SIBookNo = "QT-01", FromDate = new DateTime(2019, 1, 1), ToDate = new DateTime(2019, 12, 1), DateVal = new DateTime(2019, 1, 5), WorkUnit = "Công ty A", Type = "HS", BasicFactor = 2.34m });
+                Service.Premium().Premium_Insert(new PremiumInfo { EmployeeID = employee, SIBookNo = "QT-01", FromDate = new DateTime(2020, 6, 1), ToDate = new DateTime(2020, 12, 1), DateVal = new DateTime(2020, 6, 5), WorkUnit = "Công ty B", Type = "HS", BasicFactor = 2.67m });
+
+                frmPremiumList form = new frmPremiumList();
+                DataGridView list = CatalogueTests.Field<DataGridView>(form, "dgvList");
+                DataGridViewRow row = list.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["Employee_SIBookNo"].Value) == "QT-01");
+                list.ClearSelection();
+                row.Cells["Employee_SIBookNo"].Selected = true;
+                Call(form, "dgvList_CellClick", list, new DataGridViewCellEventArgs(0, row.Index));
+
+                DataGridView periods = CatalogueTests.Field<DataGridView>(form, "dgvPremium");
+                Assert.Equal(new[] { "Công ty A", "Không tham gia", "Công ty B" }, periods.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => Convert.ToString(r.Cells["Premium_WorkUnit"].Value)));
+                Assert.Equal(first.ToString(), periods.Rows[0].Cells["Premium_ID"].Value);
+                Assert.Equal("05/01/2019", periods.Rows[0].Cells["Premium_Date"].Value);
+                form.Dispose();
+            });
+        }
+
+        [Fact]
+        public void LaterInsuranceList_ComputesTheBackPaymentForEachMonth()
+        {
+            SignedIn.Run(() =>
+            {
+                int department;
+                Employee("TD-01", out department, factor: 2.34m, later: true, contract: true);
+
+                frmLaterInsuranceList form = new frmLaterInsuranceList();
+                Select(form, 0);
+                Call(form, "btnLaterInsurance_Click", null, EventArgs.Empty);
+                Select(form, department);
+
+                DataGridView grid = CatalogueTests.Field<DataGridView>(form, "dgvList");
+                DataGridViewRow[] rows = grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).ToArray();
+                Assert.Equal(2, rows.Length);
+                // 2.34 x 1,800,000 for the 26 days worked; 8% of it is the employee's social insurance
+                Assert.Equal(4212000m.ToString(UIParamater.Phay2So), rows[0].Cells["LaterInsurance_Basic"].Value);
+                Assert.Equal(336960m.ToString(UIParamater.Phay2So), rows[0].Cells["LaterInsurance_EmployeeSocialIns"].Value);
+                form.Dispose();
+            });
+        }
+
+        [Fact]
+        public void DoiSoList_AppliesTheNewBookNumberToTheEmployee()
+        {
+            SignedIn.Run(() =>
+            {
+                int department;
+                int employee = Employee("DS-TAM", out department);
+                Service.DoiSo().HRM_Doiso_Insert(new HRM_DoisoInfo { BranchID = 1, EmployeeID = employee, SoSoTam = "DS-TAM", SoSoDoi = "0126009999", NgayNhap = DateTime.Today, Loai = "DS" });
+
+                frmDoiSoList form = new frmDoiSoList();
+                DataGridView grid = CatalogueTests.Field<DataGridView>(form, "dgvList");
+                grid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["doiso_sosotam"].Value) == "DS-TAM").Cells["Check"].Value = true;
+                Call(form, "btnDoiso_Click", null, EventArgs.Empty);
+
+                Assert.Equal("0126009999", Service.Employee().Employee_GetInfo(employee).SIBookNo);
+                form.Dispose();
+            });
+        }
+
+        [Fact]
+        public void EmployeeLCInvalidList_SkipsContractsWithoutAnEndDate()
+        {
+            SignedIn.Run(() =>
+            {
+                int department;
+                int ended = Employee("HD-HET", out department), open = Employee("HD-MO", out department);
+                Service.LabourContract().LabourContract_Insert(new LabourContractInfo { EmployeeID = ended, IsActive = true, No = "HD-HET", BeginDate = new DateTime(2020, 1, 1), FinishDate = DateTime.Today.AddMonths(-1) });
+                Service.LabourContract().LabourContract_Insert(new LabourContractInfo { EmployeeID = open, IsActive = true, No = "HD-MO", BeginDate = new DateTime(2020, 1, 1) });
+
+                frmEmployeeLCInvalidList form = new frmEmployeeLCInvalidList();
+                string[] codes = PersonnelTests.Codes(form);
+                Assert.Contains("HD-HET", codes);
+                Assert.DoesNotContain("HD-MO", codes);
+                form.Dispose();
+            });
+        }
+    }
+}
