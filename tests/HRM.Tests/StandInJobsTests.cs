@@ -141,7 +141,7 @@ namespace HRM.Tests
         }
 
         [Fact]
-        public void PremiumList_ListsTheEmployeesSavedPeriodsWithTheGapBetween()
+        public void PremiumList_ListsTheEmployeesSavedPeriodsAndTheirHistory()
         {
             SignedIn.Run(() =>
             {
@@ -161,6 +161,12 @@ namespace HRM.Tests
                 Assert.Equal(new[] { "Công ty A", "Không tham gia", "Công ty B" }, periods.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => Convert.ToString(r.Cells["Premium_WorkUnit"].Value)));
                 Assert.Equal(first.ToString(), periods.Rows[0].Cells["Premium_ID"].Value);
                 Assert.Equal("05/01/2019", periods.Rows[0].Cells["Premium_Date"].Value);
+
+                TabControl tabs = CatalogueTests.Field<TabControl>(form, "tabControl1");
+                tabs.SelectedTab = tabs.TabPages["tabQuaTrinhBHXH"];
+                Call(form, "tabControl1_SelectedIndexChanged", tabs, EventArgs.Empty);
+                DataGridView history = CatalogueTests.Field<DataGridView>(form, "dgvPremium_QTBHXH");
+                Assert.Equal(new[] { "12/2019", "12/2020" }, history.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => Convert.ToString(r.Cells["Premium_ToDate_Chuan"].Value)));
                 form.Dispose();
             });
         }
