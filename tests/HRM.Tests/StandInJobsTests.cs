@@ -51,12 +51,12 @@ namespace HRM.Tests
         }
 
         [Fact]
-        public void EmployeeShiftList_ShowsTheDepartmentsEmployeesWithTheWeeksOfficeShifts()
+        public void EmployeeShiftList_ShowsAndSavesTheDepartmentsWeekOfShifts()
         {
             SignedIn.Run(() =>
             {
                 Shift("HC");
-                int department;
+                int night = Shift("Ca đêm"), department;
                 Employee("PC-01", out department);
 
                 frmEmployeeShiftList form = new frmEmployeeShiftList();
@@ -66,6 +66,14 @@ namespace HRM.Tests
                 Assert.Equal(new[] { "Trần PC-01" }, grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["FullName"].Value)));
                 Assert.Equal("HC", grid.Rows[0].Cells[Monday.Day.ToString()].Value);
                 Assert.Null(grid.Rows[0].Cells[Monday.AddDays(6).Day.ToString()].Value);
+
+                // A shift ticked on Sunday is saved with the week and comes back on the next load
+                grid.Rows[0].Cells[Monday.AddDays(6).Day.ToString()].Tag = night.ToString();
+                Call(form, "btnSave_Click", null, EventArgs.Empty);
+                Select(form, department);
+                grid = CatalogueTests.Field<DataGridView>(form, "dgvEmployeeShift");
+                Assert.Equal("Ca đêm", grid.Rows[0].Cells[Monday.AddDays(6).Day.ToString()].Value);
+                Assert.Equal("HC", grid.Rows[0].Cells[Monday.Day.ToString()].Value);
                 form.Dispose();
             });
         }
