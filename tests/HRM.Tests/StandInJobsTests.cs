@@ -120,6 +120,14 @@ namespace HRM.Tests
                 Assert.Equal("Trần TL-01", row.Cells["FullName"].Value);
                 Assert.Equal(2m.ToString(UIParamater.Cham2So), row.Cells["Salary_TotalDateWork"].Value);
                 Assert.Equal(400000m.ToString(UIParamater.Phay2So), row.Cells["Salary_Basic"].Value);
+
+                // Calculated again after a third day's attendance, the month's row is updated, not repeated
+                Service.MarkWork().MarkWork_Insert(new MarkWorkInfo { EmployeeID = employee, CheckDate = day.AddDays(2), Cong = 1 });
+                Select(form, 0);
+                Call(form, "btnSalary_Click", null, EventArgs.Empty);
+                Select(form, department);
+                row = grid.Rows.Cast<DataGridViewRow>().Single();
+                Assert.Equal(3m.ToString(UIParamater.Cham2So), row.Cells["Salary_TotalDateWork"].Value);
                 form.Dispose();
             });
         }
