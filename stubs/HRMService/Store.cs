@@ -114,7 +114,7 @@ namespace HRMService
         }
 
         /// <summary>The client's own SQL is SQL Server's: its "SELECT TOP n …" and "DBO." read as SQLite's "… LIMIT n" and nothing.</summary>
-        static string SqlServerToSqlite(string sql)
+        public static string SqlServerToSqlite(string sql)
         {
             sql = Regex.Replace(sql, @"\bDBO\.", "", RegexOptions.IgnoreCase);
             Match top = Regex.Match(sql, @"^\s*SELECT\s+TOP\s+(\d+)\s+", RegexOptions.IgnoreCase);
