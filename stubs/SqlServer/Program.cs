@@ -1,8 +1,9 @@
 // Stand-in for SQL Server, which can't be had here: not SQL Server, but enough of its TDS protocol (7.4, without
 // encryption) for Mono's System.Data.SqlClient as WcfRestSql and the client's DataConnect/SqlHelper use it: login
 // with one SQL login, SQL batches, RPC calls of sp_executesql, of the parameter query behind
-// SqlCommandBuilder.DeriveParameters and of the stored procedures in procedures.sql. The SQL runs on the SQLite
-// database of the HRM server stand-in (stubs/HRMService), translated from T-SQL by its Store.SqlServerToSqlite.
+// SqlCommandBuilder.DeriveParameters and of the stored procedures in procedures.sql, and transaction requests
+// (acknowledged, not kept). The SQL runs on the SQLite database of the HRM server stand-in (stubs/HRMService),
+// translated from T-SQL by its Store.SqlServerToSqlite.
 // Usage: mono SqlServer.exe [127.0.0.1:14330] [database file, default hrm.db] [login, default sa] [password, default hrm]
 using System;
 using System.Collections.Generic;
