@@ -118,8 +118,9 @@ namespace SqlServer
         }
 
         /// <summary>A transaction manager request (SqlConnection.BeginTransaction, or an ambient System.Transactions
-        /// transaction the connection enlists in): begin, commit and rollback are acknowledged with the transaction's
-        /// descriptor, but not kept: every statement commits on its own (one SQLite database for all sessions).</summary>
+        /// transaction the connection enlists in: Mono's WCF leaves one, never completed, on each thread that opened a
+        /// WSHttpBinding client): begin, commit and rollback are acknowledged with the transaction's descriptor, but
+        /// not kept: every statement commits on its own (one SQLite database for all sessions).</summary>
         static void Transaction(TdsWriter w, int request, byte[] descriptor)
         {
             if (request == 5)
