@@ -25,18 +25,21 @@ namespace HRM.Tests
         [Fact]
         public void FundList_ShowsTheBranchMonths()
         {
-            SignIn();
-            string branch = (string)Program.GetField("strBranchBHXH").GetValue(null);
-            DateTime month = new DateTime(DateTime.Now.Year, 2, 1);
-            Service.SalaryFund().SalaryFund_Insert(new SalaryFundInfo { BranchCode = branch, Month = month, Quater = "1/" + month.Year, IsApproved = 1, BHXH_Employee = 12, BHXH_Amount = 60000000 });
+            SignedIn.Run(() =>
+            {
+                SignIn();
+                string branch = (string)Program.GetField("strBranchBHXH").GetValue(null);
+                DateTime month = new DateTime(DateTime.Now.Year, 2, 1);
+                Service.SalaryFund().SalaryFund_Insert(new SalaryFundInfo { BranchCode = branch, Month = month, Quater = "1/" + month.Year, IsApproved = 1, BHXH_Employee = 12, BHXH_Amount = 60000000 });
 
-            frmFundList form = new frmFundList("HS");
-            DataGridView grid = (DataGridView)typeof(frmFundList).GetField("dgvList", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                frmFundList form = new frmFundList("HS");
+                DataGridView grid = (DataGridView)typeof(frmFundList).GetField("dgvList", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
 
-            DataGridViewRow row = grid.Rows[grid.Rows.Count - 1];
-            Assert.Equal(month.ToString("MM/yyy"), row.Cells["SalaryFund_Month"].Value);
-            Assert.Equal(60000000m.ToString("#,##0"), row.Cells["SalaryFund_BHXHAmount"].Value);
-            Assert.Equal("Mở sổ", row.Cells["SalaryFund_IsApproved_Text"].Value);
+                DataGridViewRow row = grid.Rows[grid.Rows.Count - 1];
+                Assert.Equal(month.ToString("MM/yyy"), row.Cells["SalaryFund_Month"].Value);
+                Assert.Equal(60000000m.ToString("#,##0"), row.Cells["SalaryFund_BHXHAmount"].Value);
+                Assert.Equal("Mở sổ", row.Cells["SalaryFund_IsApproved_Text"].Value);
+            });
         }
 
         [Fact]

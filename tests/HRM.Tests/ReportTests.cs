@@ -36,39 +36,45 @@ namespace HRM.Tests
         [Fact]
         public void PreviewReport_Mau03_ShowsThePeriodsIncreasesAndDecreases()
         {
-            string branch = SignIn();
-            Document(branch, 3, 2019, new object[] { "TM", "0119000001", 1 }, new object[] { "GH", "0119000002", 0 });
+            SignedIn.Run(() =>
+            {
+                string branch = SignIn();
+                Document(branch, 3, 2019, new object[] { "TM", "0119000001", 1 }, new object[] { "GH", "0119000002", 0 });
 
-            frmPreviewReport form = new frmPreviewReport("BHXHMau03", new[] { "Mẫu 03", "1", "3", "2019" });
-            ReportViewer viewer = (ReportViewer)typeof(frmPreviewReport).GetField("reportViewer1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                frmPreviewReport form = new frmPreviewReport("BHXHMau03", new[] { "Mẫu 03", "1", "3", "2019" });
+                ReportViewer viewer = (ReportViewer)typeof(frmPreviewReport).GetField("reportViewer1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
 
-            DataTable increases = (DataTable)viewer.LocalReport.DataSources.First(d => d.Name == "BaoCao_Mau03TangMoi").Value;
-            DataTable decreases = (DataTable)viewer.LocalReport.DataSources.First(d => d.Name == "BaoCao_Mau03Giam").Value;
-            Assert.Equal(new[] { "0119000001" }, increases.Rows.Cast<DataRow>().Select(r => (string)r["Detail_InsBookNo"]));
-            Assert.Equal(new[] { "0119000002" }, decreases.Rows.Cast<DataRow>().Select(r => (string)r["Detail_InsBookNo"]));
-            Assert.Contains(viewer.LocalReport.DataSources, d => d.Name == "BaoCao_CompanyInfo");
+                DataTable increases = (DataTable)viewer.LocalReport.DataSources.First(d => d.Name == "BaoCao_Mau03TangMoi").Value;
+                DataTable decreases = (DataTable)viewer.LocalReport.DataSources.First(d => d.Name == "BaoCao_Mau03Giam").Value;
+                Assert.Equal(new[] { "0119000001" }, increases.Rows.Cast<DataRow>().Select(r => (string)r["Detail_InsBookNo"]));
+                Assert.Equal(new[] { "0119000002" }, decreases.Rows.Cast<DataRow>().Select(r => (string)r["Detail_InsBookNo"]));
+                Assert.Contains(viewer.LocalReport.DataSources, d => d.Name == "BaoCao_CompanyInfo");
+            });
         }
 
         [Fact]
         public void PreviewReport_DeNghiHuongTroCap_ListsTheLeaveOfThePeriodFromSqlServer()
         {
-            // The report runs HRM_DeNghiHuongTroCap_Report through DataConnect.WorkingConnect, as the program's
-            // app.config names it: the SQL Server stand-in, over the same database as the HRM server stand-in
-            DataConnect.WorkingConnect = ConfigurationManager.OpenExeConfiguration(typeof(Service).Assembly.Location).AppSettings.Settings["WorkingConnect"].Value;
-            SignIn();
-            HRMServiceProxy.MainServiceClient main = Service.MainService();
-            main.ExecuteQuery("INSERT INTO HRM_Employee (Employee_BranchID, Employee_Code, Employee_FirstName, Employee_LastName) VALUES (1, 'OD01', 'Bình', 'Trần Thị')");
-            main.ExecuteQuery("INSERT INTO HRM_Leave (Leave_Name) VALUES ('Ốm đau')");
-            main.ExecuteQuery("INSERT INTO HRM_PositionDetail (PD_EmployeeID, PD_BasicSalary, PD_IsActive) SELECT MAX(Employee_ID), 4800000, 1 FROM HRM_Employee");
-            main.ExecuteQuery("INSERT INTO HRM_LeaveWork (LeaveWork_EmployeeID, LeaveWork_LeaveID, LeaveWork_FromDate, LeaveWork_ToDate) SELECT MAX(Employee_ID), (SELECT MAX(Leave_ID) FROM HRM_Leave), '2015-05-06 00:00:00', '2015-05-20 00:00:00' FROM HRM_Employee");
+            SignedIn.Run(() =>
+            {
+                // The report runs HRM_DeNghiHuongTroCap_Report through DataConnect.WorkingConnect, as the program's
+                // app.config names it: the SQL Server stand-in, over the same database as the HRM server stand-in
+                DataConnect.WorkingConnect = ConfigurationManager.OpenExeConfiguration(typeof(Service).Assembly.Location).AppSettings.Settings["WorkingConnect"].Value;
+                SignIn();
+                HRMServiceProxy.MainServiceClient main = Service.MainService();
+                main.ExecuteQuery("INSERT INTO HRM_Employee (Employee_BranchID, Employee_Code, Employee_FirstName, Employee_LastName) VALUES (1, 'OD01', 'Bình', 'Trần Thị')");
+                main.ExecuteQuery("INSERT INTO HRM_Leave (Leave_Name) VALUES ('Ốm đau')");
+                main.ExecuteQuery("INSERT INTO HRM_PositionDetail (PD_EmployeeID, PD_BasicSalary, PD_IsActive) SELECT MAX(Employee_ID), 4800000, 1 FROM HRM_Employee");
+                main.ExecuteQuery("INSERT INTO HRM_LeaveWork (LeaveWork_EmployeeID, LeaveWork_LeaveID, LeaveWork_FromDate, LeaveWork_ToDate) SELECT MAX(Employee_ID), (SELECT MAX(Leave_ID) FROM HRM_Leave), '2015-05-06 00:00:00', '2015-05-20 00:00:00' FROM HRM_Employee");
 
-            frmPreviewReport form = new frmPreviewReport("denghihuongtrocap", new[] { "", "5", "2015", "2015-05-01", "2015-05-10" });
-            ReportViewer viewer = (ReportViewer)typeof(frmPreviewReport).GetField("reportViewer1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                frmPreviewReport form = new frmPreviewReport("denghihuongtrocap", new[] { "", "5", "2015", "2015-05-01", "2015-05-10" });
+                ReportViewer viewer = (ReportViewer)typeof(frmPreviewReport).GetField("reportViewer1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
 
-            DataTable leave = (DataTable)viewer.LocalReport.DataSources.First(d => d.Name == "DataSet1").Value;
-            DataTable total = (DataTable)viewer.LocalReport.DataSources.First(d => d.Name == "TongPhi").Value;
-            Assert.Equal(new[] { "OD01 Trần Thị Bình 5 750000" }, leave.Rows.Cast<DataRow>().Select(r => r["Employee_Code"] + " " + r["Employee_FullName"] + " " + r["SoNgay"] + " " + r["sotien"]));
-            Assert.Equal(new[] { "Ốm đau 750000" }, total.Rows.Cast<DataRow>().Select(r => r["Leave_Name"] + " " + r["sotien"]));
+                DataTable leave = (DataTable)viewer.LocalReport.DataSources.First(d => d.Name == "DataSet1").Value;
+                DataTable total = (DataTable)viewer.LocalReport.DataSources.First(d => d.Name == "TongPhi").Value;
+                Assert.Equal(new[] { "OD01 Trần Thị Bình 5 750000" }, leave.Rows.Cast<DataRow>().Select(r => r["Employee_Code"] + " " + r["Employee_FullName"] + " " + r["SoNgay"] + " " + r["sotien"]));
+                Assert.Equal(new[] { "Ốm đau 750000" }, total.Rows.Cast<DataRow>().Select(r => r["Leave_Name"] + " " + r["sotien"]));
+            });
         }
 
         [Fact]
