@@ -15,6 +15,8 @@ namespace HRM.Tests
             program.GetField("strUserName").SetValue(null, "admin");
             program.GetField("strPassword").SetValue(null, "admin");
             program.GetField("intBranchID").SetValue(null, 1);
+            // the tests share one database, in an order that changes with the clone's path: each list shows all its rows on one page
+            UIParamater.pageSize = 1000;
             Service.LoadRoleRight();
         }
 
