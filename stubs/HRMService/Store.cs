@@ -130,12 +130,15 @@ namespace HRMService
             return top.Success ? "SELECT " + sql.Substring(top.Length) + " LIMIT " + top.Groups[1].Value : sql;
         }
 
-        /// <summary>Turns rows into what the operation returns; out int arguments get the row count; a page and a
+        /// <summary>Turns rows into what the operation returns; out int arguments get the row count, other out arguments
+        /// the first row's column of their name; a page and a
         /// page size among the arguments cut the rows to that page (pages count from 0, as the forms' pagers do).</summary>
         static object Result(DataTable rows, Type type, ParameterInfo[] ps, object[] args, Dictionary<string, object> values)
         {
             for (int i = 0; i < ps.Length; i++)
-                if (ps[i].IsOut) args[i] = ps[i].ParameterType.GetElementType() == typeof(int) ? (object)rows.Rows.Count : Activator.CreateInstance(ps[i].ParameterType.GetElementType());
+                if (ps[i].IsOut) args[i] = ps[i].ParameterType.GetElementType() == typeof(int) ? (object)rows.Rows.Count
+                    : rows.Rows.Count > 0 && rows.Columns.Contains(ps[i].Name) && rows.Rows[0][ps[i].Name] != DBNull.Value ? Convert.ChangeType(rows.Rows[0][ps[i].Name], ps[i].ParameterType.GetElementType())
+                    : Activator.CreateInstance(ps[i].ParameterType.GetElementType());
             string size = values.Keys.FirstOrDefault(k => Regex.IsMatch(k, "page.*size", RegexOptions.IgnoreCase));
             string page = values.Keys.FirstOrDefault(k => Regex.IsMatch(k, "page", RegexOptions.IgnoreCase) && k != size);
             if (size != null && page != null && Convert.ToInt32(values[size]) > 0)
