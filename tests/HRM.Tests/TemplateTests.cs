@@ -26,6 +26,19 @@ namespace HRM.Tests
         static void Click(string handler, string fileName)
         {
             frmMain main = new frmMain();
+            try
+            {
+                Click(main, handler, fileName);
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
+
+        /// <summary>Runs a handler of a form, answering its dialogs as <see cref="Click(string, string)"/> does.</summary>
+        static void Click(Form form, string handler, string fileName)
+        {
             Timer answer = new Timer { Interval = 300 };
             answer.Tick += delegate
             {
@@ -44,7 +57,7 @@ namespace HRM.Tests
             answer.Start();
             try
             {
-                typeof(frmMain).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, new object[] { null, EventArgs.Empty });
+                form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
             }
             catch (TargetInvocationException e) when (e.InnerException is Win32Exception)
             {
@@ -53,7 +66,6 @@ namespace HRM.Tests
             finally
             {
                 answer.Stop();
-                main.Dispose();
             }
         }
 
@@ -88,6 +100,35 @@ namespace HRM.Tests
             Assert.Contains(rows, r => r.Contains("|TM|Nguyễn Văn Mẫu|0120000011|") && r.Contains("|2.34|"));
             Assert.DoesNotContain(rows, r => r.Contains("0120000012"));
             Assert.Contains("Đợt 1 tháng " + DateTime.Now.Month + " năm " + DateTime.Now.Year, rows);
+        }
+
+        [Fact]
+        public void HoSoTK01_Word_WritesTheTickedEmployeeIntoTheDeclarationWhereTheUserChose()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "TK1-TS-test.doc");
+            File.Delete(file);
+            SignedIn.Run(() =>
+            {
+                using (HRMServiceProxy.EmployeeClient employees = Service.Employee())
+                    employees.Employee_Insert(new HRMServiceProxy.EmployeeInfo { Code = "NV-TK1", FirstName = "Khai", LastName = "Lê Văn", BranchID = 1, SIBookNo = "0120000021", Address = "5 Hàng Bài, Hà Nội", StartDate = DateTime.Today });
+                int document = BhHeader_Controller.Instance().Header_Insert(new BhHeaderInfo { Document_Branchcode = "TK1W", Document_Date = new DateTime(2022, 3, 1), Document_Month = 3, Document_Year = 2022, Document_Period = 1, Document_Type = "HS" });
+                Detail_Controller.Instance().Detail_Insert(new BhDetailInfo { Detail_Documentid = document, Detail_Instypecode = "TM", Detail_Insbookno = "0120000021", Detail_Fromdate = new DateTime(2022, 3, 1), Detail_Todate = new DateTime(2022, 3, 1), Detail_Newbasicfactor = 2.34m });
+                frmToKhaiA01TSOnline form = new frmToKhaiA01TSOnline();
+                form.Show();
+                CatalogueTests.Field<ToolStripTextBox>(form, "txtKy").Text = "1";
+                CatalogueTests.Field<ToolStripTextBox>(form, "txtThang").Text = "3";
+                CatalogueTests.Field<ToolStripTextBox>(form, "txtNam").Text = "2022";
+                typeof(frmToKhaiA01TSOnline).GetMethod("btnHienThi_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+                DataGridView grid = CatalogueTests.Field<DataGridView>(form, "dgvList");
+                grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["Detail_InsBookNo"].Value == "0120000021").Cells["Check"].Value = true;
+
+                Click(form, "btnExportWord_Click", file);
+                form.Dispose();
+            });
+
+            string text = System.Xml.Linq.XDocument.Load(file).Root.Value;
+            Assert.Contains("LÊ VĂN KHAI", text);
+            Assert.Contains("5 Hàng Bài, Hà Nội", text);
         }
 
         [Fact]
