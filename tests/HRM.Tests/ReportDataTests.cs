@@ -178,6 +178,24 @@ namespace HRM.Tests
         }
 
         [Fact]
+        public void DeNghiHuongTroCap_SauOmDau_ListsTheMonthsPensioners()
+        {
+            SignedIn.Run(() =>
+            {
+                int id = Employee(new EmployeeInfo { Code = "TC-01", SIBookNo = "0119100021" });
+                using (PensionerClient wcf = Service.Pensioner())
+                {
+                    wcf.Pensioner_Insert(new PensionerInfo { EmployeeID = id, Date = new DateTime(2020, 4, 20) });
+                    wcf.Pensioner_Insert(new PensionerInfo { EmployeeID = id, Date = new DateTime(2020, 5, 20) });
+                }
+
+                DataTable rows = Data(new frmPreviewReport("Trợ cấp sau ốm đau", new[] { "4", "2020", "Trợ cấp sau ốm đau" }), "BaoCao_SauOmDau");
+
+                Assert.Equal(new[] { "TC-01:0119100021:20/04/2020" }, rows.Rows.Cast<DataRow>().Select(r => r["Employee_Code"] + ":" + r["Employee_SIBookNo"] + ":" + Convert.ToDateTime(r["Pensioner_Date"]).ToString("dd/MM/yyyy")));
+            });
+        }
+
+        [Fact]
         public void DanhSachNhanVien_ListsTheEmployeesWorkingInTheMonth()
         {
             SignedIn.Run(() =>
