@@ -15,7 +15,7 @@ namespace HRM.Tests
     /// </summary>
     public class ReportDataTests
     {
-        static int Employee(EmployeeInfo info)
+        internal static int Employee(EmployeeInfo info)
         {
             info.BranchID = 1;
             info.LastName = "Trần";
@@ -31,7 +31,7 @@ namespace HRM.Tests
         }
 
         /// <summary>The rows a report form hands its viewer under a data source name.</summary>
-        static DataTable Data(frmPreviewReport form, string source)
+        internal static DataTable Data(frmPreviewReport form, string source)
         {
             return (DataTable)Field<ReportViewer>(form, "reportViewer1").LocalReport.DataSources.First(d => d.Name == source).Value;
         }
@@ -42,7 +42,7 @@ namespace HRM.Tests
         }
 
         /// <summary>The personnel report of a type, opened with the arguments that modReport gives it for month/year.</summary>
-        static frmPreviewReport PersonnelReport(string type, int month, int year)
+        internal static frmPreviewReport PersonnelReport(string type, int month, int year)
         {
             return new frmPreviewReport(type, new[] { type, "1", "0", "", "0", "0", "0", month.ToString(), year.ToString(), month.ToString(), year.ToString(), type == "DSDangVien" ? "1" : "0" });
         }

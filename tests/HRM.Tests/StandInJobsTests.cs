@@ -16,7 +16,7 @@ namespace HRM.Tests
     {
         static readonly DateTime Monday = DateTime.Today.AddDays(1 - Convert.ToInt16(DateTime.Today.DayOfWeek.ToString("D")));
 
-        static void Call(object form, string handler, params object[] args)
+        internal static void Call(object form, string handler, params object[] args)
         {
             form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, args);
         }
@@ -31,7 +31,7 @@ namespace HRM.Tests
         }
 
         /// <summary>A department of branch 1 with one working employee in it; returns the employee's ID.</summary>
-        static int Employee(string name, out int department, decimal salary = 0, decimal factor = 0, bool later = false, bool contract = false)
+        internal static int Employee(string name, out int department, decimal salary = 0, decimal factor = 0, bool later = false, bool contract = false)
         {
             Service.LoadSystem();
             department = Service.Department().Department_Insert(new DepartmentInfo { BranchID = 1, Name = "Phòng " + name, Code = name });
