@@ -62,7 +62,7 @@ namespace HRM.Tests
             string[][] rows =
             {
                 new[] { "Le Van Nam", "15/03/1985", "", "Ha Noi", "012345678", "01/02/2010", "CA Ha Noi", "IMP0000001", "HN-01", "001", "", "01/01/2020", "2.34", "0", "0", "0", "0", "TN", "28.5", "01" },
-                new[] { "Tran Thi Hoa", "20/11/1990", "X", "Hai Phong", "087654321", "", "", "IMP0000002", "", "002", "", "01/06/2021", "5500000", "0", "0", "0", "0", "TN", "25", "01" },
+                new[] { "Tran Thi Hoa", "20/11/1990", "X", "Hai Phong", "087654321", "", "", "IMP0000002", "", "002", "IMP-PB", "01/06/2021", "5500000", "0", "0", "0", "0", "TN", "25", "01" },
             };
             string file = Path.Combine(Path.GetTempPath(), "hoso-canbo.xls");
             HSSFWorkbook book = new HSSFWorkbook();
@@ -76,9 +76,13 @@ namespace HRM.Tests
             using (FileStream fs = File.Create(file))
                 book.Write(fs);
 
+            int department = 0;
             SignedIn.Run(() =>
             {
                 Service.LoadSystem();
+                // the unit's departments: MAPB names the second by its whole code
+                Service.Department().Department_Insert(new HRMServiceProxy.DepartmentInfo { BranchID = 1, Code = "IMP-PB1", Name = "Phòng nhập 1" });
+                department = Service.Department().Department_Insert(new HRMServiceProxy.DepartmentInfo { BranchID = 1, Code = "IMP-PB", Name = "Phòng nhập" });
                 frmMain main = MainMenuTests.Main();
                 // Nhân sự › Import hồ sơ cán bộ: the file dialog is given the file and accepted
                 OpenFileDialog dialog = MainMenuTests.Field<OpenFileDialog>(main, "openFileDialog1");
@@ -105,6 +109,8 @@ namespace HRM.Tests
                 Assert.Equal(new[] { 1, 1 }, new[] { nam.BranchID, hoa.BranchID });
                 Assert.NotEqual(nam.Code, hoa.Code);
                 Assert.Equal("Hai Phong", hoa.Address);
+                using (HRMServiceProxy.PositionDetailClient positions = Service.PositionDetail())
+                    Assert.Equal(new[] { 0, department }, new[] { nam.ID, hoa.ID }.Select(id => Convert.ToInt32(positions.PositionDetail_GetWithEmployee(id).Tables[0].Rows[0]["PD_DepartmentID"])));
             }
         }
     }
