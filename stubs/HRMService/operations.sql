@@ -152,7 +152,7 @@ SELECT COALESCE(SUM(CASE WHEN Detail_Difference > 0 THEN Detail_Difference * Det
 -- SalaryFund_GetList
 SELECT *, SalaryFund_PhatKySau AS SalaryFund_ChamNop_KySau FROM HRM_SalaryFund WHERE strftime('%Y', SalaryFund_Month) = CAST(@year AS TEXT) AND SalaryFund_BranchCode = @BranchCode ORDER BY SalaryFund_Month DESC;
 -- SalaryFund_GetDate
-SELECT SalaryFund_Month FROM HRM_SalaryFund WHERE SalaryFund_BranchCode = @_branchCode ORDER BY SalaryFund_Month DESC LIMIT 1;
+SELECT SalaryFund_ID, SalaryFund_Month FROM HRM_SalaryFund WHERE SalaryFund_BranchCode = @_branchCode ORDER BY SalaryFund_Month DESC;
 -- SalaryFund_GetData
 SELECT *, SalaryFund_PhatKyTruoc AS SalaryFund_ChamNop_KyTruoc, SalaryFund_PhatKyNay AS SalaryFund_ChamNop_KyNay, SalaryFund_PhatDaNop AS SalaryFund_ChamNop_DaDong, SalaryFund_PhatKySau AS SalaryFund_ChamNop_KySau FROM HRM_SalaryFund WHERE CAST(strftime('%m', SalaryFund_Month) AS INT) = @month AND CAST(strftime('%Y', SalaryFund_Month) AS INT) = @year AND SalaryFund_BranchCode = @BranchCode;
 -- SalaryFund_GetLastData
