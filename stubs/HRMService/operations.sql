@@ -372,3 +372,7 @@ SELECT l.*, e.Employee_Code, e.Employee_SIBookNo, e.Employee_LastName || ' ' || 
 SELECT d.* FROM HRM_Department d JOIN HRM_Branch b ON b.Branch_ID = d.Department_BranchID WHERE d.Department_Code = @_DepartmentCode AND b.Branch_Code = @_BranchCode ORDER BY d.Department_ID;
 -- Grade_GetByBranch
 SELECT g.* FROM HRM_Grade g JOIN HRM_Branch b ON b.Branch_Code = g.Grade_BranchCode WHERE b.Branch_ID = @BranchID ORDER BY g.Grade_ID;
+-- Employee_GetInfoBySIBookNo
+SELECT * FROM HRM_Employee WHERE Employee_SIBookNo = @_SIBookNo AND COALESCE(@_SIBookNo, '') <> '' ORDER BY Employee_ID LIMIT 1;
+-- Employee_CheckExistSIBookNo
+SELECT COUNT(*) FROM HRM_Employee WHERE Employee_ID <> @EmployeeID AND Employee_SIBookNo = @SIBookNo AND COALESCE(@SIBookNo, '') <> '' AND Employee_BranchID = @_BranchID;

@@ -83,6 +83,8 @@ namespace HRM.Tests
                 // the unit's departments: MAPB names the second by its whole code
                 Service.Department().Department_Insert(new HRMServiceProxy.DepartmentInfo { BranchID = 1, Code = "IMP-PB1", Name = "Phòng nhập 1" });
                 department = Service.Department().Department_Insert(new HRMServiceProxy.DepartmentInfo { BranchID = 1, Code = "IMP-PB", Name = "Phòng nhập" });
+                // an employee whose book number holds the first row's: the first row's is still new
+                Service.Employee().Employee_Insert(new HRMServiceProxy.EmployeeInfo { BranchID = 1, Code = "IMP-X", LastName = "Vo", FirstName = "Xuan", SIBookNo = "9IMP00000019" });
                 frmMain main = MainMenuTests.Main();
                 // Nhân sự › Import hồ sơ cán bộ: the file dialog is given the file and accepted
                 OpenFileDialog dialog = MainMenuTests.Field<OpenFileDialog>(main, "openFileDialog1");
