@@ -167,6 +167,8 @@ namespace HRM.Tests
                 Service.Premium().Premium_Insert(new PremiumInfo { EmployeeID = employee, SIBookNo = "QT-01", FromDate = new DateTime(2020, 6, 1), ToDate = new DateTime(2020, 12, 1), DateVal = new DateTime(2020, 6, 5), WorkUnit = "Công ty B", Type = "HS", BasicFactor = 2.67m });
 
                 frmPremiumList form = new frmPremiumList();
+                CatalogueTests.Field<ToolStripTextBox>(form, "txtKeyWord").Text = "QT-01";
+                Call(form, "btnSearch_Click", null, EventArgs.Empty);
                 DataGridView list = CatalogueTests.Field<DataGridView>(form, "dgvList");
                 DataGridViewRow row = list.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["Employee_SIBookNo"].Value) == "QT-01");
                 list.ClearSelection();
