@@ -16,7 +16,7 @@ namespace HRM.Tests
     {
         static readonly DateTime Monday = DateTime.Today.AddDays(1 - Convert.ToInt16(DateTime.Today.DayOfWeek.ToString("D")));
 
-        static void Call(object form, string handler, params object[] args)
+        internal static void Call(object form, string handler, params object[] args)
         {
             form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, args);
         }
@@ -31,7 +31,7 @@ namespace HRM.Tests
         }
 
         /// <summary>A department of branch 1 with one working employee in it; returns the employee's ID.</summary>
-        static int Employee(string name, out int department, decimal salary = 0, decimal factor = 0, bool later = false, bool contract = false)
+        internal static int Employee(string name, out int department, decimal salary = 0, decimal factor = 0, bool later = false, bool contract = false)
         {
             Service.LoadSystem();
             department = Service.Department().Department_Insert(new DepartmentInfo { BranchID = 1, Name = "Phòng " + name, Code = name });
@@ -167,6 +167,8 @@ namespace HRM.Tests
                 Service.Premium().Premium_Insert(new PremiumInfo { EmployeeID = employee, SIBookNo = "QT-01", FromDate = new DateTime(2020, 6, 1), ToDate = new DateTime(2020, 12, 1), DateVal = new DateTime(2020, 6, 5), WorkUnit = "Công ty B", Type = "HS", BasicFactor = 2.67m });
 
                 frmPremiumList form = new frmPremiumList();
+                CatalogueTests.Field<ToolStripTextBox>(form, "txtKeyWord").Text = "QT-01";
+                Call(form, "btnSearch_Click", null, EventArgs.Empty);
                 DataGridView list = CatalogueTests.Field<DataGridView>(form, "dgvList");
                 DataGridViewRow row = list.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["Employee_SIBookNo"].Value) == "QT-01");
                 list.ClearSelection();
