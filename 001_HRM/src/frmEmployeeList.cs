@@ -14,7 +14,7 @@ namespace HRM
     public class frmEmployeeList : frmListBase
     {
         protected readonly EmployeeClient wcfEmployee = Service.Employee();
-        private readonly ToolStripTextBox txtKeyword = new ToolStripTextBox { Name = "txtKeyword", TextBox = { MinimumSize = new System.Drawing.Size(200, 0) }, ToolTipText = "Mã, họ tên, số sổ BHXH (Enter)" };
+        private readonly ToolStripTextBox txtKeyword = new ToolStripTextBox { Name = "txtKeyword", Size = new System.Drawing.Size(200, 25), ToolTipText = "Mã, họ tên, số sổ BHXH (Enter)" };
         public int Employee_ID;
         private static readonly string[] EmployeeColumns = { "Employee_Code", "Mã NV", "Employee_FullName", "Họ và tên", "Employee_DateOfBirth", "Ngày sinh", "Department_Name", "Phòng ban", "Employee_SIBookNo", "Số sổ BHXH" };
 

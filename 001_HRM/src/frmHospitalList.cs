@@ -11,7 +11,7 @@ namespace HRM
     public class frmHospitalList : frmListBase
     {
         private readonly HospitalClient wcf = Service.Hospital();
-        private readonly ToolStripTextBox txtKeyWord = new ToolStripTextBox { Name = "txtKeyWord", ToolTipText = "Tìm theo mã hoặc tên (Enter)" };
+        private readonly ToolStripTextBox txtKeyWord = new ToolStripTextBox { Name = "txtKeyWord", Size = new System.Drawing.Size(120, 25), ToolTipText = "Tìm theo mã hoặc tên (Enter)" };
 
         public frmHospitalList(bool choose)
         {

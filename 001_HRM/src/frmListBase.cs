@@ -68,10 +68,6 @@ namespace HRM
         protected override void OnLoad(EventArgs e)
         {
             base.OnLoad(e);
-            // Mono gives an empty ToolStripTextBox (a search box) the width of its text, none
-            foreach (ToolStripItem item in tsToolbar.Items)
-                if (item is ToolStripTextBox)
-                    ((ToolStripTextBox)item).TextBox.MinimumSize = new Size(120, 0);
             LoadData();
         }
 

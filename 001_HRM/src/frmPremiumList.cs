@@ -42,6 +42,7 @@ namespace HRM
         public frmPremiumList()
         {
             InitializeComponent();
+            FormGlobals.ToolStrip_SetTextBoxWidth(this);
             _wcfEmployee = Service.Employee();
             _wcfPremium = Service.Premium();
             listRole = UIParamater.Quyen_PhatSinhBaoHiem;

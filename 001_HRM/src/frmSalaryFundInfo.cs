@@ -61,6 +61,7 @@ namespace HRM
         public frmSalaryFundInfo(int SalaryFundID, RoleRightInfo _listRole)
         {
             InitializeComponent();
+            FormGlobals.ToolStrip_SetTextBoxWidth(this);
             dlgResult = DialogResult.Cancel;
             _SalaryFundInfo = new SalaryFundInfo();
             _wcfSalaryFund = Service.SalaryFund();

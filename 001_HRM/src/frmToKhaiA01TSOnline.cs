@@ -30,6 +30,7 @@ namespace HRM
             // check boxes can be ticked.
             dgvList.ReadOnly = false;
             FormGlobals.Control_SetDefault(toolStrip1, btnHienThi_Click);
+            FormGlobals.ToolStrip_SetTextBoxWidth(this);
 
         }
         #region Functions
@@ -778,7 +779,6 @@ namespace HRM
             // 
             this.txtKy.Name = "txtKy";
             this.txtKy.Size = new System.Drawing.Size(40, 25);
-            this.txtKy.TextBox.MinimumSize = new System.Drawing.Size(40, 0);
             // 
             // toolStripLabel2
             // 
@@ -790,7 +790,6 @@ namespace HRM
             // 
             this.txtThang.Name = "txtThang";
             this.txtThang.Size = new System.Drawing.Size(40, 25);
-            this.txtThang.TextBox.MinimumSize = new System.Drawing.Size(40, 0);
             // 
             // toolStripLabel3
             // 
@@ -802,7 +801,6 @@ namespace HRM
             // 
             this.txtNam.Name = "txtNam";
             this.txtNam.Size = new System.Drawing.Size(50, 25);
-            this.txtNam.TextBox.MinimumSize = new System.Drawing.Size(50, 0);
             // 
             // btnHienThi
             // 

@@ -182,6 +182,12 @@ public class FormBase : DockContent
         }
     }
 
+    protected override void OnLoad(EventArgs e)
+    {
+        FormGlobals.ToolStrip_SetTextBoxWidth(this);
+        base.OnLoad(e);
+    }
+
     public bool IsLoading
     {
         get { return _IsLoading; }

@@ -523,6 +523,23 @@ public static class FormGlobals
         foreach (ToolStripItem item in items)
             item.Visible = bVisible;
     }
+
+    /// <summary>
+    /// Ô nhập trên các ToolStrip của parent giữ độ rộng mà form đặt cho nó: Mono xếp một ToolStripTextBox AutoSize theo
+    /// độ rộng chữ trong ô (ô trống rộng 0), còn ô không AutoSize thì theo Size của nó, và ô nhập bên trong không hẹp
+    /// hơn MinimumSize.
+    /// </summary>
+    public static void ToolStrip_SetTextBoxWidth(Control parent)
+    {
+        foreach (ToolStrip toolStrip in Control_All(parent).OfType<ToolStrip>())
+        {
+            foreach (ToolStripTextBox txt in toolStrip.Items.OfType<ToolStripTextBox>())
+            {
+                txt.AutoSize = false;
+                txt.TextBox.MinimumSize = new Size(txt.Width, 0);
+            }
+        }
+    }
     #endregion
 
     #region TextBox

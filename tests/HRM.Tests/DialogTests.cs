@@ -51,6 +51,22 @@ namespace HRM.Tests
         }
 
         [Fact]
+        public void ReturnInsBookList_OpenedFromItsMenu_HasItsKeywordBoxAtItsWidth()
+        {
+            SignedIn.Run(() =>
+            {
+                Service.LoadSystem();
+                frmMain main = MainMenuTests.Main();
+                MainMenuTests.Field<ToolStripMenuItem>(main, "MnuDeNghiTraThe").PerformClick();
+                Application.DoEvents();
+                FrmReturnInsBookList form = (FrmReturnInsBookList)MainMenuTests.Field<WeifenLuo.WinFormsUI.Docking.DockPanel>(main, "dockPanelHRM").ActiveDocument;
+                // the empty Từ khóa box, 100 wide in the form's code (Mono would lay it out at its text's width, none)
+                Assert.Equal(100, CatalogueTests.Field<ToolStripTextBox>(form, "txtKeyWord").TextBox.Width);
+                main.Close();
+            });
+        }
+
+        [Fact]
         public void SalaryInfo_SavesTheEditedDeduction()
         {
             SignedIn.Run(() =>
