@@ -12,6 +12,8 @@ namespace HRM
         public frmCRList()
         {
             Init("dottuyendung", "Đợt tuyển dụng", UIParamater.Quyen_DotTuyenDung, "CR_ID", "Candidate_No", "Mã ứng viên", "Candidate_FullName", "Họ và tên", "CR_RecruitmentID", "Đợt", "CR_Status", "Trạng thái");
+            tsToolbar.Items.Insert(5, new ToolStripButton("Đợt", Properties.Resources.app, delegate { using (frmRecruitmentList frm = new frmRecruitmentList()) frm.ShowDialog(this); }) { Name = "btnRecruitment" });
+            tsToolbar.Items.Insert(5, new ToolStripSeparator());
             FormClosed += delegate { wcf.Close(); };
         }
 

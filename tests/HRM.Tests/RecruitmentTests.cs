@@ -79,7 +79,13 @@ namespace HRM.Tests
                 using (MaritalStatusClient wcf = Service.MaritalStatus()) wcf.MaritalStatus_Insert(new MaritalStatusInfo { Name = "Độc thân" });
                 using (DepartmentClient wcf = Service.Department()) wcf.Department_Insert(new DepartmentInfo { BranchID = 1, Code = "TD", Name = "Phòng tuyển dụng" });
                 using (PositionClient wcf = Service.Position()) wcf.Position_Insert(new PositionInfo { Name = "Nhân viên" });
-                using (RecruitmentClient wcf = Service.Recruitment()) wcf.Recruitment_Insert(new RecruitmentInfo { Name = "Đợt T2", Year = DateTime.Today.Year });
+                // Đợt tuyển dụng > Đợt > Thêm: this year's round, through its dialog
+                using (frmRecruitmentList list = new frmRecruitmentList())
+                using (Form dialog = (Form)typeof(frmRecruitmentList).GetMethod("InfoForm", Flags).Invoke(list, new object[] { 0 }))
+                {
+                    dialog.Controls.Find("Name", true)[0].Text = "Đợt T2";
+                    Click(dialog, "btnSave_Click");
+                }
                 // frmCRList opens the round as a dialog; Tiếp nhận closes it and opens the new employee's record as a dialog, closed here as the user would
                 frmCR form = new frmCR(0, UIParamater.Quyen_DotTuyenDung);
                 Exception error = null;
