@@ -4,6 +4,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -20,6 +21,8 @@ namespace HRMService
         static readonly Dictionary<string, string> operations = new Dictionary<string, string>();
         /// <summary>Tables whose columns carry another prefix than the entity's name, and columns named otherwise than their member.</summary>
         static readonly Dictionary<string, string> prefixes = new Dictionary<string, string> { { "PositionDetail", "PD" }, { "LabourContract", "LC" }, { "Header", "Document" }, { "CheckTime", "Check" } };
+        /// <summary>Columns that refer to an entity under another name than Table_EntityID (the employee's catalogue columns).</summary>
+        static readonly Dictionary<string, string> users = new Dictionary<string, string> { { "Ethnic", "Employee_EthlicID" }, { "MaritalStatus", "Employee_MaterialStatusID" }, { "National", "Employee_Nationality" }, { "Standard", "Employee_Education" } };
         static readonly Dictionary<string, string> aliases = new Dictionary<string, string> { { "Employee_IsQuit", "Employee_IsQuited" }, { "Header_BranhCode", "Header_BranchCode" } };
 
         public static void Open(string file, string folder)
@@ -101,8 +104,10 @@ namespace HRMService
                     return Result(Table("SELECT * FROM " + table + " WHERE " + id + "=@id", new Dictionary<string, object> { { "id", key } }), method.ReturnType, ps, args, values);
                 case "Using":
                     int count = 0;
+                    string user;
+                    users.TryGetValue(entity, out user);
                     foreach (string other in Tables().Where(t => t != table))
-                        foreach (string c in Columns(other).Where(c => c.EndsWith("_" + entity + "ID", StringComparison.OrdinalIgnoreCase)))
+                        foreach (string c in Columns(other).Where(c => c.EndsWith("_" + entity + "ID", StringComparison.OrdinalIgnoreCase) || c == user))
                             count += Convert.ToInt32(Command("SELECT COUNT(*) FROM " + other + " WHERE " + c + "=@id", new Dictionary<string, object> { { "id", key } }).ExecuteScalar());
                     return count;
             }
@@ -122,10 +127,11 @@ namespace HRMService
             return Result(rows, method.ReturnType, ps, args, values);
         }
 
-        /// <summary>The client's own SQL is SQL Server's: its "SELECT TOP n …" and "DBO." read as SQLite's "… LIMIT n" and nothing.</summary>
+        /// <summary>The client's own SQL is SQL Server's: its "SELECT TOP n …", "DBO." and N'…' read as SQLite's "… LIMIT n", nothing and '…'.</summary>
         public static string SqlServerToSqlite(string sql)
         {
             sql = Regex.Replace(sql, @"\bDBO\.", "", RegexOptions.IgnoreCase);
+            sql = Regex.Replace(sql, @"'(?:[^']|'')*'|\bN'(?:[^']|'')*'", m => m.Value.TrimStart('N'));
             Match top = Regex.Match(sql, @"^\s*SELECT\s+TOP\s+(\d+)\s+", RegexOptions.IgnoreCase);
             return top.Success ? "SELECT " + sql.Substring(top.Length) + " LIMIT " + top.Groups[1].Value : sql;
         }
@@ -211,18 +217,34 @@ namespace HRMService
             return cmd;
         }
 
-        /// <summary>Runs a query; whole-number columns come back as Int32, as the client reads its IDs and counts.</summary>
+        /// <summary>Runs a query; whole-number columns come back as Int32, as the client reads its IDs and counts. A column
+        /// that the statement computes (no declared type) takes its type from all its values: whole numbers Int32, other
+        /// numbers Decimal, ISO dates DateTime, none String.</summary>
         public static DataTable Table(string sql, Dictionary<string, object> values)
         {
-            DataTable raw = new DataTable("Table");
-            new DataSet { EnforceConstraints = false }.Tables.Add(raw); // a join repeats the key columns of its tables
-            using (SqliteDataReader reader = Command(sql, values).ExecuteReader())
-                raw.Load(reader);
             DataTable table = new DataTable("Table");
-            foreach (DataColumn c in raw.Columns)
-                table.Columns.Add(c.ColumnName, c.DataType == typeof(long) ? typeof(int) : c.DataType);
-            foreach (DataRow r in raw.Rows)
-                table.Rows.Add(r.ItemArray.Select(v => v is long ? (object)Convert.ToInt32(v) : v).ToArray());
+            using (SqliteDataReader reader = Command(sql, values).ExecuteReader())
+            {
+                Type[] types = Enumerable.Range(0, reader.FieldCount).Select(i => reader.GetDataTypeName(i) == "" ? null : reader.GetFieldType(i)).ToArray();
+                List<object[]> rows = new List<object[]>();
+                while (reader.Read())
+                {
+                    object[] row = new object[reader.FieldCount];
+                    reader.GetValues(row);
+                    rows.Add(row);
+                }
+                for (int i = 0; i < types.Length; i++)
+                {
+                    List<object> vs = rows.Select(r => r[i]).Where(v => v != DBNull.Value).ToList();
+                    Type type = types[i] ?? (vs.Count == 0 ? typeof(string) : vs.All(v => v is long) ? typeof(long) : vs.All(v => v is long || v is double) ? typeof(decimal)
+                        : vs.All(v => v is string && Regex.IsMatch((string)v, @"^\d{4}-\d{2}-\d{2}([ T][\d:.]+)?$")) ? typeof(DateTime) : vs.All(v => v.GetType() == vs[0].GetType()) ? vs[0].GetType() : typeof(string));
+                    string name = reader.GetName(i);
+                    for (int n = 1; table.Columns.Contains(name); n++) name = reader.GetName(i) + n; // a join repeats the key columns of its tables
+                    table.Columns.Add(name, type == typeof(long) ? typeof(int) : type);
+                }
+                foreach (object[] r in rows)
+                    table.Rows.Add(r.Select((v, i) => v == DBNull.Value ? v : Convert.ChangeType(v, table.Columns[i].DataType, CultureInfo.InvariantCulture)).ToArray());
+            }
             return table;
         }
 

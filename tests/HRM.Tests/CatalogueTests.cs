@@ -28,11 +28,20 @@ namespace HRM.Tests
         {
             SignedIn.Run(() =>
             {
-                Service.Ethnic().Ethnic_Insert(new EthnicInfo { Name = "Tày" });
+                int tay = Service.Ethnic().Ethnic_Insert(new EthnicInfo { Name = "Tày" });
+                Service.Employee().Employee_Insert(new EmployeeInfo { BranchID = 1, Code = "DT-TAY", LastName = "Hoàng", FirstName = "Tày", EthlicID = tay });
                 frmEthnicList form = new frmEthnicList();
                 DataGridView grid = Field<DataGridView>(form, "dgvList");
                 Assert.Contains("Tày", grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["Ethnic_Name"].Value)));
                 Assert.False(grid.Columns["Ethnic_ID"].Visible);
+                // Xóa: an ethnic group that an employee holds is refused ("dasudung"), whatever the answer to a box
+                grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["Ethnic_Name"].Value) == "Tày").Cells["Ethnic_Name"];
+                System.Windows.Forms.Timer yes = new System.Windows.Forms.Timer { Interval = 300 };
+                yes.Tick += delegate { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) f.DialogResult = DialogResult.Yes; };
+                yes.Start();
+                typeof(frmEthnicList).GetMethod("btnDel_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+                yes.Stop();
+                Assert.Equal(1, Service.Ethnic().Ethnic_GetAll().Tables[0].Select("Ethnic_ID = " + tay).Length);
                 ((IDisposable)form).Dispose();
             });
         }

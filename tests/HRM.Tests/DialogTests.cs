@@ -156,7 +156,9 @@ namespace HRM.Tests
                 date.Checked = true;
                 Assert.NotNull(form.Controls.Find("LevelID", true).FirstOrDefault());
                 Click(form, typeof(frmInfoBase), "btnSave_Click");
-                Assert.Contains("PD-NL", PersonnelTests.Codes(new frmIncreaseSalaryList()));
+                frmIncreaseSalaryList list = new frmIncreaseSalaryList();
+                Assert.Contains("PD-NL", PersonnelTests.Codes(list));
+                Assert.IsType<DateTime>(CatalogueTests.Field<DataGridView>(list, "dgvList").Rows[0].Cells["Employee_DueDate"].Value);
             });
         }
 

@@ -139,7 +139,7 @@ namespace HRM.Tests
             {
                 int year = DateTime.Today.Year - 1;
                 foreach (int employee in new[] { 9001, 9002 })
-                    Service.Salary().Salary_Insert(new SalaryInfo { EmployeeID = employee, Date = new DateTime(year, 10, 1), BasicFactor = 5000000, BasicSalary = 5000000, SocialInc = 875000, MedicalInc = 150000 });
+                    Service.Salary().Salary_Insert(new SalaryInfo { EmployeeID = employee, Date = new DateTime(year, 10, 1), BasicFactor = 2.34m, BasicSalary = 5000000, SocialInc = 875000, MedicalInc = 150000 });
                 Service.LoadSystem();
                 string branch = (string)typeof(Service).Assembly.GetType("HRM.Program").GetField("strBranchBHXH").GetValue(null);
 
@@ -185,6 +185,13 @@ namespace HRM.Tests
                 Call(form, "tabControl1_SelectedIndexChanged", tabs, EventArgs.Empty);
                 DataGridView history = CatalogueTests.Field<DataGridView>(form, "dgvPremium_QTBHXH");
                 Assert.Equal(new[] { "12/2019", "12/2020" }, history.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => Convert.ToString(r.Cells["Premium_ToDate_Chuan"].Value)));
+
+                // In mẫu 07: the periods with the social insurance rate in force at their start (the seed's 25.5 since 2018)
+                Call(form, "btnPrint_Click", null, EventArgs.Empty);
+                frmPreviewReport mau07 = Application.OpenForms.OfType<frmPreviewReport>().Last();
+                Microsoft.Reporting.WinForms.ReportViewer viewer = CatalogueTests.Field<Microsoft.Reporting.WinForms.ReportViewer>(mau07, "reportViewer1");
+                Assert.Contains("25.5", ((DataTable)viewer.LocalReport.DataSources.First(d => d.Name == "BaoCao_Premium").Value).Rows.Cast<DataRow>().Select(r => Convert.ToString(r["Premium_Rate"])));
+                mau07.Close();
                 form.Dispose();
             });
         }
@@ -219,6 +226,8 @@ namespace HRM.Tests
             {
                 int department;
                 int employee = Employee("DS-TAM", out department);
+                // a request saved with every field empty comes first in the list
+                Service.DoiSo().HRM_Doiso_Insert(new HRM_DoisoInfo { BranchID = 1, NgayNhap = DateTime.Today });
                 Service.DoiSo().HRM_Doiso_Insert(new HRM_DoisoInfo { BranchID = 1, EmployeeID = employee, SoSoTam = "DS-TAM", SoSoDoi = "0126009999", NgayNhap = DateTime.Today, Loai = "DS" });
 
                 frmDoiSoList form = new frmDoiSoList();

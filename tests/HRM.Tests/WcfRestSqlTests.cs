@@ -12,7 +12,7 @@ namespace HRM.Tests
         public void RunSqlDS_ReturnsTheDataSetOfTheCommand()
         {
             // The service's WorkingConnect is the SQL Server stand-in, over the HRM server stand-in's database
-            string body = "{\"command\":\"select top 1 Branch_ID, Branch_Code, Branch_Name from dbo.HRM_Branch\",\"commandtype\":\"text\",\"connect\":\"\",\"paramnames\":\"\",\"paramvalues\":\"\",\"executetype\":\"execute\",\"numberbatch\":0,\"jsonformat\":false}";
+            string body = "{\"command\":\"select top 1 Branch_ID, Branch_Code, Branch_Name from dbo.HRM_Branch where Branch_Code = N'CN01'\",\"commandtype\":\"text\",\"connect\":\"\",\"paramnames\":\"\",\"paramvalues\":\"\",\"executetype\":\"execute\",\"numberbatch\":0,\"jsonformat\":false}";
             using (HttpClient http = new HttpClient())
             {
                 string xml = http.PostAsync(Servers.WcfRestSql + "/RunSqlDS", new StringContent(body, Encoding.UTF8, "application/json")).Result.Content.ReadAsStringAsync().Result;
