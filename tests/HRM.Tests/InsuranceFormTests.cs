@@ -70,6 +70,41 @@ namespace HRM.Tests
             Assert.Equal(2.34m, Convert.ToDecimal(line["Detail_NewBasicFactor"]));
         }
 
+        [Fact]
+        public void LayDuLieuTNN_DeclaresTheSeniorityStepOfTheChosenEmployee()
+        {
+            SignedIn.Run(() =>
+            {
+                DateTime month = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
+                int employee = Service.Employee().Employee_Insert(new EmployeeInfo { Code = "TNN-01", FirstName = "Nghề", LastName = "Thâm", BranchID = 1, SIBookNo = "TNN0000001", StartDate = month.AddYears(-6), DateOfBirth = new DateTime(1985, 1, 1) });
+                Service.PositionDetail().PositionDetail_Insert(new PositionDetailInfo { EmployeeID = employee, IsActive = true, BasicFactor = 3.33m, BeginDate = month.AddYears(-6) });
+                Service.Premium().Premium_Insert(new PremiumInfo { EmployeeID = employee, SIBookNo = "TNN0000001", FromDate = month.AddYears(-1), Type = "HS", BasicFactor = 3.33m, PositionFactor = 0.4m });
+                Service.LoadSystem();
+                // a period of last year's month, so that the other test's first period of this month stays its first
+                frmInsurance form = new frmInsurance(0, UIParamater.Quyen_PhatSinhBaoHiem, month.AddYears(-1), "HS", 1);
+                // Lấy dữ liệu TNN: OK to its warning, the employee ticked in its list, then Đồng ý; OK to every other box
+                Timer answer = new Timer { Interval = 300 };
+                answer.Tick += delegate
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f != form).ToList())
+                        if (!(f is frmGetNewDataList_TNN))
+                            f.DialogResult = DialogResult.OK;
+                        else if (((frmGetNewDataList_TNN)f).dtDanhSachCanhBaoNghe != null)
+                        {
+                            ((frmGetNewDataList_TNN)f).dtDanhSachCanhBaoNghe.Select("Employee_ID = " + employee)[0]["Check"] = true;
+                            typeof(frmGetNewDataList).GetMethod("btnOK_Click", Private).Invoke(f, new object[] { null, EventArgs.Empty });
+                        }
+                };
+                form.Shown += delegate { answer.Start(); Call(form, "btnTNNghe_Click"); answer.Stop(); form.Close(); };
+                form.ShowDialog();
+            });
+            BhHeaderInfo header = BhHeader_Controller.Instance().Header_GetMaxBymonth(DateTime.Today.Month, DateTime.Today.Year - 1, (string)typeof(Service).Assembly.GetType("HRM.Program").GetField("strBranchBHXH").GetValue(null), "HS");
+            int total = 0;
+            DataRow line = Detail_Controller.Instance().Detail_GetList(ref total, 0, 100, header.Document_Id).Tables[0].Rows.Cast<DataRow>().Single();
+            // the rates in force this month (the seed's since 2018) and the step on the employee's last premium
+            Assert.Equal("TNN0000001 DC 25.5 3.33 1", string.Join(" ", line["Detail_InsBookNo"], line["Detail_InsTypeCode"], Convert.ToDecimal(line["Detail_SocialRate"]), Convert.ToDecimal(line["Detail_OldBasicFactor"]), Convert.ToInt32(line["Detail_Newjobfactor_Percent"])));
+        }
+
         static void Call(object form, string handler)
         {
             form.GetType().GetMethod(handler, Private).Invoke(form, new object[] { null, EventArgs.Empty });
