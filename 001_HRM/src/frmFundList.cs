@@ -314,7 +314,7 @@ namespace HRM
 
                 // The month is inserted only when the existence check reports none. The grid
                 // reloads either way.
-                if (this._wcfSalaryFund.SalaryFund_CheckExist(0, Program.strBranchCode, _SalaryFundInfo.Quater, System.DateTime.Now.Date) <= 0)
+                if (this._wcfSalaryFund.SalaryFund_CheckExist(0, Program.strBranchBHXH, _SalaryFundInfo.Quater, System.DateTime.Now.Date) <= 0)
                 {
                     this._wcfSalaryFund.SalaryFund_Insert(_SalaryFundInfo);
                 }
@@ -374,7 +374,7 @@ namespace HRM
                 int intMaxID = 0;
                 // The ID in the first row from SalaryFund_GetDate is treated as the newest month.
                 // When there are no rows, intMaxID stays 0, so no selected row can match it.
-                System.Data.DataTable tbl = this._wcfSalaryFund.SalaryFund_GetDate(Program.strBranchCode).Tables[0];
+                System.Data.DataTable tbl = this._wcfSalaryFund.SalaryFund_GetDate(Program.strBranchBHXH).Tables[0];
                 if (tbl.Rows.Count > 0)
                 {
                     intMaxID = System.Convert.ToInt32(tbl.Rows[0]["SalaryFund_ID"]);

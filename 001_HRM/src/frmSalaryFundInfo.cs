@@ -409,7 +409,7 @@ namespace HRM
             " WHERE SalaryFund_ID IN (" +
             " SELECT SalaryFund_ID FROM HRM_SalaryFund WHERE SalaryFund_Month <= " +
             " (SELECT SalaryFund_Month FROM HRM_SalaryFund WHERE SalaryFund_ID = " + _SalaryFundID.ToString() + " )) AND SalaryFund_IsApproved = 1 " +
-            " AND SalaryFund_BranchCode = '" + (Program.strBranchCode ?? "").Replace("'", "''") + "'";
+            " AND SalaryFund_BranchCode = '" + (Program.strBranchBHXH ?? "").Replace("'", "''") + "'";
 
             wcfMainService.ExecuteQuery(strQuery); 
 

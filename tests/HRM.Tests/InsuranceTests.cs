@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using HRM.BusinessLogic;
@@ -31,6 +32,7 @@ namespace HRM.Tests
                 string branch = (string)Program.GetField("strBranchBHXH").GetValue(null);
                 DateTime month = new DateTime(DateTime.Now.Year, 2, 1);
                 Service.SalaryFund().SalaryFund_Insert(new SalaryFundInfo { BranchCode = branch, Month = month, Quater = "1/" + month.Year, IsApproved = 1, BHXH_Employee = 12, BHXH_Amount = 60000000 });
+                Service.SalaryFund().SalaryFund_Insert(new SalaryFundInfo { BranchCode = branch, Month = month.AddMonths(-2), Quater = "4/" + (month.Year - 1), IsApproved = 1 });
 
                 frmFundList form = new frmFundList("HS");
                 DataGridView grid = (DataGridView)typeof(frmFundList).GetField("dgvList", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
@@ -39,6 +41,18 @@ namespace HRM.Tests
                 Assert.Equal(month.ToString("MM/yyy"), row.Cells["SalaryFund_Month"].Value);
                 Assert.Equal(60000000m.ToString("#,##0"), row.Cells["SalaryFund_BHXHAmount"].Value);
                 Assert.Equal("Mở sổ", row.Cells["SalaryFund_IsApproved_Text"].Value);
+
+                // Đóng sổ of the month (the dialog Cập nhật UNC opens) closes the unit's earlier open months too; Xóa then takes the newest month away
+                Timer yes = new Timer { Interval = 300 };
+                yes.Tick += delegate { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) f.DialogResult = DialogResult.Yes; };
+                yes.Start();
+                StandInJobsTests.Call(new frmSalaryFundInfo(Convert.ToInt32(row.Cells["SalaryFund_ID"].Value), UIParamater.Quyen_DoiChieuQuyBHXH), "btnCloseBook_Click", null, EventArgs.Empty);
+                Assert.Equal(2, Convert.ToInt32(Service.SalaryFund().SalaryFund_GetData(12, month.Year - 1, branch).Tables[0].Rows[0]["SalaryFund_IsApproved"]));
+                grid.ClearSelection();
+                row.Selected = true;
+                StandInJobsTests.Call(form, "btnDel_Click", null, EventArgs.Empty);
+                yes.Stop();
+                Assert.Empty(Service.SalaryFund().SalaryFund_GetData(2, month.Year, branch).Tables[0].Rows);
             });
         }
 
