@@ -251,8 +251,7 @@ namespace HRM
                 DataTable tbDepartment = wcfDepartment.Department_GetAllWithBranch(_BranchID).Tables[0];
                 foreach (DataRow dr in tbDepartment.Rows)
                 {
-                    _DepartmentID = Convert.ToInt32(dr["Department_ID"]);
-                    DataTable tbPosition = wcfPD.PositionDetail_GetWithDepartment(_DepartmentID).Tables[0];
+                    DataTable tbPosition = wcfPD.PositionDetail_GetWithDepartment(Convert.ToInt32(dr["Department_ID"])).Tables[0];
                     foreach (DataRow drRows in tbPosition.Rows)
                     {
                         _EmployeeID = Convert.ToInt32(drRows["PD_EmployeeID"].ToString());

@@ -123,8 +123,12 @@ namespace HRM.Tests
 
                 // Calculated again after a third day's attendance, the month's row is updated, not repeated
                 Service.MarkWork().MarkWork_Insert(new MarkWorkInfo { EmployeeID = employee, CheckDate = day.AddDays(2), Cong = 1 });
+                Service.Department().Department_Insert(new DepartmentInfo { BranchID = 1, Name = "Phòng TL-02", Code = "TL-02" });
                 Select(form, 0);
                 Call(form, "btnSalary_Click", null, EventArgs.Empty);
+                // paged after the run, the branch's list still holds the row, not only the last (empty) department's rows
+                Call(form, "btnFisrt_Click", null, EventArgs.Empty);
+                Assert.Contains(grid.Rows.Cast<DataGridViewRow>(), r => Equals(r.Cells["FullName"].Value, "Trần TL-01"));
                 Select(form, department);
                 row = grid.Rows.Cast<DataGridViewRow>().Single();
                 Assert.Equal(3m.ToString(UIParamater.Cham2So), row.Cells["Salary_TotalDateWork"].Value);
