@@ -40,11 +40,13 @@ namespace HRM
                             }
                             else
                             {
-                                // The criteria and first-interview rows are saved before the
+                                // The criteria and the three interviews' rows are saved before the
                                 // applicant update, and their results are not checked. They stay
                                 // saved even if Candidate_Update or CR_Update then fails.
                                 CCriteria_Save();
                                 CInterview1_Save();
+                                CInterview2_Save();
+                                CInterview3_Save();
                                 if ((_wcfCandidate.Candidate_Update(_CandidateInfo)))
                                 {
                                     int recruitmentID = System.Convert.ToInt32(cboRecruitment.SelectedValue);
@@ -90,6 +92,8 @@ namespace HRM
                             {
                                 CCriteria_Save();
                                 CInterview1_Save();
+                                CInterview2_Save();
+                                CInterview3_Save();
                                 if ((_wcfCandidate.Candidate_Update(_CandidateInfo)))
                                 {
                                     int recruitmentID = System.Convert.ToInt32(cboRecruitment.SelectedValue);

@@ -100,6 +100,8 @@ namespace HRM.Tests
                         Field<TextBox>(form, "txtKnowledge").Text = "8";
                         Field<MaskedTextBox>(form, "mtxProbationStartDate").Text = "01/04/2026";
                         Field<ComboBox>(form, "cboDuyet3").SelectedValue = 1;
+                        Field<TextBox>(form, "txtCInterview2_Interviewer").Text = "Lê Văn Hai";
+                        Field<TextBox>(form, "txtCInterview3_Interviewer").Text = "Lê Văn Ba";
                         Click(form, "btnSave_Click");
                         Timer close = new Timer { Interval = 500 };
                         close.Tick += delegate { foreach (Form f in Application.OpenForms) if (f is frmEmployeeInfo) { f.Close(); break; } };
@@ -125,6 +127,13 @@ namespace HRM.Tests
                     Assert.Equal("Phạm Thị Lan", wcf.Family_GetWithEmployee(employee).Tables[0].Rows[0]["Family_Name"]);
                 using (CRClient wcf = Service.CR())
                     Assert.Equal(8, wcf.CR_GetInfo(cr).Status);
+                // opened again, the round shows what its interview 2 and 3 tabs held
+                using (frmCR again = new frmCR(cr, UIParamater.Quyen_DotTuyenDung))
+                {
+                    again.Show();
+                    Assert.Equal("Lê Văn Hai", Field<TextBox>(again, "txtCInterview2_Interviewer").Text);
+                    Assert.Equal("Lê Văn Ba", Field<TextBox>(again, "txtCInterview3_Interviewer").Text);
+                }
             });
         }
     }
