@@ -8,7 +8,8 @@ namespace HRM
 {
     /// <summary>
     /// Hộp thoại chung để thêm mới hoặc sửa một bản ghi danh mục (như frmInsTypeInfo): một ô nhập cho mỗi thuộc tính
-    /// được kê ra của đối tượng XInfo, nút Lưu và Đóng. Lưu gọi hàm save của nơi mở; không có quyền sửa thì chỉ xem.
+    /// được kê ra của đối tượng XInfo, nút Lưu và Đóng. Lưu gọi hàm save của nơi mở; dòng đã có (ID > 0) cần quyền sửa,
+    /// dòng mới quyền thêm; không có thì chỉ xem.
     /// </summary>
     public class frmInfoBase : Form
     {
@@ -29,6 +30,7 @@ namespace HRM
             MaximizeBox = MinimizeBox = ShowInTaskbar = false;
             pnlInput.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 150));
             pnlInput.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100));
+            bool may = role == null || ((int)info.GetType().GetProperty("ID").GetValue(info, null) > 0 ? role.Update : role.Create);
             for (int i = 0; i + 1 < fields.Length; i += 2)
             {
                 PropertyInfo p = info.GetType().GetProperty(fields[i]);
@@ -37,13 +39,13 @@ namespace HRM
                     : (Control)new TextBox { Text = Convert.ToString(p.GetValue(info, null)) };
                 input.Name = p.Name;
                 input.Width = 260;
-                input.Enabled = role == null || role.Update || role.Create;
+                input.Enabled = may;
                 pnlInput.Controls.Add(new Label { Text = fields[i + 1], AutoSize = true, Anchor = AnchorStyles.Left });
                 pnlInput.Controls.Add(input);
             }
             FlowLayoutPanel pnlCommand = new FlowLayoutPanel { Name = "pnlCommand", Dock = DockStyle.Bottom, Height = 36, FlowDirection = FlowDirection.RightToLeft };
             pnlCommand.Controls.AddRange(new Control[] { btnExit, btnSave });
-            btnSave.Enabled = role == null || role.Update || role.Create;
+            btnSave.Enabled = may;
             btnSave.Click += btnSave_Click;
             Controls.Add(pnlInput);
             Controls.Add(pnlCommand);

@@ -47,7 +47,7 @@ namespace HRM
 
         protected override Form InfoForm(int id)
         {
-            IssueInsBookInfo info = id > 0 ? new IssueInsBookInfo { EmployeeID = Convert.ToInt32(SelectedValue("IssueInsBook_EmployeeID")), Date = Convert.ToDateTime(dgvList.CurrentRow.Cells["IssueInsBook_Date"].Value) } : new IssueInsBookInfo { Date = DateTime.Today };
+            IssueInsBookInfo info = id > 0 ? new IssueInsBookInfo { ID = id, EmployeeID = Convert.ToInt32(SelectedValue("IssueInsBook_EmployeeID")), Date = Convert.ToDateTime(dgvList.CurrentRow.Cells["IssueInsBook_Date"].Value) } : new IssueInsBookInfo { Date = DateTime.Today };
             // The service has no update: an edited request replaces the old one
             frmInfoBase frm = new frmInfoBase("Đề nghị cấp sổ BHXH", info, listRole, o => Service.IssueInsBook().IssueInsBook_Insert((IssueInsBookInfo)o) > 0 && (id == 0 || Service.IssueInsBook().IssueInsBook_Delete(id)), "EmployeeID", "Nhân viên", "Date", "Ngày đề nghị");
             frm.Lookup("EmployeeID", Service.Employee().Employee_GetAllWithBranch(Program.intBranchID).Tables[0], "Employee_ID", "Employee_FullName");

@@ -38,10 +38,10 @@ namespace HRM
             ClientSize = new Size(794, 568);
             KeyPreview = true;
             KeyUp += Form_KeyUp;
-            Activated += delegate { if (Tag != null) Text = TabText = UpdateUI.GetString(Tag.ToString()); UpdateUI.Load_ToolStrip(ref tsToolbar); };
+            Activated += delegate { if (Tag != null) Text = TabText = UpdateUI.GetString(Tag.ToString()) ?? Text; UpdateUI.Load_ToolStrip(ref tsToolbar); };
         }
 
-        /// <summary>tag: khóa chuỗi của tiêu đề; role: quyền của danh mục; key: cột khóa (ẩn); columnHeaders: cặp tên cột, tiêu đề.</summary>
+        /// <summary>tag: khóa chuỗi của tiêu đề (không có chuỗi thì giữ text); role: quyền của danh mục; key: cột khóa (ẩn); columnHeaders: cặp tên cột, tiêu đề.</summary>
         protected void Init(string tag, string text, RoleRightInfo role, string key, params string[] columnHeaders)
         {
             Name = GetType().Name;

@@ -15,6 +15,7 @@ namespace HRM
     {
         private dgvUser dgvList;
         private Button btnChoose, btnCancel;
+        private bool chosen;
 
         public frmUserBranchList()
         {
@@ -38,7 +39,8 @@ namespace HRM
             FormGlobals.Form_InitDialog(this);
         }
 
-        /// <summary>Hiện danh sách; khi trả về, đơn vị làm việc là đơn vị vừa chọn (nếu có).</summary>
+        /// <summary>Hiện danh sách; khi trả về, đơn vị làm việc là đơn vị vừa chọn (nếu có). Cancel, mà frmMain coi là "đã đổi
+        /// đơn vị" (đóng mọi tab), chỉ khi đã chọn một đơn vị; đóng mà không chọn thì None.</summary>
         public DialogResult Show_Form()
         {
             DataTable dt;
@@ -64,7 +66,8 @@ namespace HRM
                 if (dgvList.Columns.Contains("Branch_Name")) { dgvList.Columns["Branch_Name"].HeaderText = "Tên đơn vị"; dgvList.Columns["Branch_Name"].Width = 220; }
                 if (dgvList.Columns.Contains("Branch_Address")) dgvList.Columns["Branch_Address"].HeaderText = "Địa chỉ";
             };
-            return ShowDialog();
+            ShowDialog();
+            return chosen ? DialogResult.Cancel : DialogResult.None;
         }
 
         private void Choose()
@@ -75,6 +78,7 @@ namespace HRM
             Cursor = Cursors.WaitCursor;
             Service.LoadSystem();
             Cursor = Cursors.Default;
+            chosen = true;
             Close();
         }
     }

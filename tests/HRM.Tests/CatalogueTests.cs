@@ -38,6 +38,40 @@ namespace HRM.Tests
         }
 
         [Fact]
+        public void ReligionList_CreateRightWithoutUpdate_AddsButDoesNotEditAnExistingReligion()
+        {
+            SignedIn.Run(() =>
+            {
+                Service.Religion().Religion_Insert(new ReligionInfo { Name = "Cao Đài" });
+                UIParamater.Quyen_TonGiao = new RoleRightInfo { View = true, Create = true };
+                frmReligionList form = new frmReligionList();
+                form.Show();
+                DataGridView grid = Field<DataGridView>(form, "dgvList");
+                grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => Equals(r.Cells["Religion_Name"].Value, "Cao Đài")).Cells["Religion_Name"];
+                Assert.Equal(new[] { false, true }, new[] { "Row_Edit", "Row_New" }.Select(handler => SaveEnabled(form, handler)));
+                form.Close();
+            });
+        }
+
+        /// <summary>Whether the dialog that the list's handler opens has its inputs and Lưu enabled; the dialog is then closed.</summary>
+        static bool SaveEnabled(frmListBase list, string handler)
+        {
+            bool enabled = false;
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 300 };
+            timer.Tick += delegate
+            {
+                frmInfoBase dialog = Application.OpenForms.OfType<frmInfoBase>().FirstOrDefault();
+                if (dialog == null) return;
+                timer.Stop();
+                enabled = Field<Button>(dialog, "btnSave").Enabled && dialog.Controls.Find("Name", true)[0].Enabled;
+                dialog.Close();
+            };
+            timer.Start();
+            typeof(frmListBase).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(list, null);
+            return enabled;
+        }
+
+        [Fact]
         public void InsTypeInfo_SavesANewPlan()
         {
             SignedIn.Run(() =>

@@ -44,6 +44,9 @@ namespace HRM.Tests
                 EmployeeTabTests.Click<frmInfoBase>(form, "Row_Edit", d => EmployeeTabTests.Set(d, "Date", new DateTime(2021, 5, 6)));
                 DataGridView grid = Grid(form, "dgvList");
                 Assert.Equal(new object[] { new DateTime(2021, 5, 6) }, grid.Rows.Cast<DataGridViewRow>().Where(r => Equals(r.Cells["IssueInsBook_EmployeeID"].Value, id)).Select(r => r.Cells["IssueInsBook_Date"].Value).ToArray());
+                // its tab made active again: "denghicapso" has no string, the title stays
+                typeof(Form).GetMethod("OnActivated", Flags).Invoke(form, new object[] { EventArgs.Empty });
+                Assert.Equal("Đề nghị cấp sổ BHXH", form.TabText);
                 form.Dispose();
             });
         }

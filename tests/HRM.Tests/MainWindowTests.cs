@@ -55,6 +55,39 @@ namespace HRM.Tests
         }
 
         [Fact]
+        public void DonViQuanLy_ClosesTheTabsOnlyWhenAUnitIsChosen()
+        {
+            SignedIn.Run(() =>
+            {
+                Service.LoadSystem();
+                frmMain main = MainMenuTests.Main();
+                DockPanel dock = MainMenuTests.Field<DockPanel>(main, "dockPanelHRM");
+                MainMenuTests.Field<ToolStripMenuItem>(main, "mnuUsers").PerformClick();
+                Application.DoEvents();
+                // Đóng first, then Chọn on the first unit
+                foreach (string button in new[] { "btnCancel", "btnChoose" })
+                {
+                    Timer press = new Timer { Interval = 300 };
+                    press.Tick += delegate
+                    {
+                        frmUserBranchList list = Application.OpenForms.OfType<frmUserBranchList>().FirstOrDefault();
+                        if (list == null) return;
+                        press.Stop();
+                        DataGridView grid = MainMenuTests.Field<DataGridView>(list, "dgvList");
+                        grid.CurrentCell = grid.Rows[0].Cells["Branch_Code"];
+                        MainMenuTests.Field<Button>(list, button).PerformClick();
+                    };
+                    press.Start();
+                    MainMenuTests.Field<ToolStripMenuItem>(main, "mnuDonViQuanLy").PerformClick();
+                    press.Stop();
+                    Application.DoEvents();
+                    Assert.Equal(button == "btnCancel" ? 1 : 0, dock.Documents.Count());
+                }
+                main.Close();
+            });
+        }
+
+        [Fact]
         public void ImportEmployees_SavesTheFilesEmployees()
         {
             // the columns InputData reads, one row an employee

@@ -45,7 +45,12 @@ namespace HRM.Tests
                 Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal);
                 ComboBox name = dialog == null ? null : Controls(dialog).OfType<ComboBox>().FirstOrDefault(c => c.Text.EndsWith(Path.GetExtension(fileName)));
                 if (dialog is frmReportParameterSum)
+                {
+                    // the template the file is named after, if any (D02-TS_Giam-…)
+                    ComboBox template = ((frmReportParameterSum)dialog).ddlReportName;
+                    template.SelectedItem = template.Items.Cast<object>().FirstOrDefault(i => Path.GetFileName(fileName).StartsWith(i + "-")) ?? template.SelectedItem;
                     ((Button)dialog.AcceptButton).PerformClick();
+                }
                 else if (name != null)
                 {
                     name.Text = fileName;
@@ -75,10 +80,11 @@ namespace HRM.Tests
         }
 
         [Fact]
-        public void D02TS_TangMoi_WritesTheDeclarationsNewEmployeesIntoTheTemplate()
+        public void D02TS_TangMoi_WritesTheDeclarationsNewEmployeesIntoTheTemplate_AndGiamTheLevelTheyLeaveAt()
         {
-            string file = Path.Combine(Path.GetTempPath(), "D02-TS-test.xls");
+            string file = Path.Combine(Path.GetTempPath(), "D02-TS-test.xls"), giam = Path.Combine(Path.GetTempPath(), "D02-TS_Giam-test.xls");
             File.Delete(file);
+            File.Delete(giam);
             SignedIn.Run(() =>
             {
                 Service.LoadSystem();
@@ -86,20 +92,28 @@ namespace HRM.Tests
                 using (HRMServiceProxy.EmployeeClient employees = Service.Employee())
                     employees.Employee_Insert(new HRMServiceProxy.EmployeeInfo { Code = "NV-D02", FirstName = "Mẫu", LastName = "Nguyễn Văn", BranchID = 1, SIBookNo = "0120000011", StartDate = month });
                 int document = BhHeader_Controller.Instance().Header_Insert(new BhHeaderInfo { Document_Branchcode = (string)Program.GetField("strBranchBHXH").GetValue(null), Document_Date = month, Document_Month = month.Month, Document_Year = month.Year, Document_Period = 1, Document_Type = "HS" });
-                foreach (string[] line in new[] { new[] { "TM", "0120000011" }, new[] { "GH", "0120000012" } })
-                    Detail_Controller.Instance().Detail_Insert(new BhDetailInfo { Detail_Documentid = document, Detail_Instypecode = line[0], Detail_Insbookno = line[1], Detail_Fromdate = month, Detail_Todate = month, Detail_Newbasicfactor = 2.34m });
+                Detail_Controller.Instance().Detail_Insert(new BhDetailInfo { Detail_Documentid = document, Detail_Instypecode = "TM", Detail_Insbookno = "0120000011", Detail_Fromdate = month, Detail_Todate = month, Detail_Newbasicfactor = 2.34m });
+                // a decrease line: the level the employee leaves at is the old one, the new one is 0
+                Detail_Controller.Instance().Detail_Insert(new BhDetailInfo { Detail_Documentid = document, Detail_Instypecode = "GH", Detail_Insbookno = "0120000012", Detail_Fromdate = month, Detail_Todate = month, Detail_Oldbasicfactor = 3.33m, Detail_Oldpositionfactor = 0.4m });
 
                 Click("tăngMớiD02TSToolStripMenuItem_Click", file);
+                Click("giảmD02TSToolStripMenuItem_Click", giam);
             });
 
-            ISheet sheet;
-            using (FileStream input = File.OpenRead(file))
-                sheet = new HSSFWorkbook(input).GetSheetAt(0);
-            string[] rows = Enumerable.Range(0, sheet.LastRowNum + 1).Select(i => sheet.GetRow(i))
-                .Select(r => r == null ? "" : string.Join("|", r.Cells.Select(c => c.CellType == CellType.Numeric ? c.NumericCellValue.ToString() : c.StringCellValue))).ToArray();
+            string[] rows = Rows(file);
             Assert.Contains(rows, r => r.Contains("|TM|Nguyễn Văn Mẫu|0120000011|") && r.Contains("|2.34|"));
             Assert.DoesNotContain(rows, r => r.Contains("0120000012"));
             Assert.Contains("Đợt 1 tháng " + DateTime.Now.Month + " năm " + DateTime.Now.Year, rows);
+            Assert.Contains(Rows(giam), r => r.Contains("|GH|") && r.Contains("|0120000012|") && r.Contains("|3.33|") && r.Contains("|0.4|"));
+        }
+
+        static string[] Rows(string file)
+        {
+            ISheet sheet;
+            using (FileStream input = File.OpenRead(file))
+                sheet = new HSSFWorkbook(input).GetSheetAt(0);
+            return Enumerable.Range(0, sheet.LastRowNum + 1).Select(i => sheet.GetRow(i))
+                .Select(r => r == null ? "" : string.Join("|", r.Cells.Select(c => c.CellType == CellType.Numeric ? c.NumericCellValue.ToString() : c.StringCellValue))).ToArray();
         }
 
         [Fact]
