@@ -71,12 +71,12 @@ namespace HRM.Tests
             SignedIn.Run(() =>
             {
                 Service.LoadSystem();
-                EmployeeTabTests.NewEmployee("QT-01");
-                ReportTests.Document((string)typeof(Service).Assembly.GetType("HRM.Program").GetField("strBranchBHXH").GetValue(null), 1, 2022, new object[] { "CD", "QT-01", 0 });
-                frmListBase form = Open(new frmEmployee_QTChucDanh(), "SOBHXH", "QT-01");
+                EmployeeTabTests.NewEmployee("CD-01");
+                ReportTests.Document((string)typeof(Service).Assembly.GetType("HRM.Program").GetField("strBranchBHXH").GetValue(null), 1, 2022, new object[] { "CD", "CD-01", 0 });
+                frmListBase form = Open(new frmEmployee_QTChucDanh(), "SOBHXH", "CD-01");
                 EmployeeTabTests.Click<frmInfoBase>(form, "Row_Edit", d => EmployeeTabTests.Set(d, "PositionName", "Kỹ sư"));
                 DataGridView grid = Grid(form, "dgvList");
-                Assert.Equal(new object[] { "Kỹ sư" }, grid.Rows.Cast<DataGridViewRow>().Where(r => Equals(r.Cells["SOBHXH"].Value, "QT-01")).Select(r => r.Cells["MACV"].Value).ToArray());
+                Assert.Equal(new object[] { "Kỹ sư" }, grid.Rows.Cast<DataGridViewRow>().Where(r => Equals(r.Cells["SOBHXH"].Value, "CD-01")).Select(r => r.Cells["MACV"].Value).ToArray());
                 form.Dispose();
             });
         }
