@@ -22,7 +22,7 @@ namespace HRM
 
         protected override Form InfoForm(int id)
         {
-            return new frmInfoBase(Text, id > 0 ? wcf.Leave_GetInfo(id) : new LeaveInfo { BranchCode = Program.strBranchCode }, listRole, o => id > 0 ? wcf.Leave_Update((LeaveInfo)o) : wcf.Leave_Insert((LeaveInfo)o) > 0, "Name", "Tên");
+            return new frmInfoBase(Text, id > 0 ? wcf.Leave_GetInfo(id) : new LeaveInfo { BranchCode = Program.strBranchCode }, listRole, o => id > 0 ? wcf.Leave_Update((LeaveInfo)o) : wcf.Leave_Insert((LeaveInfo)o) > 0, "Name", "Tên", "StatusSalary", "Hưởng lương", "FactorSalary", "Hệ số lương", "SocialInsurance", "Đóng BHXH", "MedicalInsurance", "Đóng BHYT");
         }
 
         protected override int Using(int id)

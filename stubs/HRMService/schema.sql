@@ -17,7 +17,7 @@ CREATE TABLE HRM_Religion (Religion_ID INTEGER PRIMARY KEY AUTOINCREMENT, Religi
 CREATE TABLE HRM_MaritalStatus (MaritalStatus_ID INTEGER PRIMARY KEY AUTOINCREMENT, MaritalStatus_Name TEXT);
 CREATE TABLE HRM_Standard (Standard_ID INTEGER PRIMARY KEY AUTOINCREMENT, Standard_Name TEXT);
 CREATE TABLE HRM_National (National_ID INTEGER PRIMARY KEY AUTOINCREMENT, National_Name TEXT);
-CREATE TABLE HRM_Leave (Leave_ID INTEGER PRIMARY KEY AUTOINCREMENT, Leave_Name TEXT, Leave_BranchCode TEXT);
+CREATE TABLE HRM_Leave (Leave_ID INTEGER PRIMARY KEY AUTOINCREMENT, Leave_Name TEXT, Leave_BranchCode TEXT, Leave_FactorSalary DECIMAL, Leave_StatusSalary BIT, Leave_SocialInsurance BIT, Leave_MedicalInsurance BIT);
 CREATE TABLE HRM_TypeOfLeaveWork (TypeOfLeaveWork_ID INTEGER PRIMARY KEY AUTOINCREMENT, TypeOfLeaveWork_Name TEXT, TypeOfLeaveWork_BranchCode TEXT);
 CREATE TABLE HRM_EvaluationCriteria (EvaluationCriteria_ID INTEGER PRIMARY KEY AUTOINCREMENT, EvaluationCriteria_Name TEXT, EvaluationCriteria_Description TEXT, EvaluationCriteria_Probation BIT);
 CREATE TABLE HRM_Position (Position_ID INTEGER PRIMARY KEY AUTOINCREMENT, Position_Name TEXT, Position_BranchCode TEXT);

@@ -121,13 +121,31 @@ namespace HRM.Tests
                 Assert.Equal(2m.ToString(UIParamater.Cham2So), row.Cells["Salary_TotalDateWork"].Value);
                 Assert.Equal(400000m.ToString(UIParamater.Phay2So), row.Cells["Salary_Basic"].Value);
 
-                // Calculated again after a third day's attendance, the month's row is updated, not repeated
+                // Calculated again after a third day's attendance, the month's row is updated, not repeated; a paid leave
+                // (Mon-Tue, kind paid at 0.75, both insurances) and an unpaid one (Sat-Mon, Sunday not counted, kind
+                // without BHYT), kinds made in Danh mục > Hình thức nghỉ, add 2 × 0.75 days' pay and drop BHYT
                 Service.MarkWork().MarkWork_Insert(new MarkWorkInfo { EmployeeID = employee, CheckDate = day.AddDays(2), Cong = 1 });
+                DateTime monday = day.AddDays((8 - (int)day.DayOfWeek) % 7);
+                using (frmLeaveList kinds = new frmLeaveList())
+                    foreach (string kind in new[] { "Ốm TL-01", "Không lương TL-01" })
+                        using (Form dialog = (Form)typeof(frmLeaveList).GetMethod("InfoForm", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(kinds, new object[] { 0 }))
+                        {
+                            dialog.Controls.Find("Name", true)[0].Text = kind;
+                            dialog.Controls.Find("FactorSalary", true)[0].Text = kind.StartsWith("Ốm") ? "0.75" : "0";
+                            ((CheckBox)dialog.Controls.Find("StatusSalary", true)[0]).Checked = ((CheckBox)dialog.Controls.Find("MedicalInsurance", true)[0]).Checked = kind.StartsWith("Ốm");
+                            ((CheckBox)dialog.Controls.Find("SocialInsurance", true)[0]).Checked = true;
+                            Call(dialog, "btnSave_Click", null, EventArgs.Empty);
+                            int leave = Service.Leave().Leave_GetAll().Tables[0].Rows.Cast<DataRow>().Where(r => (string)r["Leave_Name"] == kind).Select(r => (int)r["Leave_ID"]).Single();
+                            DateTime from = kind.StartsWith("Ốm") ? monday : monday.AddDays(5);
+                            Service.LeaveWork().LeaveWork_Insert(new LeaveWorkInfo { EmployeeID = employee, LeaveID = leave, FromDate = from, ToDate = from.AddDays(kind.StartsWith("Ốm") ? 1 : 2) });
+                        }
                 Select(form, 0);
                 Call(form, "btnSalary_Click", null, EventArgs.Empty);
                 Select(form, department);
                 row = grid.Rows.Cast<DataGridViewRow>().Single();
                 Assert.Equal(3m.ToString(UIParamater.Cham2So), row.Cells["Salary_TotalDateWork"].Value);
+                Assert.Equal(new[] { 4m, 2m, 2m }.Select(n => n.ToString(UIParamater.Cham2So)), new[] { "Salary_TotalDateOutWork", "Salary_TotalLeavePaid", "Salary_TotalLeaveUnPaid" }.Select(c => row.Cells[c].Value));
+                Assert.Equal(new[] { 900000m, 416000m, 0m }.Select(n => n.ToString(UIParamater.Phay2So)), new[] { "Salary_Basic", "Salary_EmployeeSocialIns", "Salary_EmployeeMedicalIns" }.Select(c => row.Cells[c].Value));
                 form.Dispose();
             });
         }

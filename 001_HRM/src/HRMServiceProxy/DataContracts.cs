@@ -620,6 +620,10 @@ namespace HRM.HRMServiceProxy {
         [System.Runtime.Serialization.DataMemberAttribute()] public int ID { get; set; }
         [System.Runtime.Serialization.DataMemberAttribute()] public string Name { get; set; }
         [System.Runtime.Serialization.DataMemberAttribute()] public string BranchCode { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()] public decimal FactorSalary { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()] public bool StatusSalary { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()] public bool SocialInsurance { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()] public bool MedicalInsurance { get; set; }
     }
 
     [System.Runtime.Serialization.DataContractAttribute(Name="LeaveRecordInfo", Namespace="http://HRMService")]
