@@ -165,6 +165,10 @@ namespace HRM
                                     _CRInfo.ID = _wcfCR.CR_Insert(_CRInfo);
                                     if ((_CRInfo.ID > 0))
                                     {
+                                        CCriteria_Save();
+                                        CInterview1_Save();
+                                        CInterview2_Save();
+                                        CInterview3_Save();
                                         Program.taskbarNotifier.Show(UpdateUI.GetString("thongbao"), UpdateUI.GetString("themmoithanhcong"), UIParamater.TIME_MOVE_UP, UIParamater.TIME_SHOW, UIParamater.TIME_MOVE_DOWN);
                                         dlgResult = DialogResult.OK;
                                     }
@@ -694,6 +698,7 @@ namespace HRM
             _EmployeeInfo.MedicalNo = "";
             _EmployeeInfo.MedicalDate = System.DateTime.MinValue;
             _EmployeeInfo.MedicalPlace = "";
+            _EmployeeInfo.BranchID = Program.intBranchID;
         }
 
         private void PositionDetailIn()

@@ -554,9 +554,7 @@ namespace HRM
                 lastSFMonth = System.Convert.ToDateTime(_wcfSalaryFund.SalaryFund_GetDate(Program.strBranchBHXH).Tables[0].Rows[0]["SalaryFund_Month"]);
                 approvedStatus = Globals.Object_GetValue<int>(dgvList.SelectedRows[0].Cells["SalaryFund_IsApproved"].Value);
                 _dateCal = System.Convert.ToDateTime(dgvList.SelectedRows[0].Cells["SalaryFund_Month"].Value);
-                // Status 2 is compared with the full date here, but status 1 is compared by month
-                // and year only.
-                if (approvedStatus == 2 && lastSFMonth == _dateCal)  // Đóng sổ -> Mở sổ tháng sau
+                if (approvedStatus == 2 && lastSFMonth.Month == _dateCal.Month && lastSFMonth.Year == _dateCal.Year)  // Đóng sổ -> Mở sổ tháng sau
                 {
                     this.btnOpenBook.Enabled = true;
                     this.btnUpdate.Text = "Xem phát sinh";

@@ -258,6 +258,8 @@ namespace HRM
                         _SalaryInfo = new SalaryInfo();
                         _SalaryInfo.ID = _salaryID;
                         _SalaryInfo.EmployeeID = _EmployeeID;
+                        _IsInsurance = _SocialEmployee = _MedicalEmployee = _StatusSalary = false;
+                        _FactorLeave = 0;
                         _SalaryInfo.BasicFactor = Convert.ToDecimal(drRows["PD_BasicSalary"]);
                         _BasicSalary = Convert.ToDecimal(drRows["PD_BasicSalary"]);
                         _SalaryInfo.PositionFactor = ((drRows["PD_PositionAllowance"] == DBNull.Value)) ? 0 : Convert.ToDecimal(drRows["PD_PositionAllowance"]);

@@ -89,6 +89,9 @@ namespace HRM.Tests
                 Assert.Equal(new object[] { "Chính quy" }, Column((DataGridView)typeof(frmEmployeeInfo).GetField("dgvCertificate", Flags).GetValue(form), "Certificate_Kind"));
                 Click<frmCommentInfo>(form, "btnNewComment_Click", d => { Set(d, "Kind", "Tốt"); Set(d, "Date", new DateTime(2020, 3, 4)); });
                 Assert.Equal(new object[] { "04/03/2020" }, Column((DataGridView)typeof(frmEmployeeInfo).GetField("dgvComment", Flags).GetValue(form), "comment_Date"));
+                // Thêm mới: the new, unsaved employee's tabs hold no one's rows
+                typeof(frmEmployeeInfo).GetMethod("btnNew_Click", Flags).Invoke(form, new object[] { null, EventArgs.Empty });
+                Assert.Empty(Column((DataGridView)typeof(frmEmployeeInfo).GetField("dgvCertificate", Flags).GetValue(form), "Certificate_Kind"));
                 form.Hide();
                 form.Dispose();
             });

@@ -30,7 +30,7 @@ namespace HRM.Tests
             {
                 SignIn();
                 string branch = (string)Program.GetField("strBranchBHXH").GetValue(null);
-                DateTime month = new DateTime(DateTime.Now.Year, 2, 1);
+                DateTime month = new DateTime(DateTime.Now.Year, 2, 14);
                 Service.SalaryFund().SalaryFund_Insert(new SalaryFundInfo { BranchCode = branch, Month = month, Quater = "1/" + month.Year, IsApproved = 1, BHXH_Employee = 12, BHXH_Amount = 60000000 });
                 Service.SalaryFund().SalaryFund_Insert(new SalaryFundInfo { BranchCode = branch, Month = month.AddMonths(-2), Quater = "4/" + (month.Year - 1), IsApproved = 1 });
 
@@ -48,8 +48,12 @@ namespace HRM.Tests
                 yes.Start();
                 StandInJobsTests.Call(new frmSalaryFundInfo(Convert.ToInt32(row.Cells["SalaryFund_ID"].Value), UIParamater.Quyen_DoiChieuQuyBHXH), "btnCloseBook_Click", null, EventArgs.Empty);
                 Assert.Equal(2, Convert.ToInt32(Service.SalaryFund().SalaryFund_GetData(12, month.Year - 1, branch).Tables[0].Rows[0]["SalaryFund_IsApproved"]));
+                // reloaded, the closed newest month (opened on the 14th) offers Kết chuyển
+                StandInJobsTests.Call(form, "btnFisrt_Click", null, EventArgs.Empty);
                 grid.ClearSelection();
-                row.Selected = true;
+                grid.Rows[grid.Rows.Count - 1].Selected = true;
+                StandInJobsTests.Call(form, "dgvList_CellClick", null, null);
+                Assert.True(CatalogueTests.Field<ToolStripButton>(form, "btnOpenBook").Enabled);
                 StandInJobsTests.Call(form, "btnDel_Click", null, EventArgs.Empty);
                 yes.Stop();
                 Assert.Empty(Service.SalaryFund().SalaryFund_GetData(2, month.Year, branch).Tables[0].Rows);

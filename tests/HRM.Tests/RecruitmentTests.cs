@@ -95,12 +95,15 @@ namespace HRM.Tests
                     {
                         Personal(form, "UV-T2", "Phạm Văn", "Hùng");
                         Field<ComboBox>(form, "cboRecruitment").SelectedIndex = 0;
+                        Field<TextBox>(form, "txtCInterview2_Interviewer").Text = "Lê Văn Hai";
                         Click(form, "btnSave_Click");
+                        // the new candidate's first Lưu keeps his interviews
+                        using (CInterviewClient wcf = Service.CInterview())
+                            Assert.Equal("Lê Văn Hai", wcf.CInterview_GetInfo(Field<CandidateInfo>(form, "_CandidateInfo").ID, Field<CRInfo>(form, "_CRInfo").RecruitmentID, 2).Interviewer);
                         Family(form, "Phạm Thị Lan", "Mẹ", "55");
                         Field<TextBox>(form, "txtKnowledge").Text = "8";
                         Field<MaskedTextBox>(form, "mtxProbationStartDate").Text = "01/04/2026";
                         Field<ComboBox>(form, "cboDuyet3").SelectedValue = 1;
-                        Field<TextBox>(form, "txtCInterview2_Interviewer").Text = "Lê Văn Hai";
                         Field<TextBox>(form, "txtCInterview3_Interviewer").Text = "Lê Văn Ba";
                         Click(form, "btnSave_Click");
                         Timer close = new Timer { Interval = 500 };
@@ -122,7 +125,10 @@ namespace HRM.Tests
                 form.Dispose();
                 Assert.True(employee > 0);
                 using (EmployeeClient wcf = Service.Employee())
+                {
                     Assert.Equal("Phạm Văn", wcf.Employee_GetInfo(employee).LastName);
+                    Assert.Equal(1, wcf.Employee_GetInfo(employee).BranchID);
+                }
                 using (FamilyClient wcf = Service.Family())
                     Assert.Equal("Phạm Thị Lan", wcf.Family_GetWithEmployee(employee).Tables[0].Rows[0]["Family_Name"]);
                 using (CRClient wcf = Service.CR())

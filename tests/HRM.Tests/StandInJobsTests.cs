@@ -104,8 +104,9 @@ namespace HRM.Tests
         {
             SignedIn.Run(() =>
             {
-                int department;
+                int department, other;
                 int employee = Employee("TL-01", out department, 5200000m, contract: true);
+                Employee("TL-02", out other, 5200000m, contract: true);
                 DateTime day = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
                 foreach (DateTime d in new[] { day, day.AddDays(1) })
                     Service.MarkWork().MarkWork_Insert(new MarkWorkInfo { EmployeeID = employee, CheckDate = d, TimeIn = d.AddHours(8), TimeOut = d.AddHours(17), Cong = 1 });
@@ -125,7 +126,6 @@ namespace HRM.Tests
                 // (Mon-Tue, kind paid at 0.75, both insurances) and an unpaid one (Sat-Mon, Sunday not counted, kind
                 // without BHYT), kinds made in Danh mục > Hình thức nghỉ, add 2 × 0.75 days' pay and drop BHYT
                 Service.MarkWork().MarkWork_Insert(new MarkWorkInfo { EmployeeID = employee, CheckDate = day.AddDays(2), Cong = 1 });
-                Service.Department().Department_Insert(new DepartmentInfo { BranchID = 1, Name = "Phòng TL-02", Code = "TL-02" });
                 DateTime monday = day.AddDays((8 - (int)day.DayOfWeek) % 7);
                 using (frmLeaveList kinds = new frmLeaveList())
                     foreach (string kind in new[] { "Ốm TL-01", "Không lương TL-01" })
@@ -142,7 +142,7 @@ namespace HRM.Tests
                         }
                 Select(form, 0);
                 Call(form, "btnSalary_Click", null, EventArgs.Empty);
-                // paged after the run, the branch's list still holds the row, not only the last (empty) department's rows
+                // paged after the run, the branch's list still holds the row, not only the last department's rows
                 Call(form, "btnFisrt_Click", null, EventArgs.Empty);
                 Assert.Contains(grid.Rows.Cast<DataGridViewRow>(), r => Equals(r.Cells["FullName"].Value, "Trần TL-01"));
                 Select(form, department);
@@ -150,6 +150,9 @@ namespace HRM.Tests
                 Assert.Equal(3m.ToString(UIParamater.Cham2So), row.Cells["Salary_TotalDateWork"].Value);
                 Assert.Equal(new[] { 4m, 2m, 2m }.Select(n => n.ToString(UIParamater.Cham2So)), new[] { "Salary_TotalDateOutWork", "Salary_TotalLeavePaid", "Salary_TotalLeaveUnPaid" }.Select(c => row.Cells[c].Value));
                 Assert.Equal(new[] { 900000m, 416000m, 0m }.Select(n => n.ToString(UIParamater.Phay2So)), new[] { "Salary_Basic", "Salary_EmployeeSocialIns", "Salary_EmployeeMedicalIns" }.Select(c => row.Cells[c].Value));
+                // TL-02, computed after TL-01, has no leave: both insurances
+                Select(form, other);
+                Assert.Equal(78000m.ToString(UIParamater.Phay2So), grid.Rows.Cast<DataGridViewRow>().Single().Cells["Salary_EmployeeMedicalIns"].Value);
                 form.Dispose();
             });
         }
