@@ -273,6 +273,9 @@ namespace HRM
             LoadComment(_employeeID);
             LoadAward(_employeeID);
             LoadVisa(_employeeID);
+            LoadEducation(_employeeID);
+            LoadSafetyDevice(_employeeID);
+            LoadLeaveRecord(_employeeID);
         }
 
         private void btnSave_Click(object sender, EventArgs e)

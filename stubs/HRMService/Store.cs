@@ -112,12 +112,12 @@ namespace HRMService
                     return count;
             }
             // GetAll, GetList, Exist and the like: the rows whose columns match the arguments that name one; an ID of 0
-            // (a branch, a department) matches all, but not the employee an X_GetWithEmployee is asked for
+            // (a branch, a department) matches all, but not the employee an X_GetWithEmployee or X_GetByEmployee… is asked for
             List<string> where = new List<string>();
             foreach (ParameterInfo p in ps.Where(p => !p.IsOut && !Regex.IsMatch(p.Name, "page", RegexOptions.IgnoreCase)))
             {
                 object v = values[p.Name];
-                if (v == null || (v is string && (string)v == "") || (v is int && (int)v == 0 && p.Name.EndsWith("ID", StringComparison.OrdinalIgnoreCase) && !verb.StartsWith("GetWithEmployee"))) continue;
+                if (v == null || (v is string && (string)v == "") || (v is int && (int)v == 0 && p.Name.EndsWith("ID", StringComparison.OrdinalIgnoreCase) && !verb.StartsWith("GetWithEmployee") && !verb.StartsWith("GetByEmployee"))) continue;
                 string column = Column(columns, entity, p.Name.TrimStart('_'));
                 if (column != null)
                     where.Add(column + (v is string ? " LIKE '%' || @" + p.Name + " || '%'" : "=@" + p.Name));

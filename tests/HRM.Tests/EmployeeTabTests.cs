@@ -83,6 +83,9 @@ namespace HRM.Tests
             SignedIn.Run(() =>
             {
                 int id = NewEmployee("CC-01");
+                Service.Education().Education_Insert(new EducationInfo { EmployeeID = id, Name = "Khoa ATLD", FromDate = new DateTime(2020, 1, 1) });
+                Service.SafetyDevice().SafetyDevice_Insert(new SafetyDeviceInfo { EmployeeID = id, Name = "Mu bao hiem", Date = new DateTime(2020, 1, 1) });
+                Service.LeaveRecord().LeaveRecord_Insert(new LeaveRecordInfo { EmployeeID = id, FromDate = new DateTime(2020, 1, 1), ToDate = new DateTime(2020, 12, 31), ALDays = 12, CODays = 2 });
                 frmEmployeeInfo form = new frmEmployeeInfo(id, 1, 0, UIParamater.Employee_Active, UIParamater.Quyen_HoSoCanBo);
                 form.Show();
                 Click<frmCertificateInfo>(form, "btnNewCertificate_Click", d => { Set(d, "Name", "Cử nhân"); Set(d, "Kind", "Chính quy"); });
@@ -91,7 +94,8 @@ namespace HRM.Tests
                 Assert.Equal(new object[] { "04/03/2020" }, Column((DataGridView)typeof(frmEmployeeInfo).GetField("dgvComment", Flags).GetValue(form), "comment_Date"));
                 // Thêm mới: the new, unsaved employee's tabs hold no one's rows
                 typeof(frmEmployeeInfo).GetMethod("btnNew_Click", Flags).Invoke(form, new object[] { null, EventArgs.Empty });
-                Assert.Empty(Column((DataGridView)typeof(frmEmployeeInfo).GetField("dgvCertificate", Flags).GetValue(form), "Certificate_Kind"));
+                foreach (string grid in new[] { "dgvCertificate", "dgvDaoTao", "dgvSafetyDevice", "dgvLeaveRecord" })
+                    Assert.Empty(((DataGridView)typeof(frmEmployeeInfo).GetField(grid, Flags).GetValue(form)).Rows);
                 form.Hide();
                 form.Dispose();
             });
