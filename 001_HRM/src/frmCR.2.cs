@@ -43,10 +43,7 @@ namespace HRM
                                 // The criteria and the three interviews' rows are saved before the
                                 // applicant update, and their results are not checked. They stay
                                 // saved even if Candidate_Update or CR_Update then fails.
-                                CCriteria_Save();
-                                CInterview1_Save();
-                                CInterview2_Save();
-                                CInterview3_Save();
+                                CRounds_Save();
                                 if ((_wcfCandidate.Candidate_Update(_CandidateInfo)))
                                 {
                                     int recruitmentID = System.Convert.ToInt32(cboRecruitment.SelectedValue);
@@ -90,10 +87,7 @@ namespace HRM
                             }
                             else
                             {
-                                CCriteria_Save();
-                                CInterview1_Save();
-                                CInterview2_Save();
-                                CInterview3_Save();
+                                CRounds_Save();
                                 if ((_wcfCandidate.Candidate_Update(_CandidateInfo)))
                                 {
                                     int recruitmentID = System.Convert.ToInt32(cboRecruitment.SelectedValue);
@@ -165,10 +159,7 @@ namespace HRM
                                     _CRInfo.ID = _wcfCR.CR_Insert(_CRInfo);
                                     if ((_CRInfo.ID > 0))
                                     {
-                                        CCriteria_Save();
-                                        CInterview1_Save();
-                                        CInterview2_Save();
-                                        CInterview3_Save();
+                                        CRounds_Save();
                                         Program.taskbarNotifier.Show(UpdateUI.GetString("thongbao"), UpdateUI.GetString("themmoithanhcong"), UIParamater.TIME_MOVE_UP, UIParamater.TIME_SHOW, UIParamater.TIME_MOVE_DOWN);
                                         dlgResult = DialogResult.OK;
                                     }
@@ -192,6 +183,15 @@ namespace HRM
                 // already succeeded are not rolled back.
                 MessageBox.Show(UpdateUI.GetString("loi") + ":\n" + exp.Message + "\n" + UpdateUI.GetString("ghiloi"));
             }
+        }
+
+        /// <summary>The criteria and the three interviews of the application, as btnSave_Click saves them.</summary>
+        private void CRounds_Save()
+        {
+            CCriteria_Save();
+            CInterview1_Save();
+            CInterview2_Save();
+            CInterview3_Save();
         }
 
         /// <summary>

@@ -36,11 +36,7 @@ namespace HRM.Tests
                 Assert.False(grid.Columns["Ethnic_ID"].Visible);
                 // Xóa: an ethnic group that an employee holds is refused ("dasudung"), whatever the answer to a box
                 grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["Ethnic_Name"].Value) == "Tày").Cells["Ethnic_Name"];
-                System.Windows.Forms.Timer yes = new System.Windows.Forms.Timer { Interval = 300 };
-                yes.Tick += delegate { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) f.DialogResult = DialogResult.Yes; };
-                yes.Start();
-                typeof(frmEthnicList).GetMethod("btnDel_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
-                yes.Stop();
+                SignedIn.Answering(DialogResult.Yes, () => typeof(frmEthnicList).GetMethod("btnDel_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty }));
                 Assert.Equal(1, Service.Ethnic().Ethnic_GetAll().Tables[0].Select("Ethnic_ID = " + tay).Length);
                 ((IDisposable)form).Dispose();
             });

@@ -1,5 +1,4 @@
 using System;
-using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using HRM.BusinessLogic;
@@ -43,19 +42,18 @@ namespace HRM.Tests
                 Assert.Equal("Mở sổ", row.Cells["SalaryFund_IsApproved_Text"].Value);
 
                 // Đóng sổ of the month (the dialog Cập nhật UNC opens) closes the unit's earlier open months too; Xóa then takes the newest month away
-                Timer yes = new Timer { Interval = 300 };
-                yes.Tick += delegate { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) f.DialogResult = DialogResult.Yes; };
-                yes.Start();
-                StandInJobsTests.Call(new frmSalaryFundInfo(Convert.ToInt32(row.Cells["SalaryFund_ID"].Value), UIParamater.Quyen_DoiChieuQuyBHXH), "btnCloseBook_Click", null, EventArgs.Empty);
-                Assert.Equal(2, Convert.ToInt32(Service.SalaryFund().SalaryFund_GetData(12, month.Year - 1, branch).Tables[0].Rows[0]["SalaryFund_IsApproved"]));
-                // reloaded, the closed newest month (opened on the 14th) offers Kết chuyển
-                StandInJobsTests.Call(form, "btnFisrt_Click", null, EventArgs.Empty);
-                grid.ClearSelection();
-                grid.Rows[grid.Rows.Count - 1].Selected = true;
-                StandInJobsTests.Call(form, "dgvList_CellClick", null, null);
-                Assert.True(CatalogueTests.Field<ToolStripButton>(form, "btnOpenBook").Enabled);
-                StandInJobsTests.Call(form, "btnDel_Click", null, EventArgs.Empty);
-                yes.Stop();
+                SignedIn.Answering(DialogResult.Yes, () =>
+                {
+                    StandInJobsTests.Call(new frmSalaryFundInfo(Convert.ToInt32(row.Cells["SalaryFund_ID"].Value), UIParamater.Quyen_DoiChieuQuyBHXH), "btnCloseBook_Click", null, EventArgs.Empty);
+                    Assert.Equal(2, Convert.ToInt32(Service.SalaryFund().SalaryFund_GetData(12, month.Year - 1, branch).Tables[0].Rows[0]["SalaryFund_IsApproved"]));
+                    // reloaded, the closed newest month (opened on the 14th) offers Kết chuyển
+                    StandInJobsTests.Call(form, "btnFisrt_Click", null, EventArgs.Empty);
+                    grid.ClearSelection();
+                    grid.Rows[grid.Rows.Count - 1].Selected = true;
+                    StandInJobsTests.Call(form, "dgvList_CellClick", null, null);
+                    Assert.True(CatalogueTests.Field<ToolStripButton>(form, "btnOpenBook").Enabled);
+                    StandInJobsTests.Call(form, "btnDel_Click", null, EventArgs.Empty);
+                });
                 Assert.Empty(Service.SalaryFund().SalaryFund_GetData(2, month.Year, branch).Tables[0].Rows);
             });
         }

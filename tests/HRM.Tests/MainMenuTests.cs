@@ -41,13 +41,8 @@ namespace HRM.Tests
                 // Báo cáo: modReport's item asks for the period (accepted here), then the report shows the employees
                 ToolStripMenuItem report = Field<ToolStripMenuItem>(main, "mnuReport").DropDownItems.OfType<ToolStripMenuItem>()
                     .SelectMany(m => m.DropDownItems.OfType<ToolStripMenuItem>()).First(m => m.Text == "Danh sách nhân viên");
-                System.Windows.Forms.Timer accept = new System.Windows.Forms.Timer { Interval = 500 };
-                accept.Tick += delegate { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) f.DialogResult = DialogResult.OK; };
-                accept.Start();
                 IDockContent[] shown = dock.Contents.ToArray();
-                report.PerformClick();
-                Application.DoEvents();
-                accept.Stop();
+                SignedIn.Answering(DialogResult.OK, () => { report.PerformClick(); Application.DoEvents(); });
                 frmListBaseRows((Control)dock.Contents.Except(shown).Single(), "mnuReport");
                 main.Close();
             });

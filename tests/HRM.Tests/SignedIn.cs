@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using HRM.Common;
@@ -42,6 +43,16 @@ namespace HRM.Tests
             thread.Start();
             thread.Join();
             if (error != null) throw error;
+        }
+
+        /// <summary>Runs action while every modal box it opens is answered with answer.</summary>
+        public static void Answering(DialogResult answer, Action action)
+        {
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 300 };
+            timer.Tick += delegate { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) f.DialogResult = answer; };
+            timer.Start();
+            try { action(); }
+            finally { timer.Stop(); }
         }
     }
 }
