@@ -489,7 +489,9 @@ namespace HRM
 
         private void btnDelImage_Click(object sender, EventArgs e)
         {
+            picEmployee.ImageLocation = null;
             picEmployee.Image = null;
+            _Image = null;
         }
 
         #region Education

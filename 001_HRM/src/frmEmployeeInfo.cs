@@ -263,6 +263,7 @@ namespace HRM
             txtEmployee_BookDate.Text = "";
             txtEmployee_IDcardDate.Text = "";
             txtUserName.Text = "";
+            btnDelImage_Click(sender, e);
             LoadPremium();
 
             LoadPositionDetail(_employeeID);

@@ -32,5 +32,60 @@ namespace HRM.Tests
                     Assert.Equal("12 Lê Lợi", wcf.Employee_GetInfo(id).Address);
             });
         }
+
+        [Fact]
+        public void Photo_StaysThroughLuu_IsGoneAfterXoaAnh_AndIsNotCarriedToThemMoi()
+        {
+            SignedIn.Run(() =>
+            {
+                int id;
+                byte[] photo;
+                using (System.IO.MemoryStream ms = new System.IO.MemoryStream())
+                using (System.Drawing.Bitmap bmp = new System.Drawing.Bitmap(4, 4))
+                {
+                    bmp.Save(ms, System.Drawing.Imaging.ImageFormat.Png);
+                    photo = ms.ToArray();
+                }
+                using (HospitalClient wcf = Service.Hospital())
+                    wcf.Hospital_Insert(new HospitalInfo { Code = "EI2", Name = "BV EI2", RegionCode = "01" });
+                using (EmployeeClient wcf = Service.Employee())
+                {
+                    id = wcf.Employee_Insert(new EmployeeInfo { BranchID = 1, Code = "EI-02", LastName = "Lê", FirstName = "Anh", Sex = false, IsOfficer = true, DateOfBirth = new DateTime(1985, 2, 3), NativeCountry = "Huế", IDCardNo = "223456789", MedicalPlace = "EI2", MedicalRegionCode = "01" });
+                    wcf.Employee_UpdateImage(id, photo);
+                }
+                BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Instance;
+                Func<frmEmployeeInfo, string, object> field = (f, name) => typeof(frmEmployeeInfo).GetField(name, flags).GetValue(f);
+                Action<frmEmployeeInfo, string> click = (f, name) => typeof(frmEmployeeInfo).GetMethod(name, flags).Invoke(f, new object[] { null, EventArgs.Empty });
+                Func<int, int> stored = employee => { using (EmployeeClient wcf = Service.Employee()) { byte[] b = wcf.Employee_GetImage(employee); return b == null ? 0 : b.Length; } };
+                frmEmployeeInfo form = new frmEmployeeInfo(id, 1, 0, UIParamater.Employee_Active, UIParamater.Quyen_HoSoCanBo);
+                form.Show();
+                click(form, "btnSave_Click");
+                Assert.Equal(photo.Length, stored(id));
+                // Thêm mới blanks the photo, and the new employee is saved without one
+                click(form, "btnNew_Click");
+                Assert.Null(((PictureBox)field(form, "picEmployee")).Image);
+                ((TextBox)field(form, "txtEmployee_LastName")).Text = "Trần";
+                ((TextBox)field(form, "txtEmployee_FisrtName")).Text = "Bình";
+                ((RadioButton)field(form, "radFemale")).Checked = true;
+                ((Control)field(form, "txtEmployee_Birthday")).Text = "04/05/1990";
+                ((TextBox)field(form, "txtEmployee_NativeCountry")).Text = "Huế";
+                ((TextBox)field(form, "txtEmployee_IDCardNo")).Text = "323456789";
+                click(form, "btnSave_Click");
+                int added = (int)field(form, "_employeeID");
+                Assert.NotEqual(id, added);
+                Assert.True(added > 0);
+                Assert.Equal(0, stored(added));
+                form.Hide();
+                form.Dispose();
+                // Xóa ảnh, Lưu: the stored photo is gone
+                form = new frmEmployeeInfo(id, 1, 0, UIParamater.Employee_Active, UIParamater.Quyen_HoSoCanBo);
+                form.Show();
+                click(form, "btnDelImage_Click");
+                click(form, "btnSave_Click");
+                form.Hide();
+                form.Dispose();
+                Assert.Equal(0, stored(id));
+            });
+        }
     }
 }
