@@ -53,25 +53,22 @@ namespace HRM.Tests
                     id = wcf.Employee_Insert(new EmployeeInfo { BranchID = 1, Code = "EI-02", LastName = "Lê", FirstName = "Anh", Sex = false, IsOfficer = true, DateOfBirth = new DateTime(1985, 2, 3), NativeCountry = "Huế", IDCardNo = "223456789", MedicalPlace = "EI2", MedicalRegionCode = "01" });
                     wcf.Employee_UpdateImage(id, photo);
                 }
-                BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Instance;
-                Func<frmEmployeeInfo, string, object> field = (f, name) => typeof(frmEmployeeInfo).GetField(name, flags).GetValue(f);
-                Action<frmEmployeeInfo, string> click = (f, name) => typeof(frmEmployeeInfo).GetMethod(name, flags).Invoke(f, new object[] { null, EventArgs.Empty });
                 Func<int, int> stored = employee => { using (EmployeeClient wcf = Service.Employee()) { byte[] b = wcf.Employee_GetImage(employee); return b == null ? 0 : b.Length; } };
                 frmEmployeeInfo form = new frmEmployeeInfo(id, 1, 0, UIParamater.Employee_Active, UIParamater.Quyen_HoSoCanBo);
                 form.Show();
-                click(form, "btnSave_Click");
+                StandInJobsTests.Call(form, "btnSave_Click", null, EventArgs.Empty);
                 Assert.Equal(photo.Length, stored(id));
                 // Thêm mới blanks the photo, and the new employee is saved without one
-                click(form, "btnNew_Click");
-                Assert.Null(((PictureBox)field(form, "picEmployee")).Image);
-                ((TextBox)field(form, "txtEmployee_LastName")).Text = "Trần";
-                ((TextBox)field(form, "txtEmployee_FisrtName")).Text = "Bình";
-                ((RadioButton)field(form, "radFemale")).Checked = true;
-                ((Control)field(form, "txtEmployee_Birthday")).Text = "04/05/1990";
-                ((TextBox)field(form, "txtEmployee_NativeCountry")).Text = "Huế";
-                ((TextBox)field(form, "txtEmployee_IDCardNo")).Text = "323456789";
-                click(form, "btnSave_Click");
-                int added = (int)field(form, "_employeeID");
+                StandInJobsTests.Call(form, "btnNew_Click", null, EventArgs.Empty);
+                Assert.Null(CatalogueTests.Field<PictureBox>(form, "picEmployee").Image);
+                CatalogueTests.Field<TextBox>(form, "txtEmployee_LastName").Text = "Trần";
+                CatalogueTests.Field<TextBox>(form, "txtEmployee_FisrtName").Text = "Bình";
+                CatalogueTests.Field<RadioButton>(form, "radFemale").Checked = true;
+                CatalogueTests.Field<TextBox>(form, "txtEmployee_Birthday").Text = "04/05/1990";
+                CatalogueTests.Field<TextBox>(form, "txtEmployee_NativeCountry").Text = "Huế";
+                CatalogueTests.Field<TextBox>(form, "txtEmployee_IDCardNo").Text = "323456789";
+                StandInJobsTests.Call(form, "btnSave_Click", null, EventArgs.Empty);
+                int added = CatalogueTests.Field<int>(form, "_employeeID");
                 Assert.NotEqual(id, added);
                 Assert.True(added > 0);
                 Assert.Equal(0, stored(added));
@@ -80,8 +77,8 @@ namespace HRM.Tests
                 // Xóa ảnh, Lưu: the stored photo is gone
                 form = new frmEmployeeInfo(id, 1, 0, UIParamater.Employee_Active, UIParamater.Quyen_HoSoCanBo);
                 form.Show();
-                click(form, "btnDelImage_Click");
-                click(form, "btnSave_Click");
+                StandInJobsTests.Call(form, "btnDelImage_Click", null, EventArgs.Empty);
+                StandInJobsTests.Call(form, "btnSave_Click", null, EventArgs.Empty);
                 form.Hide();
                 form.Dispose();
                 Assert.Equal(0, stored(id));
