@@ -20,6 +20,8 @@ namespace HRM.Common
             // (Down, Enter, double-click) must not start a new search or reopen the list.
             if (txtSIBookNo_Tmp2.Focused)
             {
+                EmployeeId = 0;
+                EmployeeName = string.Empty;
                 if (txtSIBookNo_Tmp2.Text.Length > 0)
                 {
                     AutoCompleteEmployee(txtSIBookNo_Tmp2.Text);
@@ -56,8 +58,8 @@ namespace HRM.Common
                 ListViewItem item = new ListViewItem(dtbList.Rows[i]["Employee_SIBookNo"].ToString());
                 item.SubItems.Add(dtbList.Rows[i]["FullName"].ToString());
                 item.Name = dtbList.Rows[i]["FullName"].ToString();
-                // A DBNull birth date makes Convert.ToDateTime throw.
-                item.SubItems.Add(Convert.ToDateTime(dtbList.Rows[i]["Employee_DateOfBirth"]).ToString("dd/MM/yyyy"));
+                // A DBNull birth date is shown as an empty cell.
+                item.SubItems.Add(Convert.IsDBNull(dtbList.Rows[i]["Employee_DateOfBirth"]) ? string.Empty : Convert.ToDateTime(dtbList.Rows[i]["Employee_DateOfBirth"]).ToString("dd/MM/yyyy"));
                 // The id is kept as a string in Tag and the full name in Name. The pick handlers
                 // read them back into EmployeeId and EmployeeName.
                 item.Tag = dtbList.Rows[i]["Employee_ID"].ToString();
