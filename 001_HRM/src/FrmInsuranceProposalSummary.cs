@@ -340,9 +340,10 @@ namespace HRM
                         _EmployeeID = Convert.ToInt32(id[i]);
                         _EmployeeInfo = _wcfEmployee.Employee_GetInfo(_EmployeeID);
                         _PDInfo = _wcfPositionDetal.PositionDetail_GetInfo(_EmployeeID);
+                        if (_PDInfo == null) continue;
                         // _PositionInfo is only refreshed when a position is set. Otherwise it
-                        // keeps the previous employee's value, which line 361 may read when Job is
-                        // empty.
+                        // keeps the previous employee's value, which is not read for this
+                        // employee.
                         if (_PDInfo != null && _PDInfo.PositionID != 0)
                         {
                             _PositionInfo = _wcfPosition.Position_GetInfo(_PDInfo.PositionID);
@@ -389,7 +390,7 @@ namespace HRM
                         _DetailInfo.Detail_Hospitalcode = "";
                         _DetailInfo.Detail_Takecard = false;
                         _DetailInfo.Detail_Status = 2;
-                        _DetailInfo.Detail_PositionName = !string.IsNullOrEmpty(_PDInfo.Job) ? _PDInfo.Job : _PositionInfo.Name;
+                        _DetailInfo.Detail_PositionName = !string.IsNullOrEmpty(_PDInfo.Job) ? _PDInfo.Job : (_PDInfo.PositionID != 0 ? _PositionInfo.Name : "");
                         _DetailInfo.Detail_Description = "";
 
                         #region Tính tổng số tháng
@@ -529,7 +530,7 @@ namespace HRM
                         // A positive BasicSalary makes this a salary line ("ML"), and the factor
                         // fields are left unset. Otherwise it is a factor line ("HS"), built from
                         // the server row.
-                        if (_PDInfo.BasicSalary > 0)
+                        if (_PDInfo != null && _PDInfo.BasicSalary > 0)
                         {
                             _DetailInfo.Detail_Newamount = _PDInfo.BasicSalary;
                             _DetailInfo.Detail_Type = "ML";
