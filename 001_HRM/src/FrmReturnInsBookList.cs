@@ -415,7 +415,7 @@ namespace HRM
                     ReturnInsBook_Id = Globals.Object_GetValue<int>(row.Cells["ReturnInsBook_Id"].Value),
                     ReturnInsBook_Type = returnInsBookStatus.Approved
                 })
-                .All(infor => !ReturnInsBook_Controller.Instance().ReturnInsBook_Update(infor));
+                .All(infor => ReturnInsBook_Controller.Instance().ReturnInsBook_Update(infor));
 
             if (result && !IsLoading)
                 FormGlobals.App_ProgressShow(delegate { BindData(); });

@@ -39,11 +39,11 @@ namespace HRM.BusinessLogic
                 + BusinessQuery.Text(info.ReturnInsBook_CardNo) + ", " + info.ReturnInsBook_Type + ", " + BusinessQuery.Date(DateTime.Now) + ") RETURNING ReturnInsBook_ID").Rows[0][0]);
         }
 
-        /// <summary>Moves a request to another status; true when it failed (no such request), as FrmReturnInsBookList reads it.</summary>
+        /// <summary>Moves a request to another status; false when there is no such request.</summary>
         public bool ReturnInsBook_Update(ReturnInsBookInfo info)
         {
             return BusinessQuery.Table("UPDATE HRM_ReturnInsBook SET ReturnInsBook_Type = " + info.ReturnInsBook_Type + ", ReturnInsBook_Date = " + BusinessQuery.Date(DateTime.Now)
-                + " WHERE ReturnInsBook_ID = " + info.ReturnInsBook_Id + " RETURNING ReturnInsBook_ID").Rows.Count == 0;
+                + " WHERE ReturnInsBook_ID = " + info.ReturnInsBook_Id + " RETURNING ReturnInsBook_ID").Rows.Count > 0;
         }
 
         public bool ReturnInsBook_Delete(int ReturnInsBookID)
