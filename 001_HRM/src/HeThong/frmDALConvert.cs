@@ -45,6 +45,7 @@ namespace HRM.HeThong
         String PhanTich_DinhNghiaHam(String sSource)
         {
             String kq = sSource;
+            dicHam.Clear();
             regex = new Regex(regTenClass);
             Match match = regex.Match(sSource);
             String tenClass = "";
@@ -70,15 +71,19 @@ namespace HRM.HeThong
                     sHam_NextMatch = mNextMatch.Groups[0].Value;
                     // IndexOf finds the first occurrence, so a method's body is the text from its
                     // signature up to the next signature. The last method has no next match and
-                    // keeps an empty body.
+                    // takes the rest of the source.
                     int iIndex_NextMatch = sSource.IndexOf(sHam_NextMatch);
                     int iIndex_CurMatch = sSource.IndexOf(sHam_CurMatch);
                     sHam_NextMatch = sSource.Substring(iIndex_CurMatch, iIndex_NextMatch - iIndex_CurMatch);
                 }
+                else
+                {
+                    sHam_NextMatch = sSource.Substring(sSource.IndexOf(sHam_CurMatch));
+                }
 
                 sb.Append(sHam_NextMatch);
-                // The first body wins for a repeated signature. dicHam is a field, so entries from
-                // earlier presses stay and are generated again.
+                // The first body wins for a repeated signature. dicHam is cleared at the start of
+                // each press.
                 if (!dicHam.Keys.Contains(sHam_CurMatch))
                 {
                     dicHam.Add(sHam_CurMatch, sHam_NextMatch);
@@ -191,6 +196,7 @@ namespace HRM.HeThong
                                 
             }
             
+            sb.AppendLine("}");
             return sb.ToString();
         }
 
@@ -222,7 +228,7 @@ namespace HRM.HeThong
             }
             else if (resultKieu.ToUpper().Contains("void".ToUpper()))
             {
-                sbHam.Append("return DataConnect.ExecuteNonQuery(DataConnect.WorkingConnect, Procedure_Name(cs_Table_Name, \"" + sTenProcedure + "\")");
+                sbHam.Append("DataConnect.ExecuteNonQuery(DataConnect.WorkingConnect, Procedure_Name(cs_Table_Name, \"" + sTenProcedure + "\")");
             }
             else if ("object/int/bool/boolean/string/DateTime/Int64/Int32/Decimal/Float".ToUpper().Contains(resultKieu.Trim().ToUpper()))
             {
@@ -246,7 +252,6 @@ namespace HRM.HeThong
             // This closes the body opened by the brace that ends the matched signature.
             sbHam.AppendLine("}"); ;
             sbHam.AppendLine("");
-            sbHam.AppendLine("}");
             return sbHam.ToString();
 
         }
