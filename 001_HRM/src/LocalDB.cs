@@ -227,7 +227,7 @@ namespace HRM
                 
 
 
-                DataRow[] drContractTypeGetAll = dtContractTypeGetAll.Select("", "Branch_Code ASC");
+                DataRow[] drContractTypeGetAll = dtContractTypeGetAll.Select("", "ContractType_Name ASC");
 
                 for (int i = 0; i < drContractTypeGetAll.Length; i++)
                 {
