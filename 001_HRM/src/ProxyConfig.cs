@@ -151,6 +151,7 @@ namespace HRM
             TypeOfLeaveWork = new EndpointAddress(Properties.Settings.Default.ServiceAddress + "/HRM_TypeOfLeaveWork");
             IssueInsBook = new EndpointAddress(Properties.Settings.Default.ServiceAddress + "/HRM_IssueInsBook");
             EditInsBook = new EndpointAddress(Properties.Settings.Default.ServiceAddress + "/HRM_EditInsBook");
+            DoiSo = new EndpointAddress(Properties.Settings.Default.ServiceAddress + "/HRM_DoiSo");
             Header = new EndpointAddress(Properties.Settings.Default.ServiceAddress + "/HRM_Header");
             Detail = new EndpointAddress(Properties.Settings.Default.ServiceAddress + "/HRM_Detail");
             Region = new EndpointAddress(Properties.Settings.Default.ServiceAddress + "/HRM_Region");
@@ -177,6 +178,7 @@ namespace HRM
                 tcpBinding.HostNameComparisonMode = HostNameComparisonMode.StrongWildcard;
                 //buffers need to be increased for large requests
                 tcpBinding.MaxBufferPoolSize = int.MaxValue;
+                tcpBinding.MaxBufferSize = int.MaxValue;
                 tcpBinding.MaxReceivedMessageSize = int.MaxValue;
                 tcpBinding.ReaderQuotas = new XmlDictionaryReaderQuotas();
                 tcpBinding.ReaderQuotas.MaxDepth = 32;
