@@ -232,16 +232,17 @@ namespace HRM
                                 // The result of this update is not checked. The conversion goes
                                 // ahead whether or not it succeeded.
                                 _wcfCandidate.Candidate_Update(_CandidateInfo);
+                                // EmployeeIn parses the birthday strictly as dd/MM/yyyy. An
+                                // empty or bad date throws and lands in the catch below, before
+                                // the status is changed.
+                                EmployeeIn();
                                 // Status 8 is written through CR_CandidateMatriculate before the
-                                // employee exists. If a later insert fails, the application stays
-                                // at 8 with no employee, or with only part of one.
+                                // employee exists. If the employee insert fails, the status is set
+                                // back to 6. If a later insert fails, the application stays at 8
+                                // with only part of an employee.
                                 _CRInfo.Status = 8;
                                 if ((_wcfCR.CR_CandidateMatriculate(_CRInfo.ID, _CRInfo.CandidateID, _CRInfo.Status)))
                                 {
-                                    // EmployeeIn parses the birthday strictly as dd/MM/yyyy. An
-                                    // empty or bad date throws and lands in the catch below, after
-                                    // the status has already been changed.
-                                    EmployeeIn();
                                     _EmployeeInfo.ID = _wcfEmployee.Employee_Insert(_EmployeeInfo);
                                     if ((_EmployeeInfo.ID > 0))
                                     {
@@ -320,6 +321,8 @@ namespace HRM
                                     }
                                     else
                                     {
+                                        _CRInfo.Status = 6;
+                                        _wcfCR.CR_CandidateMatriculate(_CRInfo.ID, _CRInfo.CandidateID, _CRInfo.Status);
                                         MessageBox.Show(UpdateUI.GetString("capnhatkhongthanhcong"), UpdateUI.GetString("thongbao"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
                                     }
                                     // This success notice appears even when the employee or
