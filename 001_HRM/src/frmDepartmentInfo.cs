@@ -112,12 +112,12 @@ namespace HRM
                         if (this._DeptID.ToString() != str2)
                         {
                             this.cboDepartment_Name.Items.Add(new ListItem(a, str2));
+                            this.AddChildNode(Convert.ToInt32(str2), a, ChildLevel + 1);
                         }
                         else
                         {
                             this.cboDepartment_Name.SelectedItem = new ListItem(Department_Name, Department_ID.ToString());
                         }
-                        this.AddChildNode(Convert.ToInt32(str2), a, ChildLevel + 1);
                     }
                 }
             }
@@ -314,7 +314,6 @@ namespace HRM
             switch (e.KeyCode)
             {
                 case Keys.Escape:
-                    this.Dispose();
                     base.Close();
                     return;
 
@@ -541,12 +540,12 @@ namespace HRM
                     if (this._DeptID.ToString() != str4)
                     {
                         this.cboDepartment_Name.Items.Add(new ListItem(str5, str4));
+                        this.AddChildNode(Convert.ToInt32(str4), str5, 1);
                     }
                     else
                     {
                         this.cboDepartment_Name.SelectedItem = item;
                     }
-                    this.AddChildNode(Convert.ToInt32(str4), str5, 1);
                 }
             }
         }
