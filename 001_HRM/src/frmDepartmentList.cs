@@ -74,7 +74,8 @@ namespace HRM
                 return;
             }
                 // Only levels 1 and up are handled; at the root nothing opens, and with no
-                // selected node this line throws.
+                // selected node nothing opens either.
+                if (this.tvDepartment.SelectedNode == null) return;
                 if (this.tvDepartment.SelectedNode.Level == 1) //Chon chi nhanh
                 {
                     // A department under a branch has no master, so the master id passed is 0.
@@ -89,7 +90,7 @@ namespace HRM
                 }
                 else if (this.tvDepartment.SelectedNode.Level >= 2) //Chon phong hoac bo phan
                 {
-                    frmDepartmentInfo frm = new frmDepartmentInfo(this._BranchID, 0, this._MasterID, listRole);
+                    frmDepartmentInfo frm = new frmDepartmentInfo(this._BranchID, 0, Convert.ToInt32(this.tvDepartment.SelectedNode.Tag), listRole);
 
                     if (frm.ShowDialog(this) == DialogResult.OK)
                     {
@@ -104,6 +105,7 @@ namespace HRM
         {
             if (listRole.Update || listRole.View)
             {
+                if (this.tvDepartment.SelectedNode == null) return;
                 // Branch nodes fall through without opening anything, since only departments can
                 // be edited.
                 if (this.tvDepartment.SelectedNode.Level == 2) //Chon Phong ban
@@ -137,6 +139,7 @@ namespace HRM
                 MessageBox.Show(UpdateUI.GetString("khongcoquyenxoa"), UIParamater.TitleProject, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return;
             }
+            if (this.tvDepartment.SelectedNode == null) return;
             // A zero department id means a branch node was selected last, because selecting a
             // branch resets this id to 0.
             if (this._DepID == 0)
