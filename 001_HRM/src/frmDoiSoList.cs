@@ -488,7 +488,7 @@ namespace HRM
 
         private void dgvList_MouseDown(object sender, MouseEventArgs e)
         {
-            if (dgvList.SelectedRows.Count > 0 && e.Button == MouseButtons.Right)
+            if (dgvList.SelectedCells.Count > 0 && e.Button == MouseButtons.Right)
             {
                 mnuPopUp.Enabled = true;
                 btnNewPopUp.Enabled = true;
