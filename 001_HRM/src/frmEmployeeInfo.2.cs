@@ -31,10 +31,9 @@ namespace HRM
                     dgvLabourContract.Rows[i].Cells["LC_EmployeeID"].Value = dsContractLabour.Tables[0].Rows[i]["LC_EmployeeID"].ToString();
                     dgvLabourContract.Rows[i].Cells["LC_IsActive"].Value = dsContractLabour.Tables[0].Rows[i]["LC_IsActive"].ToString();
                     dgvLabourContract.Rows[i].Cells["LC_No"].Value = dsContractLabour.Tables[0].Rows[i]["LC_No"].ToString();
-                    // The salary is converted with no null check. A null LC_Salary makes
-                    // Convert.ToDecimal throw, which ends the loop in the catch below. Rows before
-                    // the failing one stay filled and the failing row stays partly filled.
-                    dgvLabourContract.Rows[i].Cells["LC_Salary"].Value = Convert.ToDecimal(dsContractLabour.Tables[0].Rows[i]["LC_Salary"]).ToString("#,##0");
+                    // A null LC_Salary shows as an empty cell. A non-null salary is grouped by
+                    // "#,##0".
+                    dgvLabourContract.Rows[i].Cells["LC_Salary"].Value = dsContractLabour.Tables[0].Rows[i]["LC_Salary"] != DBNull.Value ? Convert.ToDecimal(dsContractLabour.Tables[0].Rows[i]["LC_Salary"]).ToString("#,##0") : "";
                     // When a date is null, the cell is left unset rather than set to "". The row
                     // was just inserted, so the cell keeps its empty default value.
                     if (dsContractLabour.Tables[0].Rows[i]["LC_Date"] != DBNull.Value)
