@@ -383,7 +383,21 @@ namespace HRM
                 {
                     if (_Image != null)
                     {
-                        _wcfEployee.Employee_UpdateImage(_employeeInfo.ID, _Image);
+                        try
+                        {
+                            if (!_wcfEployee.Employee_UpdateImage(_employeeInfo.ID, _Image))
+                            {
+                                MessageBox.Show(UpdateUI.GetString("capnhatkhongthanhcong"), UIParamater.TitleProject, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                                isChange=true;
+                                return;
+                            }
+                        }
+                        catch (Exception)
+                        {
+                            MessageBox.Show(UpdateUI.GetString("dungluonganhqualon"), UIParamater.TitleProject, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                            isChange=true;
+                            return;
+                        }
                     }
                     _employeeInfo = _wcfEployee.Employee_GetInfo(_employeeID);
                     EmployeeID = Nhanvien();
