@@ -143,7 +143,7 @@ namespace HRM
             _dateVal = DateTime.ParseExact(dtpDate.Value.ToString("dd/MM/yyyy"), "dd/MM/yyyy", null);
             // Moves back to the Monday of the picked week, since DayOfWeek "D" gives Monday as 1.
             // For a Wednesday (3) it adds 1 - 3 = -2 days.
-            _dateVal = _dateVal.AddDays(1 - Convert.ToInt16(_dateVal.DayOfWeek.ToString("D")));
+            _dateVal = _dateVal.AddDays(1 - (_dateVal.DayOfWeek == DayOfWeek.Sunday ? 7 : Convert.ToInt16(_dateVal.DayOfWeek.ToString("D"))));
             _date = _dateVal;
             string strDate;
             List<DateTime> lstDate = new List<DateTime>();
@@ -335,7 +335,7 @@ namespace HRM
             ShiftClient _wcfShift = Service.Shift();
             ArrayList mylist = new ArrayList();
             String[] arrId = null;
-            arrId = dgvEmployeeShift.CurrentCell.Tag.ToString().Split(',');
+            arrId = Convert.ToString(dgvEmployeeShift.CurrentCell.Tag).Split(',');
             // A Tag holding a single ID splits into one element and returns an empty list, so the
             // overlap check runs only when a cell has two or more shifts.
             if (arrId.Length > 1)
@@ -359,6 +359,10 @@ namespace HRM
         }
         private void dgvEmployeeShift_Scroll(object sender, ScrollEventArgs e)
         {
+            if (dgvEmployeeShift.CurrentCell == null)
+            {
+                return;
+            }
             switch (dgvEmployeeShift.CurrentCell.ColumnIndex)
             {
                 case 4:
@@ -469,9 +473,17 @@ namespace HRM
                                 {
                                     _ESInfo.TimeInB = DateTime.ParseExact(item.ToString("dd/MM/yyyy") + " " + _nshift.TimeInB, "dd/M/yyyy HH:mm", null);
                                 }
+                                else
+                                {
+                                    _ESInfo.TimeInB = DateTime.MinValue;
+                                }
                                 if (_nshift.TimeOutB != "")
                                 {
                                     _ESInfo.TimeOutB = DateTime.ParseExact(item.ToString("dd/MM/yyyy") + " " + _nshift.TimeOutB, "dd/M/yyyy HH:mm", null);
+                                }
+                                else
+                                {
+                                    _ESInfo.TimeOutB = DateTime.MinValue;
                                 }
                                 // A failed insert only clears IsResult. The loop goes on, so other
                                 // cells are still saved and one warning covers them all.

@@ -14,7 +14,7 @@ namespace HRM.Tests
     /// </summary>
     public class StandInJobsTests
     {
-        static readonly DateTime Monday = DateTime.Today.AddDays(1 - Convert.ToInt16(DateTime.Today.DayOfWeek.ToString("D")));
+        static readonly DateTime Monday = DateTime.Today.AddDays(-(((int)DateTime.Today.DayOfWeek + 6) % 7));
 
         internal static void Call(object form, string handler, params object[] args)
         {
@@ -74,6 +74,10 @@ namespace HRM.Tests
                 grid = CatalogueTests.Field<DataGridView>(form, "dgvEmployeeShift");
                 Assert.Equal("Ca đêm", grid.Rows[0].Cells[Monday.AddDays(6).Day.ToString()].Value);
                 Assert.Equal("HC", grid.Rows[0].Cells[Monday.Day.ToString()].Value);
+
+                // Picking the Sunday shows the week it ends
+                CatalogueTests.Field<DateTimePicker>(form, "dtpDate").Value = Monday.AddDays(6);
+                Assert.Equal("HC", CatalogueTests.Field<DataGridView>(form, "dgvEmployeeShift").Rows[0].Cells[Monday.Day.ToString()].Value);
                 form.Dispose();
             });
         }
