@@ -316,7 +316,6 @@ namespace HRM {
             switch (e.KeyCode) {
                 case Keys.Escape:
                     this.Close();
-                    this.Dispose();
                     break;
                 case Keys.F2:
                     btnNew_Click(null, null);
