@@ -155,6 +155,7 @@ namespace HRM
             txtDOB.Text = "";
             txtFamily_Address.Text = "";
             txtFamily_Description.Text = "";
+            chkIsdependent.Checked = false;
         }
 
         private void frmFamilyInfo_FormClosing(object sender, FormClosingEventArgs e)
