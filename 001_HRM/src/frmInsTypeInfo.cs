@@ -51,7 +51,6 @@ namespace HRM {
         }
 
         private void btnCancel_Click(object sender, EventArgs e) {
-            base.Dispose();
             base.Close();
         }
 
@@ -172,7 +171,6 @@ namespace HRM {
                     this.btnSave_Click(null, null);
                     return;
                 case Keys.Escape:
-                    base.Dispose();
                     base.Close();
                     return;
                 // Needs KeyPreview. Enter moves focus forward and Shift+Enter moves it back.
