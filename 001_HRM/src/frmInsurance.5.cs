@@ -111,12 +111,12 @@ namespace HRM
                                 newValjbf = txtDetail_Newjobfactor.GetValue<decimal>();
                                 // Here a percent is filled only when its own factor is nonzero, so
                                 // a zero factor leaves the percent at 0.
-                                if (newValovf != 0)
+                                if (newValovf != 0 && newValbf != 0)
                                 {
                                     decimal ovfpc = newValovf * 100M / newValbf;
                                     txtDetail_Newoverfactor_Percent.SetText(Math.Round(ovfpc));
                                 }
-                                if (newValjbf != 0)
+                                if (newValjbf != 0 && newValbf + newValpf + newValovf != 0)
                                 {
                                     decimal jbpc = newValjbf * 100M / (newValbf + newValpf + newValovf);
                                     txtDetail_Newjobfactor_Percent.SetText(Math.Round(jbpc));
@@ -523,7 +523,7 @@ namespace HRM
             // The header must be saved first because _DocumentID comes from it.
             if (!this.SaveHeader())
             {
-                UISetting.MesUpdateSuccesful();
+                UISetting.MesNotUpdate();
                 return;
             }
             // An id of 0 makes the entry an insert rather than an update of an existing row.
