@@ -193,10 +193,9 @@ namespace HRM
             if (_DocumentID > 0)
             {
                 int total = 0;
-                // The result depends on Pager.PageIndex. It is read before PageSize and TotalRow
-                // are reset below, so the query runs with whatever pager state exists at that
-                // moment.
-                dtHeader = BhHeader_Controller.Instance().Header_GetList(ref total, Pager.PageIndex, UIParamater.PAGE_SIZE_MAX, Program.strBranchBHXH, _ViewDate.Month, _ViewDate.Year, _Type).Tables[0];
+                // The first page of PAGE_SIZE_MAX rows holds every header of the period, whichever
+                // document the pager shows.
+                dtHeader = BhHeader_Controller.Instance().Header_GetList(ref total, 0, UIParamater.PAGE_SIZE_MAX, Program.strBranchBHXH, _ViewDate.Month, _ViewDate.Year, _Type).Tables[0];
                 int[] arrDocumentID = new int[dtHeader.Rows.Count];
                 for (int i = 0; i < dtHeader.Rows.Count; i++)
                 {
@@ -414,7 +413,7 @@ namespace HRM
             if (_DocumentID > 0)
             {
                 int total = 0;
-                DataSet ds = Detail_Controller.Instance().Detail_GetList(ref total, Pager.PageIndex, UIParamater.PAGE_SIZE_MAX, _DocumentID);
+                DataSet ds = Detail_Controller.Instance().Detail_GetList(ref total, 0, UIParamater.PAGE_SIZE_MAX, _DocumentID);
                 totalRecord = ds.Tables[0].Rows.Count;
                 dtQTBHTrongKy = ds.Tables[0];
                 // The two total columns are added only when the first loaded table lacks them. The

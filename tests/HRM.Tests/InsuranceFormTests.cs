@@ -105,6 +105,28 @@ namespace HRM.Tests
             Assert.Equal("TNN0000001 DC 25.5 3.33 1", string.Join(" ", line["Detail_InsBookNo"], line["Detail_InsTypeCode"], Convert.ToDecimal(line["Detail_SocialRate"]), Convert.ToDecimal(line["Detail_OldBasicFactor"]), Convert.ToInt32(line["Detail_Newjobfactor_Percent"])));
         }
 
+        [Fact]
+        public void Pager_StepsToTheNextDocumentOfThePeriod_AndShowsItsLines()
+        {
+            SignedIn.Run(() =>
+            {
+                Service.LoadSystem();
+                DateTime month = new DateTime(DateTime.Today.Year - 2, DateTime.Today.Month, 1);
+                int[] documents = new int[2];
+                for (int i = 0; i < 2; i++)
+                {
+                    documents[i] = BhHeader_Controller.Instance().Header_Insert(new BhHeaderInfo { Document_Branchcode = (string)typeof(Service).Assembly.GetType("HRM.Program").GetField("strBranchBHXH").GetValue(null), Document_Date = month, Document_Month = month.Month, Document_Year = month.Year, Document_Period = i + 1, Document_Type = "ML" });
+                    Detail_Controller.Instance().Detail_Insert(new BhDetailInfo { Detail_Documentid = documents[i], Detail_Insbookno = "PG0000000" + i, Detail_Fromdate = month, Detail_Todate = month, Detail_Type = "ML" });
+                }
+                frmInsurance form = new frmInsurance(documents[0], UIParamater.Quyen_PhatSinhBaoHiem, month, "ML", 0);
+                typeof(frmInsurance).GetMethod("Init_Control", Private).Invoke(form, null);
+                // the pager's > button
+                typeof(PagerToolStripItem).GetMethod("Page_Go", Private).Invoke(Field<PagerToolStripItem>(form, "Pager"), new object[] { 1 });
+                Assert.Equal("PG00000001", Field<DataTable>(form, "dtQTBHTrongKy").Rows.Cast<DataRow>().Single()["Detail_InsBookNo"]);
+                form.Dispose();
+            });
+        }
+
         static void Call(object form, string handler)
         {
             form.GetType().GetMethod(handler, Private).Invoke(form, new object[] { null, EventArgs.Empty });
