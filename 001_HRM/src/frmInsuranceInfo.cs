@@ -167,6 +167,7 @@ namespace HRM
             this.dgvList2.Size = new System.Drawing.Size(839, 336);
             this.dgvList2.TabIndex = 4;
             this.dgvList2.RowEnter += new DataGridViewCellEventHandler(this.dgvList2_RowEnter);
+            this.dgvList2.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dgvList2_KeyDown);
             this.dgvList2.KeyUp += new System.Windows.Forms.KeyEventHandler(this.dgvList2_KeyUp);
             // 
             // label2
@@ -504,6 +505,17 @@ namespace HRM
             }
         }
 
+        /// <summary>
+        /// Keeps Enter from moving the grid to the next row, so KeyUp reads the chosen row.
+        /// </summary>
+        private void dgvList2_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Enter)
+            {
+                e.Handled = true;
+            }
+        }
+
         private void dgvList2_RowEnter(object sender, DataGridViewCellEventArgs e)
         {
 
@@ -517,6 +529,7 @@ namespace HRM
             switch (e.KeyCode)
             {
                 case Keys.Enter:
+                    if (dgvList2.CurrentRow == null) { Close(); break; }
                     // Works on the current row's MM/yyyy text, not on dtQTBH. Subscribers receive
                     // the dates that GetDate parses from that text.
                     DateTime fromDate = UISetting.GetDate(dgvList2.CurrentRow.Cells["Detail_FromDate"].Value.ToString());
