@@ -231,7 +231,7 @@ namespace HRM
                     int month = Convert.ToInt32(Date.Month);
                     // Every record in this run carries the selected month and year as its
                     // MonthChange.
-                    _LaterInsuranceInfo.MonthChange = System.DateTime.ParseExact(cboMonth.Text + '/' + cboYear.Text, "MM/yyyy", null);
+                    _LaterInsuranceInfo.MonthChange = System.DateTime.ParseExact(cboMonth.Text + '/' + cboYear.Text, "M/yyyy", null);
                     _EmployeeID = _LaterInsuranceInfo.EmployeeID;
                     wcfLC = Service.LabourContract();
                     DataTable dtf = wcfLC.LabourContract_GetWithEmployee(_EmployeeID).Tables[0];
@@ -319,25 +319,24 @@ namespace HRM
                     for (int j = 0; j < totalRow; j++)
                     {
                         // "MM" in ParseExact needs two digits, so months below 10 get a leading
-                        // zero. Each row date takes the begin month in the selected year and moves
+                        // zero. Each row date takes the begin month in the begin year and moves
                         // j months on, so begin month 3 with j = 2 gives month 5.
                         if (month < 10)
                         {
-                            _LaterInsuranceInfo.Date = System.DateTime.ParseExact("0" + month + '/' + cboYear.Text, "MM/yyyy", null).AddMonths(j);
+                            _LaterInsuranceInfo.Date = System.DateTime.ParseExact("0" + month + '/' + Date.Year, "MM/yyyy", null).AddMonths(j);
                         }
                         else
                         {
-                            _LaterInsuranceInfo.Date = System.DateTime.ParseExact(month + "/" + cboYear.Text, "MM/yyyy", null).AddMonths(j);
+                            _LaterInsuranceInfo.Date = System.DateTime.ParseExact(month + "/" + Date.Year, "MM/yyyy", null).AddMonths(j);
                         }
-                        // The check uses the row's month but always the selected year _year, even
-                        // when AddMonths has carried the row date into the next year.
-                        if (wcfLaterInsurance.LaterInsurance_CheckExistEmployee(_EmployeeID, _LaterInsuranceInfo.Date.Month, _year))
+                        // The check uses the row's own month and year.
+                        if (wcfLaterInsurance.LaterInsurance_CheckExistEmployee(_EmployeeID, _LaterInsuranceInfo.Date.Month, _LaterInsuranceInfo.Date.Year))
                         {
                             // Returning here abandons the remaining months and employees. Rows
                             // already written in this run stay saved.
-                            if (!listRole.Create)
+                            if (!listRole.Update)
                             {
-                                MessageBox.Show(UpdateUI.GetString("khongcoquyenthemmoi"), UIParamater.TitleProject, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                                MessageBox.Show(UpdateUI.GetString("khongcoquyencapnhat"), UIParamater.TitleProject, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                                 return;
                             }
                             if (wcfLaterInsurance.LaterInsurance_Update(_LaterInsuranceInfo))
