@@ -301,7 +301,7 @@ namespace HRM
         {
             // Convert.ToBoolean treats a null result as false, so an import returning nothing is
             // reported as a failure.
-            if (Convert.ToBoolean(e.Result) == true)
+            if (e.Error == null && Convert.ToBoolean(e.Result) == true)
                 MessageBox.Show(this, "Hoàn thành Import dữ liệu!");
             else
                 MessageBox.Show(this, "Import dữ liệu bị lỗi!\nHãy thử lại");
