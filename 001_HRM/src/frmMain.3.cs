@@ -61,7 +61,8 @@ namespace HRM
                  
                     // Data Source is _Path, not PathName. Only the file name part of each entry is
                     // used as the table to read, so every file must sit in the _Path directory.
-                    OleDbConnection oleDbConnection = new OleDbConnection("Provider = vfpoledb.1; Data Source = " + _Path + "; Collating Sequence=machine");
+                    using (OleDbConnection oleDbConnection = new OleDbConnection("Provider = vfpoledb.1; Data Source = " + _Path + "; Collating Sequence=machine"))
+                    {
                     OleDbCommand oleDbCommand1 = new OleDbCommand();
                     // This SELECT * is the default row set for every file. Only QTBHXH.DBF
                     // replaces it with an explicit column list.
@@ -600,13 +601,17 @@ namespace HRM
                                 sfInfo.BHTN_KyTruocThua = BHTN_KyTruocThua;
                                 sfInfo.BHTN_KyTruocThieu = BHTN_KyTruocThieu;
                                 sfInfo.BHTN_Sum = sfInfo.BHTN_HaveToPaid + sfInfo.BHTN_Increase - sfInfo.BHTN_Decrease + BHTN_KyTruocThieu - BHTN_KyTruocThua;
-                                // paidBHTN is assigned only when the remainder covers the full
-                                // BHTN sum. Otherwise the value from an earlier row, or 0, is
-                                // kept, and the remainder is not reduced.
+                                // If the remainder covers the full BHTN sum, the rest passes on.
+                                // Otherwise all of it goes to BHTN and nothing remains.
                                 if (totalReceiveReal >= sfInfo.BHTN_Sum)
                                 {
                                     paidBHTN = sfInfo.BHTN_Sum;
                                     totalReceiveReal -= paidBHTN;
+                                }
+                                else
+                                {
+                                    paidBHTN = totalReceiveReal;
+                                    totalReceiveReal = 0;
                                 }
                                 sfInfo.BHTN_PaidAmount = paidBHTN;
                                 if (sfInfo.BHTN_PaidAmount <= sfInfo.BHTN_Sum)
@@ -681,6 +686,7 @@ namespace HRM
                                 uncClient.UNC_Insert(uncInfo);
                             }
                         }
+                    }
                     }
 
                 }
