@@ -88,8 +88,10 @@ namespace HRM
                 j = strFirstName.Length;
                 // The text after the last space becomes the first name, and everything before it
                 // becomes the last name. For example, "Nguyen Van An" gives FirstName "An" and
-                // LastName "Nguyen Van". This split needs at least one space in the name.
+                // LastName "Nguyen Van". A name with no space becomes the first name alone.
                 i = strFirstName.LastIndexOf(' ');
+                if (i < 0)
+                    i = 0;
                 // The _FileName parameter is reused here to hold the first-name part. Its original
                 // value has already been consumed by ReadExcelList above.
                 _FileName = strFirstName.Substring(i, j - i);
@@ -584,7 +586,7 @@ namespace HRM
             {
                 _Path = folderBrowserDialog1.SelectedPath;
                 // Only .DBF files in the chosen folder are collected. An empty folder gives a
-                // zero-length array, and indexing it at j - 1 throws.
+                // zero-length array, and nothing is imported.
                 _FolderName = System.IO.Directory.GetFiles(_Path, "*.DBF");
                 int i = 0;
                 int j = 0;
@@ -592,6 +594,8 @@ namespace HRM
                 string strFileLast = "";
 
                 j = _FolderName.Length;
+                if (j == 0)
+                    return;
                 // The last file in the list is moved to the front, and the remaining files keep
                 // their order. For example, A, B, C becomes the names C, A, B.
                 strFileLast = _FolderName[j - 1].Substring(_FolderName[j - 1].LastIndexOf(@"\", StringComparison.Ordinal) + 1);
