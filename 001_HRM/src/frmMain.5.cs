@@ -663,9 +663,8 @@ namespace HRM
                 filePath = sf.FileName;
 
                 var sPath = Path.Combine(Application.StartupPath, "ExportTemplate/VBCK_THUHOITHE.doc");
-                // File.Copy does not overwrite. If the chosen path already exists, the copy
-                // throws.
-                File.Copy(sPath, filePath);
+                // If the chosen path already exists, the copy replaces it.
+                File.Copy(sPath, filePath, true);
                 Process.Start(filePath);
             }
         }
@@ -683,7 +682,7 @@ namespace HRM
                         filePath = sf.FileName;
 
                         var sPath = Path.Combine(Application.StartupPath, "ExportTemplate/D07-TS.xls");
-                        File.Copy(sPath, filePath);
+                        File.Copy(sPath, filePath, true);
                         Process.Start(filePath);
                     }
         }
@@ -702,7 +701,7 @@ namespace HRM
                 filePath = sf.FileName;
 
                 var sPath = Path.Combine(Application.StartupPath, "ExportTemplate/PL-D01-TS.xls");
-                File.Copy(sPath, filePath);
+                File.Copy(sPath, filePath, true);
                 Process.Start(filePath);
             }
         }
@@ -721,7 +720,7 @@ namespace HRM
                 filePath = sf.FileName;
 
                 var sPath = Path.Combine(Application.StartupPath, "ExportTemplate/PL-D01b-TS.xls");
-                File.Copy(sPath, filePath);
+                File.Copy(sPath, filePath, true);
                 Process.Start(filePath);
            }
         }
@@ -740,7 +739,7 @@ namespace HRM
                 filePath = sf.FileName;
 
                 var sPath = Path.Combine(Application.StartupPath, "ExportTemplate/D01-TS.doc");
-                File.Copy(sPath, filePath);
+                File.Copy(sPath, filePath, true);
                 Process.Start(filePath);
             }
         }
@@ -759,7 +758,7 @@ namespace HRM
                 filePath = sf.FileName;
 
                 var sPath = Path.Combine(Application.StartupPath, "ExportTemplate/D01b-TS_10106N.doc");
-                File.Copy(sPath, filePath);
+                File.Copy(sPath, filePath, true);
                 Process.Start(filePath);
             }
         }
