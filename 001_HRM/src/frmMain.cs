@@ -402,13 +402,13 @@ namespace HRM
 
             }
 
-            if (Program.strUserName.ToLower() == "guestuser")
+            if ((Program.strUserName ?? "").ToLower() == "guestuser")
             {
                 this.mnuChangePass.Enabled = false;
             }
 
-            this.mnuDonViQuanLy.Visible = Program.isAdmin || Program.isChuyenQuan || Program.strUserName.ToLower() == "jdoe";
-            this.mnuMergebook.Visible = Program.isAdmin || Program.strUserName.ToLower() == "jdoe";
+            this.mnuDonViQuanLy.Visible = Program.isAdmin || Program.isChuyenQuan || (Program.strUserName ?? "").ToLower() == "jdoe";
+            this.mnuMergebook.Visible = Program.isAdmin || (Program.strUserName ?? "").ToLower() == "jdoe";
             switch (Program.intInsType)
             {
                
