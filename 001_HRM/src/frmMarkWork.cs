@@ -142,9 +142,9 @@ namespace HRM
             DateTime SelectDate = dtpdate.Value;
             dgvList.Rows.Clear();
             // Moves the date back to that week's Monday. DayOfWeek "D" is 0 for Sunday to 6 for
-            // Saturday, so Wednesday (3) adds −2 and Saturday (6) adds −5. Sunday (0) adds +1 and
-            // lands on the following Monday.
-            SelectDate = SelectDate.AddDays((1 - Convert.ToInt16(SelectDate.DayOfWeek.ToString("D"))));
+            // Saturday, so Wednesday (3) adds −2 and Saturday (6) adds −5. Sunday (0) adds −6 and
+            // lands on the Monday before it.
+            SelectDate = SelectDate.AddDays(-((Convert.ToInt16(SelectDate.DayOfWeek.ToString("D")) + 6) % 7));
             // Writing the Monday back keeps the picker, the headers and the timesheet button on
             // the same week.
             dtpdate.Value = SelectDate;
