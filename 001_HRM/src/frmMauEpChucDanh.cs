@@ -129,10 +129,12 @@ namespace HRM
                                 {
                                     if (int.Parse(row["Chon"].ToString()) > 0)
                                     {
-                                        // Deletes only the Detail_Id stored on the merged row,
-                                        // which is the first row of its group. The other ids
-                                        // listed in RowId are not passed here.
-                                        Employee_Controller.Instance().Employee_DeleteChucDanh(int.Parse(row["Detail_Id"].ToString()));
+                                        // Deletes every Detail_Id listed in RowId for the
+                                        // merged row.
+                                        foreach (string id in row["RowId"].ToString().Split(','))
+                                        {
+                                            Employee_Controller.Instance().Employee_DeleteChucDanh(int.Parse(id));
+                                        }
                                     }
                                 }
                             };
