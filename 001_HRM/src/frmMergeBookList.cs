@@ -421,7 +421,8 @@ namespace HRM
             // Texts are loaded again on each activation so a language change shows up without
             // reopening the window.
             LoadLanguage();
-            if (dgvList.Columns.Count > 0)
+            if (dgvList.Columns.Contains("FullName") && dgvList.Columns.Contains("Grant_Name") && dgvList.Columns.Contains("SubGrant_Name")
+                && dgvList.Columns.Contains("EditInsBook_Amount") && dgvList.Columns.Contains("EditInsBook_Date") && dgvList.Columns.Contains("EditInsBook_Description"))
             {
                 dgvList.Columns["FullName"].HeaderText = UpdateUI.GetString("hovaten");
                 dgvList.Columns["Grant_Name"].HeaderText = UpdateUI.GetString("denghi");
@@ -440,7 +441,7 @@ namespace HRM
 
         private void dgvList_MouseDown(object sender, MouseEventArgs e)
         {
-            if (dgvList.SelectedRows.Count > 0)
+            if (dgvList.SelectedCells.Count > 0)
                 if (e.Button == MouseButtons.Right)
                 {
                     // The context menu and its items start disabled in the designer. A right-click
