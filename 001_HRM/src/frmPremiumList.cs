@@ -168,6 +168,7 @@ namespace HRM
             }
             // Only after the fill do selection changes load the selected employee's history.
             _IsLoaded = true;
+            dgvList_SelectionChanged(null, null);
         }
 
         #endregion
@@ -475,7 +476,10 @@ namespace HRM
                     btnCancel_Click(null, null);
                     break;
                 case Keys.F2:
-                    btnExcel_Click(null, null);
+                    if (btnExcel.Enabled)
+                    {
+                        btnExcel_Click(null, null);
+                    }
                     break;
 
                 default:
