@@ -130,7 +130,8 @@ namespace HRM
             dt = dsResult.Tables[1];
             this.reportViewer1.LocalReport.DataSources.Add(new ReportDataSource("TongPhi", dt));
             //Tính tổng <SỐ TIỀN> bằng chữ
-            decimal sotien = Convert.ToDecimal(dt.Compute("Sum(sotien)", ""));
+            object tongSoTien = dt.Compute("Sum(sotien)", "");
+            decimal sotien = tongSoTien == DBNull.Value ? 0m : Convert.ToDecimal(tongSoTien);
             // The total is formatted with two decimal places before conversion, e.g. 1250000
             // becomes "1250000.00"; the format uses the current culture's decimal separator, so
             // the converter receives whatever separator that culture uses.
