@@ -311,6 +311,7 @@ namespace HRM
                     _SalaryFundInfo.ID = _wcfSalaryFund.SalaryFund_Insert(_SalaryFundInfo);
                     if (_SalaryFundInfo.ID > 0)
                     {
+                        _SalaryFundID = _SalaryFundInfo.ID;
                         Program.taskbarNotifier.Show(UpdateUI.GetString("thongbao"), UpdateUI.GetString("capnhatthanhcong"), UIParamater.TIME_MOVE_UP, UIParamater.TIME_SHOW, UIParamater.TIME_MOVE_DOWN); 
                         isChange = false;
                         dlgResult = DialogResult.OK;
@@ -415,6 +416,7 @@ namespace HRM
 
             // Makes the caller see OK on close even when Save was never used.
             dlgResult = DialogResult.OK;
+            _IsApproved = 2;
 
             Program.taskbarNotifier.Show(UIParamater.TitleProject,"Đóng sổ thành công!", UIParamater.TIME_MOVE_UP, UIParamater.TIME_SHOW, UIParamater.TIME_MOVE_DOWN); 
             }
