@@ -66,6 +66,7 @@ namespace HRM
 
             // Rows 0 and 1 are the fixed header rows, and data starts at row 2. That leaves room
             // for 22 data rows, so a page larger than 22 rows would index past the grid.
+            grid1.Redim(2, 15);
             grid1.Redim(24, 15); //Tong so dong
             grid1.FixedRows = 2;
 
