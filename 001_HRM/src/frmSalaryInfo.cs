@@ -137,8 +137,8 @@ namespace HRM
             txtLeaveUnPaid.Text = _SalaryInfo.TotalLeaveUnPaid.ToString(UIParamater.Cham2So);
             txtBasicSalary.Text = _SalaryInfo.BasicSalary.ToString(UIParamater.Phay2So);
             txtPositionAllowance.Text = _SalaryInfo.PositionAllowance.ToString(UIParamater.Phay2So);
-            txtOverSeniorityFactor.Text = _SalaryInfo.OverSeniorityFactor.ToString(UIParamater.Cham2So);
-            txtSeniorityFactor.Text = _SalaryInfo.SeniorityFactor.ToString(UIParamater.Cham2So);
+            txtOverSeniorityFactor.Text = (_SalaryInfo.BasicFactor == 0 ? 0 : _SalaryInfo.OverSeniorityFactor / _SalaryInfo.BasicFactor * 100).ToString(UIParamater.Cham2So);
+            txtSeniorityFactor.Text = ((_SalaryInfo.BasicFactor + _SalaryInfo.OverSeniorityFactor + _SalaryInfo.PositionFactor) == 0 ? 0 : _SalaryInfo.SeniorityFactor / (_SalaryInfo.BasicFactor + _SalaryInfo.OverSeniorityFactor + _SalaryInfo.PositionFactor) * 100).ToString(UIParamater.Cham2So);
             txtResponseFactory.Text = _SalaryInfo.ResponseFactor.ToString(UIParamater.Cham2So);
             txtResponseSalary.Text = _SalaryInfo.ResponseSalary.ToString(UIParamater.Phay2So);
             txtComFactory.Text = _SalaryInfo.CompanyFactor.ToString(UIParamater.Cham2So);
@@ -368,9 +368,8 @@ namespace HRM
             bool _social = true;
             bool _medical = true;
             LeaveWorkClient wcfLW = Service.LeaveWork();
-            // The existence check uses _month and _year, taken from the clock when the form was
-            // built. The rows are then fetched by the record's Date.
-            if (wcfLW.LeaveWork_CheckExistEmployee(_EmployeeID, _month, _year))
+            // The existence check and the rows fetched both use the record's Date.
+            if (wcfLW.LeaveWork_CheckExistEmployee(_EmployeeID, _SalaryInfo.Date.Month, _SalaryInfo.Date.Year))
             {
                 DataTable dtLW = wcfLW.LeaveWork_GetWithEmployee(_EmployeeID, _SalaryInfo.Date).Tables[0];
                 _social = Convert.ToBoolean(dtLW.Rows[0]["SocialInsurance"]);
@@ -392,7 +391,7 @@ namespace HRM
             txtSocialInc.Text = _SalaryInfo.EmployeeSocialInc.ToString(UIParamater.Phay2So);
             txtUnemployedIns.Text = _SalaryInfo.UnemployedIns.ToString(UIParamater.Phay2So);
 
-            txtSumSalary_Deduction.Text = (_SalaryInfo.IncomeTax + _SalaryInfo.TradeUnion + _SalaryInfo.EmployeeMedicalInc + _SalaryInfo.EmployeeSocialInc + _SalaryInfo.UnemployedIns + _SalaryInfo.OtherDeduction).ToString(UIParamater.Phay2So);
+            txtSumSalary_Deduction.Text = (_SalaryInfo.IncomeTax + _SalaryInfo.TradeUnion + _SalaryInfo.EmployeeMedicalInc + _SalaryInfo.EmployeeSocialInc + _SalaryInfo.UnemployedIns + Convert.ToDecimal(txtOtherDeduction.Text)).ToString(UIParamater.Phay2So);
 
             txtSumSalary.Text = (Convert.ToDecimal(txtSumSalary_arisen.Text) - Convert.ToDecimal(txtSumSalary_Deduction.Text)).ToString(UIParamater.Phay2So);
 
@@ -435,6 +434,10 @@ namespace HRM
 
             textSumChange();
         }
+        private decimal BoxValue(TextBox box)
+        {
+            return box.Text.Trim().Length == 0 ? 0 : Convert.ToDecimal(box.Text);
+        }
         private void txtOtherDeduction_TextChanged(object sender, EventArgs e)
         {
             // An emptied box is reset to "0" so the sum can parse it. That assignment fires this
@@ -443,7 +446,7 @@ namespace HRM
             {
                 txtOtherDeduction.Text = "0";
             }
-            txtSumSalary_Deduction.Text = (Convert.ToDecimal(txtIncomeTax.Text) + Convert.ToDecimal(txtTradeUnion.Text) + Convert.ToDecimal(txtSocialInc.Text) + Convert.ToDecimal(txtMedicalInc.Text) + Convert.ToDecimal(txtUnemployedIns.Text) + Convert.ToDecimal(txtOtherDeduction.Text)).ToString(UIParamater.Phay2So);
+            txtSumSalary_Deduction.Text = (Convert.ToDecimal(txtIncomeTax.Text) + Convert.ToDecimal(txtTradeUnion.Text) + BoxValue(txtSocialInc) + BoxValue(txtMedicalInc) + Convert.ToDecimal(txtUnemployedIns.Text) + Convert.ToDecimal(txtOtherDeduction.Text)).ToString(UIParamater.Phay2So);
             textSumChange();
         }
         #endregion

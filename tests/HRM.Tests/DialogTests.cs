@@ -74,11 +74,13 @@ namespace HRM.Tests
                 int employee = NewEmployee("SL-01", null);
                 int department = Service.Department().Department_Insert(new DepartmentInfo { BranchID = 1, Code = "SL", Name = "Phòng lương" });
                 Service.PositionDetail().PositionDetail_Insert(new PositionDetailInfo { EmployeeID = employee, DepartmentID = department, IsActive = true, BeginDate = new DateTime(2024, 1, 1) });
-                int id = Service.Salary().Salary_Insert(new SalaryInfo { EmployeeID = employee, Date = new DateTime(2024, 3, 1), ProbationFactor = 1, TotalDateWork = 26 });
+                int id = Service.Salary().Salary_Insert(new SalaryInfo { EmployeeID = employee, Date = new DateTime(2024, 3, 1), ProbationFactor = 1, TotalDateWork = 26, BasicFactor = 2, OverSeniorityFactor = 0.1m });
                 frmSalaryInfo form = new frmSalaryInfo(id, UIParamater.Quyen_BangLuong);
                 CatalogueTests.Field<TextBox>(form, "txtOtherDeduction").Text = "50000";
                 Click(form, typeof(frmSalaryInfo), "btnSave_Click");
                 Assert.Equal(50000m, Service.Salary().Salary_GetInfo(id).OtherDeduction);
+                // the box shows the 5% that the stored factor is, and Lưu keeps the factor
+                Assert.Equal(0.1m, Service.Salary().Salary_GetInfo(id).OverSeniorityFactor);
                 form.Dispose();
             });
         }
