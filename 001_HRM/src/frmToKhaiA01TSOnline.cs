@@ -363,6 +363,11 @@ namespace HRM
                 MessageBox.Show("Bạn chưa chọn nhân viên cần in tờ khai!", "Thông báo", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
+            if (listRole.View == false)
+            {
+                MessageBox.Show("Bạn không có quyền xem!", UIParamater.TitleProject, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
             string templateFile = "";
             DataSet ds = null;
 
