@@ -438,6 +438,10 @@ namespace HRM
             this.txtBackground_Name.Size = new System.Drawing.Size(329, 20);
             this.txtBackground_Name.TabIndex = 24;
             this.txtBackground_Name.TextChanged += new System.EventHandler(this.DataChange);
+            this.txtBackground_Position.TextChanged += new System.EventHandler(this.DataChange);
+            this.txtBackground_StartDate.TextChanged += new System.EventHandler(this.DataChange);
+            this.txtBackground_EndDate.TextChanged += new System.EventHandler(this.DataChange);
+            this.txtBackground_Description.TextChanged += new System.EventHandler(this.DataChange);
             // 
             // companyName
             // 
