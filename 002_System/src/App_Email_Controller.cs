@@ -203,9 +203,9 @@ public class App_Email_Controller
 
     public void SetConfig(App_Email_Config objConfig)
     {
-        // A password that is not Base64 is taken as plain text and encrypted before saving. The
+        // The password is taken as plain text and encrypted before saving. The
         // key joins User_Name and Server_Name, so both must be set first.
-        if (!Globals.String_IsBase64(objConfig.User_Password)) objConfig.User_Password = Globals.String_Encrypt(objConfig.User_Password, EncryptKey(objConfig));
+        objConfig.User_Password = Globals.String_Encrypt(objConfig.User_Password, EncryptKey(objConfig));
         SystemController.Instance().SysParam_Update("EMAIL_SERVER_NAME", objConfig.Server_Name);
         SystemController.Instance().SysParam_Update("EMAIL_SMTP_PORT", Globals.Object_GetValue<String>(objConfig.SMTP_Port));
         SystemController.Instance().SysParam_Update("EMAIL_POP_PORT", Globals.Object_GetValue<String>(objConfig.POP_Port));
@@ -218,7 +218,7 @@ public class App_Email_Controller
         // The cache shares objConfig, so afterwards the caller's object also holds the decrypted
         // password that NetworkCredential needs.
         _emailConfig = objConfig;
-        if (Globals.String_IsBase64(objConfig.User_Password)) _emailConfig.User_Password = Globals.String_Decrypt(_emailConfig.User_Password, EncryptKey(_emailConfig));
+        _emailConfig.User_Password = Globals.String_Decrypt(_emailConfig.User_Password, EncryptKey(_emailConfig));
     }
 
     /// <summary>
