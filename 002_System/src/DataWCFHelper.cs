@@ -208,9 +208,13 @@ public class DataWCFHelper : IDataRemoteHelper
     public DataRowEx ExecuteRowEx(string connectString, string spName, params object[] parameterValues)
     {
         InitCommand(connectString, spName, parameterValues);
-        // Only the first row is kept. An empty result makes Rows[0] throw instead of returning
-        // null.
-        return new DataRowEx(RestSqlClientUtilities.ExecuteDataTable(sqlcmd).Rows[0]);
+        // Only the first row is kept. An empty result returns null.
+        DataTable table = RestSqlClientUtilities.ExecuteDataTable(sqlcmd);
+        if (table.Rows.Count == 0)
+        {
+            return null;
+        }
+        return new DataRowEx(table.Rows[0]);
     }
 
     public DataRow ExecuteRow(int iTransID, CommandType commandType, string commandText, params object[] commandParameters)
