@@ -112,7 +112,8 @@ public class FormBase : DockContent
 
     public virtual DialogResult Show_Form(object input)
     {
-        return base.ShowDialog();
+        InputValue = input;
+        return ShowDialog();
     }
 
     protected virtual void Init_Control()
