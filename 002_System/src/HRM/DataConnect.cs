@@ -29,6 +29,7 @@ namespace HRM
         /// from the ContainsKey check in Begin_Trans, not from the generator.
         /// </summary>
         private static Random m_rndTransaction = new Random(1);
+        private static readonly object m_lockTransaction = new object();
         /// <summary>
         /// Lưu list các conexns string , là nơi đã tạo các transaction thuộc về conn đó 
         /// </summary>
@@ -81,6 +82,7 @@ namespace HRM
     {
         public static bool Check_Trans(ref string sTransName)
         {
+            lock (m_lockTransaction)
             try
             {
                 // An empty name is replaced by this thread's current transaction name, and the ref
@@ -286,6 +288,7 @@ namespace HRM
                 tid = m_DataRemoteHelper.Begin_Trans();
             }
             else
+            lock (m_lockTransaction)
             {
                 // Random().Next() gives 0 to int.MaxValue - 1. The loop redraws until the ID is
                 // not held by a live local transaction, so IDs are unique only among open
@@ -309,9 +312,11 @@ namespace HRM
             }
             // The name is registered only after the transaction exists, so a failure in Open or
             // BeginTransaction leaves no name pointing at a missing ID.
+            lock (m_lockTransaction)
             m_lstTransID.Add(sTransName, tid);
             // Overwriting is needed because this thread may still hold "" or a stale name from an
             // earlier transaction; Check_Trans returned false for it.
+            lock (m_lockTransaction)
             if (m_dicThreadTrans.ContainsKey(System.Threading.Thread.CurrentThread.ManagedThreadId))
                 m_dicThreadTrans[System.Threading.Thread.CurrentThread.ManagedThreadId] = sTransName;
             else
@@ -333,6 +338,7 @@ namespace HRM
                 // The thread entry is set to "" rather than removed, and this happens even when
                 // the rollback returned false. Either way the next parameterless call on this
                 // thread no longer sees the old transaction.
+                lock (m_lockTransaction)
                 m_dicThreadTrans[System.Threading.Thread.CurrentThread.ManagedThreadId] = "";
             }
             return bRollback;
@@ -344,6 +350,7 @@ namespace HRM
         /// <returns>rollback thành công</returns>
         public static bool Rollback_Trans(string sTransName)
         {
+            lock (m_lockTransaction)
             try
             {
                 // An unknown name throws KeyNotFoundException here, which the catch turns into
@@ -356,11 +363,12 @@ namespace HRM
                 else
                 {
                     DbTransaction trans = Transaction_GetById(iTransID);
+                    DbConnection conn = trans.Connection;
                     // The order is fixed: roll back, then close the connection opened in
                     // Begin_Trans, dispose, and only then forget the ID and the name.
                     trans.Rollback();
-                    if (trans.Connection != null)
-                        trans.Connection.Close();
+                    if (conn != null)
+                        conn.Close();
                     trans.Dispose();
                     m_lstTransaction.Remove(iTransID);
                 }
@@ -389,6 +397,7 @@ namespace HRM
                 bRollback = Commit_Trans(sTransName);
                 // Same as the rollback path: the thread entry is cleared to "" whatever
                 // Commit_Trans returned.
+                lock (m_lockTransaction)
                 m_dicThreadTrans[System.Threading.Thread.CurrentThread.ManagedThreadId] = "";
             }
             return bRollback;
@@ -402,6 +411,7 @@ namespace HRM
         public static bool Commit_Trans(string sTransName)
         {
             
+            lock (m_lockTransaction)
             try
             {
                 // An unknown name or a failed Commit ends in the catch with false, and the name
@@ -414,9 +424,10 @@ namespace HRM
                 else
                 {
                     DbTransaction trans = Transaction_GetById(iTransID);
+                    DbConnection conn = trans.Connection;
                     trans.Commit();
-                    if (trans.Connection != null)
-                        trans.Connection.Close();
+                    if (conn != null)
+                        conn.Close();
                     trans.Dispose();
                     m_lstTransaction.Remove(iTransID);
                 }
