@@ -104,7 +104,7 @@ public class SystemController
 
     public void SysParam_ClearCache()
     {
-        if (m_dicSysParam != null) { m_dicSysParam.Clear(); }
+        lock (_syncLock) { if (m_dicSysParam != null) { m_dicSysParam.Clear(); } }
     }
 
     public void SysParam_Update(string sParamName, string sParamValue)
@@ -112,7 +112,7 @@ public class SystemController
         DataConnect.ExecuteNonQuery(DataConnect.WorkingConnect, "App_SysParam_Update", new object[] { sParamName.ToUpper(), sParamValue });
         // The updated name is dropped from the cache so the next SysParam_Select reads the new
         // value from the database. SysParam_Append does not touch the cache.
-        if (m_dicSysParam != null) { m_dicSysParam.Remove(sParamName.ToUpper()); }
+        lock (_syncLock) { if (m_dicSysParam != null) { m_dicSysParam.Remove(sParamName.ToUpper()); } }
     }
     public DataRowEx SysParam_SelectGroup(string sParamGroup)
     {
@@ -127,21 +127,24 @@ public class SystemController
         // Parameter names are upper-cased before use, so cache keys and database lookups ignore
         // case; "MaxRows" and "MAXROWS" share one entry.
         sParamName = sParamName.ToUpper();
-        if (m_dicSysParam == null) { m_dicSysParam = new Dictionary<string, string>(); }
+        lock (_syncLock)
+        {
+            if (m_dicSysParam == null) { m_dicSysParam = new Dictionary<string, string>(); }
 
-        string sValue = null;
-        if (!m_dicSysParam.ContainsKey(sParamName))
-        {
-            sValue = Globals.DB_GetString(DataConnect.ExecuteScalar(DataConnect.WorkingConnect, "App_SysParam_Select", new object[] { sParamName.ToUpper() }));
-            // Only non-empty values are cached, so a missing or empty parameter is queried again
-            // on every call instead of being remembered as absent.
-            if (!string.IsNullOrEmpty(sValue)) { m_dicSysParam.Add(sParamName, sValue); }
+            string sValue = null;
+            if (!m_dicSysParam.ContainsKey(sParamName))
+            {
+                sValue = Globals.DB_GetString(DataConnect.ExecuteScalar(DataConnect.WorkingConnect, "App_SysParam_Select", new object[] { sParamName.ToUpper() }));
+                // Only non-empty values are cached, so a missing or empty parameter is queried again
+                // on every call instead of being remembered as absent.
+                if (!string.IsNullOrEmpty(sValue)) { m_dicSysParam.Add(sParamName, sValue); }
+            }
+            else
+            {
+                sValue = m_dicSysParam[sParamName];
+            }
+            return sValue;
         }
-        else
-        {
-            sValue = m_dicSysParam[sParamName];
-        }
-        return sValue;
     }
     public T SysParam_Select<T>(string sParamName)
     {
@@ -170,12 +173,12 @@ public class SystemController
     /// </summary>
     public void Domain_ClearCache()
     {
-        if (m_dicDomain != null) { m_dicDomain.Clear(); }
+        lock (_syncLock) { if (m_dicDomain != null) { m_dicDomain.Clear(); } }
     }
     private void Domain_RemoveCache(string sCode)
     {
         sCode = sCode.ToUpper();
-        if (m_dicDomain != null && m_dicDomain.ContainsKey(sCode)) { m_dicDomain.Remove(sCode); }
+        lock (_syncLock) { if (m_dicDomain != null && m_dicDomain.ContainsKey(sCode)) { m_dicDomain.Remove(sCode); } }
     }
 
     #region TABLE
@@ -282,21 +285,24 @@ public class SystemController
     private DataTable Domain_GetDic(string sDomain, bool bReadOnly)
     {
         sDomain = sDomain.ToUpper();
-        if (m_dicDomain == null) { m_dicDomain = new Dictionary<string, DataTable>(); }
         DataTable dt = null;
+        lock (_syncLock)
+        {
+            if (m_dicDomain == null) { m_dicDomain = new Dictionary<string, DataTable>(); }
 
-        if (m_dicDomain.ContainsKey(sDomain))
-        {
-            dt = m_dicDomain[sDomain];
-        }
-        else
-        {
-            dt = DataConnect.ExecuteTable(DataConnect.WorkingConnect, "App_Domain_GetDic", new object[] { sDomain });
-            // Item_Code is made the primary key so Rows.Find can look items up by code.
-            // AcceptChanges leaves the cached rows unchanged, so copies start clean.
-            dt.PrimaryKey = new DataColumn[] { dt.Columns["Item_Code"] };
-            dt.AcceptChanges();
-            m_dicDomain.Add(sDomain, dt);
+            if (m_dicDomain.ContainsKey(sDomain))
+            {
+                dt = m_dicDomain[sDomain];
+            }
+            else
+            {
+                dt = DataConnect.ExecuteTable(DataConnect.WorkingConnect, "App_Domain_GetDic", new object[] { sDomain });
+                // Item_Code is made the primary key so Rows.Find can look items up by code.
+                // AcceptChanges leaves the cached rows unchanged, so copies start clean.
+                dt.PrimaryKey = new DataColumn[] { dt.Columns["Item_Code"] };
+                dt.AcceptChanges();
+                m_dicDomain.Add(sDomain, dt);
+            }
         }
 
         if (bReadOnly) { return dt; }
@@ -364,9 +370,10 @@ public class SystemController
     }
     public void Domain_DeleteDic(string sDicCode)
     {
-        // Unlike the other dictionary calls, the code is passed without upper-casing, and the
-        // domain's cache entry is not evicted.
-        DataConnect.ExecuteNonQuery(DataConnect.WorkingConnect, "App_Domain_DeleteDic", new object[] { sDicCode });
+        // Like the other dictionary calls, the code is upper-cased, and the domain's cache entry
+        // is evicted.
+        DataConnect.ExecuteNonQuery(DataConnect.WorkingConnect, "App_Domain_DeleteDic", new object[] { sDicCode.ToUpper() });
+        Domain_RemoveCache(sDicCode);
     }
     public DataTable Domain_ListItem(string sDicCode)
     {
