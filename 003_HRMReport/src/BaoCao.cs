@@ -68,7 +68,7 @@ namespace HRMReport {
                 // Employee_IDCardIssueDate is typed DateTime, like Employee_DateOfBirth.
                 this.columnEmployee_IDCardIssueDate = new global::System.Data.DataColumn("Employee_IDCardIssueDate", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnEmployee_IDCardIssueDate);
-                this.columnEmployee_IDCardIssueAuthority = new global::System.Data.DataColumn("Employee_IDCardIssueAuthority", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                this.columnEmployee_IDCardIssueAuthority = new global::System.Data.DataColumn("Employee_IDCardIssueAuthority", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnEmployee_IDCardIssueAuthority);
                 // From here almost every column is typed string. Values are stored as text and are
                 // not parsed or formatted by the table, whatever their names suggest.
