@@ -162,7 +162,7 @@ namespace WcfRestSql
                                         case DbType.Int32:
                                         case DbType.Int64:
                                             if (string.IsNullOrEmpty(sval1) || !sval1.isNumeric()) { sp.Value = null; }
-                                            else { sp.Value = Convert.ToInt32(sval1); }
+                                            else { long lv; sp.Value = long.TryParse(sval1, out lv) ? lv : Convert.ToInt64(Convert.ToDouble(sval1)); }
                                             break;
                                         case DbType.Boolean:
                                             if (string.IsNullOrEmpty(sval1) || !sval1.isBoolean()) { sp.Value = false; }
@@ -210,9 +210,7 @@ namespace WcfRestSql
                             switch (cmd.Parameters[j].DbType)
                             {
                                 case DbType.Binary:
-                                    break;
                                 case DbType.Byte:
-                                    break;
                                 case DbType.AnsiString:
                                 case DbType.String:
                                 case DbType.AnsiStringFixedLength:
@@ -220,7 +218,6 @@ namespace WcfRestSql
                                     cmd.Parameters[j].Value = o;
                                     break;
                                 case DbType.Date:
-                                    break;
                                 case DbType.DateTime:
 
                                     // clean json date. Externally .netJavaScriptSerializer() > Date(123123123123)
@@ -241,13 +238,15 @@ namespace WcfRestSql
                                     cmd.Parameters[j].Value = o;
                                     break;
                                 case DbType.Guid:
+                                    cmd.Parameters[j].Value = (o == null || o is Guid) ? o : new Guid(o.ToString());
                                     break;
                                 case DbType.Int16:
                                 case DbType.Int32:
                                 case DbType.Int64:
-                                    cmd.Parameters[j].Value = Convert.ToInt32(o);
+                                    cmd.Parameters[j].Value = Convert.ToInt64(o);
                                     break;
                                 case DbType.Object:
+                                    cmd.Parameters[j].Value = o;
                                     break;
                                 case DbType.Boolean:
                                     cmd.Parameters[j].Value = Convert.ToBoolean(o);
@@ -258,8 +257,10 @@ namespace WcfRestSql
                                     cmd.Parameters[j].Value = Convert.ToDecimal(o);
                                     break;
                                 case DbType.SByte:
+                                    cmd.Parameters[j].Value = o;
                                     break;
                                 case DbType.Single:
+                                    cmd.Parameters[j].Value = Convert.ToSingle(o);
                                     break;
                             }
                         }
