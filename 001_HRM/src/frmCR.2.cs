@@ -205,7 +205,7 @@ namespace HRM
             {
                 // The record-permission value is passed on to frmEmployeeInfo when that form is
                 // opened.
-                var _with1 = UIParamater.Quyen_HoSoCanBo;
+                var employeeRights = UIParamater.Quyen_HoSoCanBo;
                 // The application must already be saved, because matriculation works on
                 // _CRInfo.ID.
                 if (_CRInfo.ID > 0)
@@ -308,7 +308,7 @@ namespace HRM
                                             // DialogResult. Setting dlgResult afterwards no longer
                                             // changes it.
                                             this.Close();
-                                            Form frm = new frmEmployeeInfo(_EmployeeInfo.ID, 0, 0, UIParamater.Employee_Active, _with1);
+                                            Form frm = new frmEmployeeInfo(_EmployeeInfo.ID, 0, 0, UIParamater.Employee_Active, employeeRights);
                                             if ((frm.ShowDialog(this) == System.Windows.Forms.DialogResult.OK))
                                             {
                                                 dlgResult = DialogResult.OK;

@@ -95,24 +95,24 @@ namespace HRM
                 // The indent is seven spaces per level, followed by seven more spaces and "|-- ".
                 // For example, ChildLevel 1 gives 14 spaces and then "|-- ", one step deeper than
                 // the top-level rows in LoadChilldAll.
-                string str = "";
+                string indent = "";
                 for (int i = 0; i < ChildLevel; i++)
                 {
-                    str = str + "       ";
+                    indent = indent + "       ";
                 }
-                str = str + "       |-- ";
+                indent = indent + "       |-- ";
                 Service.Department();
                 DataTable table = LocalDB.Department_GetAllByMasterID(Department_ID.ToString());
                 if (table.Rows.Count > 0)
                 {
                     foreach (DataRow row in table.Rows)
                     {
-                        string str2 = row["Department_ID"].ToString();
-                        string a = str + row["Department_Name"].ToString();
-                        if (this._DeptID.ToString() != str2)
+                        string id = row["Department_ID"].ToString();
+                        string text = indent + row["Department_Name"].ToString();
+                        if (this._DeptID.ToString() != id)
                         {
-                            this.cboDepartment_Name.Items.Add(new ListItem(a, str2));
-                            this.AddChildNode(Convert.ToInt32(str2), a, ChildLevel + 1);
+                            this.cboDepartment_Name.Items.Add(new ListItem(text, id));
+                            this.AddChildNode(Convert.ToInt32(id), text, ChildLevel + 1);
                         }
                         else
                         {
@@ -519,28 +519,28 @@ namespace HRM
             DepartmentClient client = Service.Department();
             foreach (DataRow row in dt.Rows)
             {
-                string str = "   |-- ";
-                string str2 = row["Branch_ID"].ToString();
-                string str3 = str + row["Branch_Name"].ToString();
+                string prefix = "   |-- ";
+                string branchID = row["Branch_ID"].ToString();
+                string branchText = prefix + row["Branch_Name"].ToString();
                 // Branch headers carry the value "0", the same as the company root. Choosing a
                 // branch as the parent saves MasterID 0.
-                ListItem item = new ListItem(str3, "0");
+                ListItem item = new ListItem(branchText, "0");
                 this.cboDepartment_Name.Items.Add(item);
                 // A new department starts under the header of the branch it is opened for.
-                if ((this._DeptID == 0) && (str2 == this._BranchID.ToString()))
+                if ((this._DeptID == 0) && (branchID == this._BranchID.ToString()))
                 {
                     this.cboDepartment_Name.SelectedItem = item;
                 }
-                DataTable table = client.Department_GetWithBranch(Convert.ToInt32(str2), 0).Tables[0];
+                DataTable table = client.Department_GetWithBranch(Convert.ToInt32(branchID), 0).Tables[0];
                 foreach (DataRow row2 in table.Rows)
                 {
-                    str = "       |-- ";
-                    string str4 = row2["Department_ID"].ToString();
-                    string str5 = str + row2["Department_Name"].ToString();
-                    if (this._DeptID.ToString() != str4)
+                    prefix = "       |-- ";
+                    string departmentID = row2["Department_ID"].ToString();
+                    string departmentText = prefix + row2["Department_Name"].ToString();
+                    if (this._DeptID.ToString() != departmentID)
                     {
-                        this.cboDepartment_Name.Items.Add(new ListItem(str5, str4));
-                        this.AddChildNode(Convert.ToInt32(str4), str5, 1);
+                        this.cboDepartment_Name.Items.Add(new ListItem(departmentText, departmentID));
+                        this.AddChildNode(Convert.ToInt32(departmentID), departmentText, 1);
                     }
                     else
                     {
