@@ -1,4 +1,4 @@
-// Stand-in for the ASP.NET host (IIS, xsp4) of 004_WcfRestSql. Debian's xsp4 4.2 does not start on Mono 6.8: it
+// Stand-in for the ASP.NET host (IIS, xsp4) of WcfRestSql. Debian's xsp4 4.2 does not start on Mono 6.8: it
 // needs Mono.Security TLS types that Mono 6 no longer has. This host serves each .svc file of a site folder as
 // WebServiceHostFactory would, in an AppDomain whose configuration file is the folder's Web.config.
 // Usage: mono WebHost.exe <site folder> [http://127.0.0.1:8090/]
