@@ -434,10 +434,6 @@ namespace HRM
 
             textSumChange();
         }
-        private decimal BoxValue(TextBox box)
-        {
-            return box.Text.Trim().Length == 0 ? 0 : Convert.ToDecimal(box.Text);
-        }
         private void txtOtherDeduction_TextChanged(object sender, EventArgs e)
         {
             // An emptied box is reset to "0" so the sum can parse it. That assignment fires this
@@ -446,7 +442,7 @@ namespace HRM
             {
                 txtOtherDeduction.Text = "0";
             }
-            txtSumSalary_Deduction.Text = (Convert.ToDecimal(txtIncomeTax.Text) + Convert.ToDecimal(txtTradeUnion.Text) + BoxValue(txtSocialInc) + BoxValue(txtMedicalInc) + Convert.ToDecimal(txtUnemployedIns.Text) + Convert.ToDecimal(txtOtherDeduction.Text)).ToString(UIParamater.Phay2So);
+            txtSumSalary_Deduction.Text = (Convert.ToDecimal(txtIncomeTax.Text) + Convert.ToDecimal(txtTradeUnion.Text) + UISetting.GetDecimalNo(txtSocialInc.Text) + UISetting.GetDecimalNo(txtMedicalInc.Text) + Convert.ToDecimal(txtUnemployedIns.Text) + Convert.ToDecimal(txtOtherDeduction.Text)).ToString(UIParamater.Phay2So);
             textSumChange();
         }
         #endregion
