@@ -279,6 +279,25 @@ namespace HRM
             LoadLeaveRecord(_employeeID);
         }
 
+        /// <summary>
+        /// Stores the chosen photo for the employee. False, once the user has been told why, when
+        /// the service refuses it or the call fails (a photo too large for the message).
+        /// </summary>
+        private bool SaveImage()
+        {
+            try
+            {
+                if (_wcfEployee.Employee_UpdateImage(_employeeInfo.ID, _Image))
+                    return true;
+                MessageBox.Show(UpdateUI.GetString("capnhatkhongthanhcong"), UIParamater.TitleProject, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
+            catch (Exception)
+            {
+                MessageBox.Show(UpdateUI.GetString("dungluonganhqualon"), UIParamater.TitleProject, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
+            return false;
+        }
+
         private void btnSave_Click(object sender, EventArgs e)
         {
             if (!CheckValid())
@@ -317,22 +336,11 @@ namespace HRM
                 {
                     if (_Image != null)
                     {
-                        try
+                        if (!SaveImage())
                         {
-                            if (!_wcfEployee.Employee_UpdateImage(_employeeInfo.ID, _Image))
-                            {
-                                MessageBox.Show(UpdateUI.GetString("capnhatkhongthanhcong"), UIParamater.TitleProject, MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                                 isChange=true;_dlgResult=DialogResult.Cancel;
-                                return;
-                            }
-                        }
-                        catch (Exception)
-                        {
-                            MessageBox.Show(UpdateUI.GetString("dungluonganhqualon"), UIParamater.TitleProject, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                              isChange=true;_dlgResult=DialogResult.Cancel;
                             return;
                         }
-                        
                     }
                     else
                     {
@@ -381,23 +389,10 @@ namespace HRM
                 _employeeID = _employeeInfo.ID;
                 if (_employeeID > 0)
                 {
-                    if (_Image != null)
+                    if (_Image != null && !SaveImage())
                     {
-                        try
-                        {
-                            if (!_wcfEployee.Employee_UpdateImage(_employeeInfo.ID, _Image))
-                            {
-                                MessageBox.Show(UpdateUI.GetString("capnhatkhongthanhcong"), UIParamater.TitleProject, MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                                isChange=true;
-                                return;
-                            }
-                        }
-                        catch (Exception)
-                        {
-                            MessageBox.Show(UpdateUI.GetString("dungluonganhqualon"), UIParamater.TitleProject, MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                            isChange=true;
-                            return;
-                        }
+                        isChange=true;
+                        return;
                     }
                     _employeeInfo = _wcfEployee.Employee_GetInfo(_employeeID);
                     EmployeeID = Nhanvien();
