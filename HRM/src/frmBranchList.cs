@@ -158,6 +158,10 @@ namespace HRM
                 dgvList.Rows[i].Cells["Branch_Description"].Value = data.Tables[0].Rows[i]["Branch_Description"].ToString();
 
             }
+            // The service takes no sort, so the rows it returns are sorted here by the column and
+            // direction last chosen in the header.
+            if (_OrderBy != "")
+                dgvList.Sort(dgvList.Columns[_OrderBy], _OrderDirection == "DESC" ? System.ComponentModel.ListSortDirection.Descending : System.ComponentModel.ListSortDirection.Ascending);
         }
         #region Hàm chung cho các nút di chuyển
         /// <summary>

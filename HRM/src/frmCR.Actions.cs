@@ -468,10 +468,6 @@ namespace HRM
             {
                 case Keys.Escape:
                     {
-                        // Dispose runs before Close here. Which handlers still run, including the
-                        // one that closes the service clients, depends on the Windows Forms rules
-                        // for disposed forms.
-                        this.Dispose();
                         this.Close();
                         break;
                     }

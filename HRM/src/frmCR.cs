@@ -291,16 +291,16 @@ namespace HRM
 
         private void dgvCLanguage1_CellClick(object sender, DataGridViewCellEventArgs e)
         {
+            // Row index -1 is the header row. Only clicks in the command column lead to a delete,
+            // and any other cell is ignored.
+            if (e.RowIndex < 0 || e.ColumnIndex != dgvCLanguage.Columns["CLanguage_Command"].Index)
+                return;
             if (listRole.Delete == false)
             {
                 MessageBox.Show(UpdateUI.GetString("khongcoquyenxoa"), UIParamater.TitleProject,
                         MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
-            // Row index -1 is the header row. Only clicks in the command column lead to a delete,
-            // and any other cell is ignored.
-            if (e.RowIndex < 0 || e.ColumnIndex != dgvCLanguage.Columns["CLanguage_Command"].Index)
-                return;
             // The ID is read before the confirmation dialog, so the row deleted is the one current
             // at the time of the click.
             int _ID = Convert.ToInt32(dgvCLanguage.CurrentRow.Cells["CLanguage_ID"].Value);

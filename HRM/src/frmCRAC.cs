@@ -99,16 +99,16 @@ namespace HRM
 
         private void dgvCC1_CellClick(object sender, DataGridViewCellEventArgs e)
         {
+            // A click counts only when it lands on a data row in the command column. Header clicks
+            // report RowIndex -1.
+            if (e.RowIndex < 0 || e.ColumnIndex != dgvCC.Columns["CC_Command"].Index)
+                return;
+
             if (!listRole.Delete)
             {
                 MessageBox.Show(UpdateUI.GetString("khongcoquyenxoa"), UIParamater.TitleProject, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
-
-            // A click counts only when it lands on a data row in the command column. Header clicks
-            // report RowIndex -1.
-            if (e.RowIndex < 0 || e.ColumnIndex != dgvCC.Columns["CC_Command"].Index)
-                return;
 
             // The ID is read from CurrentRow, not from e.RowIndex.
             int ID = Convert.ToInt32(dgvCC.CurrentRow.Cells["CC_ID"].Value);
@@ -418,15 +418,15 @@ namespace HRM
 
         private void dgvCWB1_CellClick(object sender, DataGridViewCellEventArgs e)
         {
+            // Only a click on a data row in the command column leads on to a delete.
+            if (e.RowIndex < 0 || e.ColumnIndex != dgvCWB.Columns["CWB_Command"].Index)
+                return;
+
             if (!listRole.Delete)
             {
                 MessageBox.Show(UpdateUI.GetString("khongcoquyenxoa"), UIParamater.TitleProject, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
-
-            // Only a click on a data row in the command column leads on to a delete.
-            if (e.RowIndex < 0 || e.ColumnIndex != dgvCWB.Columns["CWB_Command"].Index)
-                return;
 
             int ID = Convert.ToInt32(dgvCWB.CurrentRow.Cells["CWB_ID"].Value);
             if (MessageBox.Show(UpdateUI.GetString("bancochacchanxoa"), UIParamater.TitleProject, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
@@ -683,15 +683,15 @@ namespace HRM
 
         private void dgvCFamily1_CellClick(object sender, DataGridViewCellEventArgs e)
         {
+            // Only a click on a data row in the command column leads on to a delete.
+            if (e.RowIndex < 0 || e.ColumnIndex != dgvCFamily.Columns["CFamily_Command"].Index)
+                return;
+
             if (!listRole.Delete)
             {
                 MessageBox.Show(UpdateUI.GetString("khongcoquyenxoa"), UIParamater.TitleProject, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
-
-            // Only a click on a data row in the command column leads on to a delete.
-            if (e.RowIndex < 0 || e.ColumnIndex != dgvCFamily.Columns["CFamily_Command"].Index)
-                return;
 
             int ID = Convert.ToInt32(dgvCFamily.CurrentRow.Cells["CFamily_ID"].Value);
             if (MessageBox.Show(UpdateUI.GetString("bancochacchanxoa"), UIParamater.TitleProject, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)

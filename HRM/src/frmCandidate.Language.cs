@@ -232,16 +232,15 @@ namespace HRM
 
         private void dgvCLanguage1_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            // The Delete permission is checked before the clicked column is, so without that right
-            // every click on this grid shows the warning, not only clicks on the command column.
-            if (!listRole.Delete)
-            {
-                MessageBox.Show(UpdateUI.GetString("khongcoquyenxoa"), UIParamater.TitleProject, MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                return;
-            }
-
+            // The Delete permission is checked once the click is on the command column, so other
+            // clicks on this grid show no warning.
             if (e.RowIndex >= 0 && e.ColumnIndex == dgvCLanguage.Columns["CLanguage_Command"].Index)
             {
+                if (!listRole.Delete)
+                {
+                    MessageBox.Show(UpdateUI.GetString("khongcoquyenxoa"), UIParamater.TitleProject, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
+                }
                 // The ID is taken from CurrentRow, not from e.RowIndex. This relies on the click
                 // having already moved the current row to the clicked one.
                 int ID = Convert.ToInt32(dgvCLanguage.CurrentRow.Cells["CLanguage_ID"].Value);
@@ -372,7 +371,6 @@ namespace HRM
             switch (e.KeyCode)
             {
                 case Keys.Escape:
-                    Dispose();
                     Close();
                     break;
 

@@ -8,12 +8,12 @@ namespace HRM
     {
         private void dgvCC1_CellClick(object sender, DataGridViewCellEventArgs e)
         {
+            if (e.RowIndex < 0 || e.ColumnIndex != dgvCC.Columns["CC_Command"].Index) return;
             if (!listRole.Delete)
             {
                 MessageBox.Show(UpdateUI.GetString("khongcoquyenxoa"), UIParamater.TitleProject, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
-            if (e.RowIndex < 0 || e.ColumnIndex != dgvCC.Columns["CC_Command"].Index) return;
             int intCCID = Convert.ToInt32(dgvCC.CurrentRow.Cells["CC_ID"].Value);
             if (MessageBox.Show(UpdateUI.GetString("bancochacchanxoa"), UIParamater.TitleProject, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
@@ -243,12 +243,12 @@ namespace HRM
         }
         private void dgvCWB1_CellClick(object sender, DataGridViewCellEventArgs e)
         {
+            if (e.RowIndex < 0 || e.ColumnIndex != dgvCWB.Columns["CWB_Command"].Index) return;
             if (!listRole.Delete)
             {
                 MessageBox.Show(UpdateUI.GetString("khongcoquyenxoa"), UIParamater.TitleProject, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
-            if (e.RowIndex < 0 || e.ColumnIndex != dgvCWB.Columns["CWB_Command"].Index) return;
             int intCWBID = Convert.ToInt32(dgvCWB.CurrentRow.Cells["CWB_ID"].Value);
             if (MessageBox.Show(UpdateUI.GetString("bancochacchanxoa"), UIParamater.TitleProject, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
@@ -444,12 +444,12 @@ namespace HRM
         }
         private void dgvCFamily1_CellClick(object sender, DataGridViewCellEventArgs e)
         {
+            if (e.RowIndex < 0 || e.ColumnIndex != dgvCFamily.Columns["CFamily_Command"].Index) return;
             if (!listRole.Delete)
             {
                 MessageBox.Show(UpdateUI.GetString("khongcoquyenxoa"), UIParamater.TitleProject, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
-            if (e.RowIndex < 0 || e.ColumnIndex != dgvCFamily.Columns["CFamily_Command"].Index) return;
             int intCFamilyID = Convert.ToInt32(dgvCFamily.CurrentRow.Cells["CFamily_ID"].Value);
             if (MessageBox.Show(UpdateUI.GetString("bancochacchanxoa"), UIParamater.TitleProject, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {

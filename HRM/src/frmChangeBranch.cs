@@ -131,6 +131,10 @@ namespace HRM
                 dgvList.Rows[i].Cells["Branch_TotalDateWork"].Value = dsBranch.Tables[0].Rows[i]["Branch_TotalDateWork"].ToString();
                 dgvList.Rows[i].Cells["Branch_Description"].Value = dsBranch.Tables[0].Rows[i]["Branch_Description"].ToString();
             }
+            // The service takes no sort, so the rows it returns are sorted here by the column and
+            // direction last chosen in the header.
+            if (_OrderBy != "")
+                dgvList.Sort(dgvList.Columns[_OrderBy], _OrderDirection == "DESC" ? System.ComponentModel.ListSortDirection.Descending : System.ComponentModel.ListSortDirection.Ascending);
         }
         private void PageIndex()
         {

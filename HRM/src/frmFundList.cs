@@ -467,7 +467,8 @@ namespace HRM
 
         /// <summary>
         /// Keyboard shortcuts mirror the toolbar. KeyPreview lets the form see these keys before
-        /// the grid does. Delete needs Ctrl, so a plain Delete key never removes a month.
+        /// the grid does. Delete needs Ctrl, so a plain Delete key never removes a month, and runs
+        /// only while the delete button is enabled.
         /// </summary>
         private void frmFundList_KeyUp(object sender, KeyEventArgs e)
         {
@@ -486,7 +487,7 @@ namespace HRM
                     this.btnCalculate_Click(null,null);
                     break;   
                 case Keys.Delete:
-                    if (e.Control)
+                    if (e.Control && btnDel.Enabled)
                        btnDel_Click(null, null);
                     break;
             }
@@ -691,8 +692,8 @@ namespace HRM
                 _SalaryFundInfo.ID = UISetting.GetIntNo(dgvList.SelectedRows[0].Cells["SalaryFund_ID"].Value.ToString());
                 _SalaryFundInfo.BranchCode = Program.strBranchBHXH;
                 _SalaryFundInfo.Month = _dateCal;
-                // Recalculating always leaves the month open (1), even if it had been closed.
-                _SalaryFundInfo.IsApproved = 1;
+                // Recalculating keeps the month's stored status, so a closed month stays closed.
+                _SalaryFundInfo.IsApproved = System.Convert.ToInt32(tblOldData.Rows[0]["SalaryFund_IsApproved"]);
                 if (_month < 4)
                     _SalaryFundInfo.Quater = "1" + "/" + this.cboYear.Text;
                 else if (_month < 7)

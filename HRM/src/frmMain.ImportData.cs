@@ -14,9 +14,9 @@ namespace HRM
     {
        
         /// <summary>
-        /// Imports each DBF named in Folder, dispatching on the file name. Returns false only when
-        /// an exception escapes the per-file handlers, and the remaining files are not processed
-        /// after that point.
+        /// Imports each DBF named in Folder, dispatching on the file name. Returns false when an
+        /// exception escapes the per-file handlers, and the remaining files are not processed
+        /// after that point, or when a salary-fund row could not be imported.
         /// </summary>
         private bool ImportData(string PathName, string[] Folder)
         {
@@ -506,7 +506,7 @@ namespace HRM
                         for (int i = 0; i < ds.Tables[0].Rows.Count; i++)
                         {
                             // Each salary-fund row is handled on its own. Any exception skips that
-                            // row only, and nothing is shown to the user.
+                            // row only, and the import then reports that it did not succeed.
                             try
                             {
                                 sfInfo = new SalaryFundInfo();
@@ -659,6 +659,7 @@ namespace HRM
                             catch (Exception ex)
                             {
                                 ex.ToString();
+                                bIsSuccess = false;
                             }
                         }
                     }

@@ -460,7 +460,7 @@ namespace HRM
         private void AuthenticUser()
         {
             mnuUsers.Visible = mnuRoles.Visible = mnuExcuteSQL.Visible  = mnuLevel.Visible = Program.isAdmin;
-            mnuUsers.Visible = mnuExcuteSQL.Visible = mnuLevel.Visible = (Program.strUserName == "JDOE" || Program.isAdmin );
+            mnuUsers.Visible = mnuExcuteSQL.Visible = mnuLevel.Visible = Program.isAdmin;
             mnuEmployeeList.Enabled = UIParamater.Quyen_HoSoCanBo.View;
             mnuLeaveWork.Enabled = UIParamater.Quyen_NgayNghiVaCongTac.View;
             mnuEmployeeShift.Enabled = UIParamater.Quyen_BangPhanCa.View;

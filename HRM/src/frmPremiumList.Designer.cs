@@ -408,8 +408,8 @@ namespace HRM
             // tabQuaTrinhBHTN
             // 
             this.tabQuaTrinhBHTN.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(215)))), ((int)(((byte)(227)))), ((int)(((byte)(242)))));
-            this.tabQuaTrinhBHTN.Controls.Add(this.toolStrip6);
             this.tabQuaTrinhBHTN.Controls.Add(this.dgvPremium_QTBHTN);
+            this.tabQuaTrinhBHTN.Controls.Add(this.toolStrip6);
             this.tabQuaTrinhBHTN.ForeColor = System.Drawing.SystemColors.WindowText;
             this.tabQuaTrinhBHTN.Location = new System.Drawing.Point(4, 4);
             this.tabQuaTrinhBHTN.Margin = new System.Windows.Forms.Padding(0, 0, 3, 0);

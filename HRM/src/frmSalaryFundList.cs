@@ -473,13 +473,16 @@ namespace HRM
                 MessageBox.Show(UpdateUI.GetString("khongcoquyencapnhat"), UIParamater.TitleProject, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
-            // Picks the entry with the latest SalaryFund_Month in the whole table. The query has
-            // no branch or year filter, unlike the list. Of the columns read, only SalaryFund_ID
+            // Picks the unit's entry with the latest SalaryFund_Month, under the unit's BHXH code as
+            // the list reads it; there is no year filter. Of the columns read, only SalaryFund_ID
             // is used.
-            string sql = "SELECT SalaryFund_ID, SalaryFund_BHYTAmount,SalaryFund_BHXHAmount,SalaryFund_BHYTHaveToPaid,SalaryFund_BHXHHaveToPaid FROM HRM_SalaryFund WHERE SalaryFund_Month = (SELECT MAX(SalaryFund_Month) FROM HRM_SalaryFund)";
+            string branch = "'" + (Program.strBranchBHXH ?? "").Replace("'", "''") + "'";
+            string sql = "SELECT SalaryFund_ID, SalaryFund_BHYTAmount,SalaryFund_BHXHAmount,SalaryFund_BHYTHaveToPaid,SalaryFund_BHXHHaveToPaid FROM HRM_SalaryFund WHERE SalaryFund_BranchCode = " + branch + " AND SalaryFund_Month = (SELECT MAX(SalaryFund_Month) FROM HRM_SalaryFund WHERE SalaryFund_BranchCode = " + branch + ")";
             wcfMainService = Service.MainService();
             DataTable dtt = wcfMainService.Query(sql).Tables[0];
-            // Expects at least one entry. With an empty table, Rows[0] throws.
+            // With no entry for the unit there is nothing to close.
+            if (dtt.Rows.Count == 0)
+                return;
             SalaryFundID = Convert.ToInt32(dtt.Rows[0]["SalaryFund_ID"]);
             Form frm = new frmSalaryFundInfo(SalaryFundID, this.listRole);
             DialogResult result = frm.ShowDialog(this);

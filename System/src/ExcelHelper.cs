@@ -481,7 +481,7 @@ public sealed class ExcelHelper
 		lastCol = Int32.MaxValue;
 		bool headerEndMatched = false;
 
-		for (int i = 0; i <= (worksheet.LastRowNum - 1); i++) {
+		for (int i = 0; i <= worksheet.LastRowNum; i++) {
 
 			IRow firstDataRow = worksheet.GetRow(i);
 
@@ -548,7 +548,7 @@ public sealed class ExcelHelper
 			// several times over. The lazy match keeps two placeholders in one cell separate.
 			r = new Regex("{[$]([\\w]+)(([|](.+?))|)}");
 
-			for (int i = 0; i <= (worksheet.LastRowNum - 1); i++) {
+			for (int i = 0; i <= worksheet.LastRowNum; i++) {
 				IRow fRow = worksheet.GetRow(i);
 				if ((fRow != null)) {
 					for (int j = 0; j <= fRow.LastCellNum - 1; j++) {
@@ -607,7 +607,10 @@ public sealed class ExcelHelper
 		if (rowCount == 0) {
 			worksheet.RemoveRow(worksheet.GetRow(endTableRow));
 		}
-		worksheet.ShiftRows(shiftStartRow, lastRowIndex, rowCount - 1);
+		// A placeholder on the last row has no rows below it to shift.
+		if (shiftStartRow <= lastRowIndex) {
+			worksheet.ShiftRows(shiftStartRow, lastRowIndex, rowCount - 1);
+		}
 
 		//Shift style of shifted rows
 		if (rowCount > 0) {
@@ -737,7 +740,7 @@ public sealed class ExcelHelper
 				if (!ignoreSheet.Contains(sheetIdx)) {
 					worksheet = (HSSFSheet)workbook.GetSheetAt(sheetIdx);
 					worksheet.SetActive(true);
-					for (int i = 0; i <= (worksheet.LastRowNum - 1); i++) {
+					for (int i = 0; i <= worksheet.LastRowNum; i++) {
 						IRow fRow = worksheet.GetRow(i);
 						if ((fRow != null)) {
 							for (int j = 0; j <= fRow.LastCellNum - 1; j++) {
@@ -808,7 +811,7 @@ public sealed class ExcelHelper
 					lastCol = Int32.MaxValue;
 					bool headerEndMatched = false;
 
-					for (int i = 0; i <= (worksheet.LastRowNum - 1); i++) {
+					for (int i = 0; i <= worksheet.LastRowNum; i++) {
 
 						IRow firstDataRow = worksheet.GetRow(i);
 
@@ -869,8 +872,8 @@ public sealed class ExcelHelper
 							worksheet.RemoveRow(worksheet.GetRow(endTableRow));
 						}
 						// With exactly one row, the data replaces the placeholder row in place, so
-						// no shift is needed.
-						if (rowCount != 1) {
+						// no shift is needed; nor is one when the placeholder is the last row.
+						if (rowCount != 1 && shiftStartRow <= lastRowIndex) {
 							worksheet.ShiftRows(shiftStartRow, lastRowIndex, rowCount - 1);
 						}
 

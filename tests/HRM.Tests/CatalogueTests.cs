@@ -90,5 +90,26 @@ namespace HRM.Tests
                 form.Dispose();
             });
         }
+
+        [Fact]
+        public void BranchLists_KeepTheSortChosenInTheHeader()
+        {
+            SignedIn.Run(() =>
+            {
+                Service.Branch().Branch_Insert(new BranchInfo { Code = "CN-SX", Name = "Chi nhánh sắp xếp" });
+                foreach (Form form in new Form[] { new frmBranchList(), new frmChangeBranch() })
+                {
+                    form.Show();
+                    DataGridView grid = Field<DataGridView>(form, "dgvList");
+                    // two clicks on Mã: descending, and so it stays after the list reloads
+                    foreach (int click in new[] { 1, 2 })
+                        typeof(DataGridView).GetMethod("OnColumnHeaderMouseClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new DataGridViewCellMouseEventArgs(grid.Columns["Branch_Code"].Index, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)) });
+                    string[] codes = grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["Branch_Code"].Value)).ToArray();
+                    Assert.True(codes.Length > 1);
+                    Assert.Equal(codes.OrderByDescending(c => c, StringComparer.CurrentCulture), codes);
+                    form.Close();
+                }
+            });
+        }
     }
 }

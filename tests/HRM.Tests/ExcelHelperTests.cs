@@ -35,5 +35,48 @@ namespace HRM.Tests
                 Assert.Equal(2, sheet.LastRowNum);
             }
         }
+
+        [Fact]
+        public void Excel_ExportWithTemplate_FillsThePlaceholdersOfTheSheetsLastRow()
+        {
+            DataTable dt = new DataTable("T");
+            dt.Columns.Add("Employee_FullName", typeof(string));
+            dt.Rows.Add("Nguyễn Văn A");
+            dt.Rows.Add("Trần Thị B");
+            DataSet ds = new DataSet();
+            ds.Tables.Add(dt);
+            Dictionary<string, object> parameters = new Dictionary<string, object> { { "Title", "Danh sách" }, { "Footer", "Người lập" } };
+            // one table on the sheet, and the form of many tables, whose placeholders name the table
+            foreach (string table in new[] { "", "T." })
+            {
+                // the table's placeholder row is the last row
+                string template = Template("{$Title}", "{#" + table + "Employee_FullName}");
+                ISheet sheet = Read(table == "" ? ExcelHelper.Excel_ExportWithTemplate(dt, template, parameters) : ExcelHelper.Excel_ExportWithTemplate(ds, template, parameters));
+                Assert.Equal("Danh sách", sheet.GetRow(0).GetCell(0).StringCellValue);
+                Assert.Equal("Trần Thị B", sheet.GetRow(2).GetCell(0).StringCellValue);
+                // a footer is the last row
+                template = Template("{#" + table + "Employee_FullName}", "{$Footer}");
+                sheet = Read(table == "" ? ExcelHelper.Excel_ExportWithTemplate(dt, template, parameters) : ExcelHelper.Excel_ExportWithTemplate(ds, template, parameters));
+                Assert.Equal("Người lập", sheet.GetRow(2).GetCell(0).StringCellValue);
+            }
+        }
+
+        static string Template(params string[] rows)
+        {
+            HSSFWorkbook workbook = new HSSFWorkbook();
+            ISheet sheet = workbook.CreateSheet();
+            for (int i = 0; i < rows.Length; i++)
+                sheet.CreateRow(i).CreateCell(0).SetCellValue(rows[i]);
+            string fileName = Path.GetTempFileName();
+            using (FileStream fs = File.Create(fileName))
+                workbook.Write(fs);
+            return fileName;
+        }
+
+        static ISheet Read(string fileName)
+        {
+            using (FileStream fs = File.OpenRead(fileName))
+                return new HSSFWorkbook(fs).GetSheetAt(0);
+        }
     }
 }

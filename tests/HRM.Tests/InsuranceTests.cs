@@ -52,6 +52,14 @@ namespace HRM.Tests
                     grid.Rows[grid.Rows.Count - 1].Selected = true;
                     StandInJobsTests.Call(form, "dgvList_CellClick", null, null);
                     Assert.True(CatalogueTests.Field<ToolStripButton>(form, "btnOpenBook").Enabled);
+                    // F5 recalculates the closed month and leaves it closed; Ctrl+Delete does nothing while Xóa is disabled
+                    StandInJobsTests.Call(form, "frmFundList_KeyUp", null, new KeyEventArgs(Keys.F5));
+                    Assert.Equal(2, Convert.ToInt32(Service.SalaryFund().SalaryFund_GetData(2, month.Year, branch).Tables[0].Rows[0]["SalaryFund_IsApproved"]));
+                    Assert.False(CatalogueTests.Field<ToolStripButton>(form, "btnDel").Enabled);
+                    StandInJobsTests.Call(form, "frmFundList_KeyUp", null, new KeyEventArgs(Keys.Delete | Keys.Control));
+                    Assert.Single(Service.SalaryFund().SalaryFund_GetData(2, month.Year, branch).Tables[0].Rows);
+                    grid.ClearSelection();
+                    grid.Rows[grid.Rows.Count - 1].Selected = true;
                     StandInJobsTests.Call(form, "btnDel_Click", null, EventArgs.Empty);
                 });
                 Assert.Empty(Service.SalaryFund().SalaryFund_GetData(2, month.Year, branch).Tables[0].Rows);

@@ -44,6 +44,13 @@ namespace HRM.Tests
                 IDockContent[] shown = dock.Contents.ToArray();
                 SignedIn.Answering(DialogResult.OK, () => { report.PerformClick(); Application.DoEvents(); });
                 frmListBaseRows((Control)dock.Contents.Except(shown).Single(), "mnuReport");
+                // a user outside the administrators' role, whatever his name, gets no user, SQL or level menu
+                Type program = typeof(Service).Assembly.GetType("HRM.Program");
+                program.GetField("strUserName").SetValue(null, "JDOE");
+                program.GetField("isAdmin").SetValue(null, false);
+                typeof(frmMain).GetMethod("AuthenticUser", Private).Invoke(main, null);
+                Assert.False(Field<ToolStripMenuItem>(main, "mnuUsers").Available);
+                Assert.False(Field<ToolStripMenuItem>(main, "mnuExcuteSQL").Available);
                 main.Close();
             });
         }

@@ -54,7 +54,9 @@ namespace HRM.Tests
                 Click(form, "btnSave_Click");
                 Family(form, "Trần Văn Ba", "Bố", "60");
                 int id = Field<CandidateInfo>(form, "_CandidateInfo").ID;
-                form.Close();
+                // Esc closes the form as Đóng does, and its service clients with it
+                form.GetType().GetMethod("frmCandidate_KeyUp", Flags).Invoke(form, new object[] { null, new KeyEventArgs(Keys.Escape) });
+                Assert.Equal(System.ServiceModel.CommunicationState.Closed, Field<CFamilyClient>(form, "_wcfCFamily").State);
                 form.Dispose();
                 Assert.True(id > 0);
                 int count;
@@ -66,6 +68,29 @@ namespace HRM.Tests
                     Assert.Equal("Trần Văn Ba", rows.Rows[0]["CFamily_Name"]);
                     Assert.Equal(1, count);
                 }
+            });
+        }
+
+        [Fact]
+        public void CandidateGrids_WithoutTheDeleteRight_WarnOnlyOnTheDeleteColumn()
+        {
+            SignedIn.Run(() =>
+            {
+                RoleRightInfo noDelete = new RoleRightInfo { View = true, Create = true, Update = true };
+                string shown = "";
+                Timer dismiss = new Timer { Interval = 300 };
+                dismiss.Tick += delegate { foreach (Form f in Application.OpenForms) if (f.Modal) { shown += f.Text + ";"; f.Close(); break; } };
+                dismiss.Start();
+                // a click on a grid's header, in frmCandidate and in frmCR, deletes nothing and so asks for no right
+                foreach (Form form in new Form[] { new frmCandidate(0, noDelete), new frmCR(0, noDelete) })
+                {
+                    form.Show();
+                    foreach (string grid in new[] { "dgvCC", "dgvCWB", "dgvCFamily", "dgvCLanguage" })
+                        form.GetType().GetMethod(grid + "1_CellClick", Flags).Invoke(form, new object[] { null, new DataGridViewCellEventArgs(0, -1) });
+                    form.Close();
+                }
+                dismiss.Stop();
+                Assert.Equal("", shown);
             });
         }
 

@@ -221,6 +221,10 @@ namespace HRM.Tests
                 Microsoft.Reporting.WinForms.ReportViewer viewer = CatalogueTests.Field<Microsoft.Reporting.WinForms.ReportViewer>(mau07, "reportViewer1");
                 Assert.Contains("25.5", ((DataTable)viewer.LocalReport.DataSources.First(d => d.Name == "BaoCao_Premium").Value).Rows.Cast<DataRow>().Select(r => Convert.ToString(r["Premium_Rate"])));
                 mau07.Close();
+                // Quá trình BHTN: its grid starts below its toolbar
+                tabs.SelectedTab = tabs.TabPages["tabQuaTrinhBHTN"];
+                form.Show();
+                Assert.True(CatalogueTests.Field<DataGridView>(form, "dgvPremium_QTBHTN").Top >= CatalogueTests.Field<ToolStrip>(form, "toolStrip6").Bottom);
                 form.Dispose();
             });
         }

@@ -206,9 +206,10 @@ namespace HRM.HeThong
             sbHam.Append(sTenHam);
 
             bool bXuLy_Cast = false;
-            // The second space-separated word is the return type, e.g. "public DataSet GetAll()"
-            // gives "DataSet".
-            String resultKieu = sTenHam.Split(' ')[1];
+            // The word before the method name is the return type, e.g. "public DataSet GetAll()"
+            // and "public static DataSet GetAll()" give "DataSet".
+            String[] tuTruocNgoac = sTenHam.Substring(0, sTenHam.IndexOf('(')).Split(new char[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries);
+            String resultKieu = tuTruocNgoac[tuTruocNgoac.Length - 2];
             sbHam.AppendLine("");
             // These are case-insensitive Contains tests, so order decides ties: DataSet is checked
             // before DataTable, and Info matches anywhere in a type name.
