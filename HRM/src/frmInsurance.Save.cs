@@ -520,13 +520,16 @@ namespace HRM
 
         private void txtMonth_Leave(object sender, EventArgs e)
         {
+            int iMonth, iYear;
+            if (!int.TryParse(txtDocument_Month.Text, out iMonth) || !int.TryParse(txtDocument_Year.Text.Replace(",", "").Replace(".", ""), out iYear))
+                return;
             LoadRate();
             LoadSalary();
         }
 
 		/// <summary>
-		/// This reloads the document and detail rates for the month just entered. An empty month
-		/// throws.
+		/// This reloads the document and detail rates for the month just entered. The leave handlers
+		/// call it only once the month and year are numbers.
 		/// </summary>
 		private void LoadRate()
 		{
@@ -715,6 +718,9 @@ namespace HRM
 
         private void txtYear_Leave(object sender, EventArgs e)
         {
+            int iMonth, iYear;
+            if (!int.TryParse(txtDocument_Month.Text, out iMonth) || !int.TryParse(txtDocument_Year.Text.Replace(",", "").Replace(".", ""), out iYear))
+                return;
             LoadRate();
             LoadSalary();
         }

@@ -292,9 +292,8 @@ namespace HRM
                             {
                                 _LaterInsuranceInfo.TotalLeaveUnPaid = Convert.ToInt32(row2["TotalDateWorkUnPaid"].ToString());
                             }
-                            // These are form fields that are not reset per employee. When an
-                            // employee has no leave record, the values left by the previous
-                            // employee, or their initial 0/false, go into TruyDong.
+                            // These are form fields. An employee with no leave record has them
+                            // reset to 0/false below, so TruyDong never sees a previous employee's.
                             _FactorLeave = Convert.ToDecimal(row2["FactorSalary"]);
                             _SocialEmployee = Convert.ToBoolean(row2["SocialInsurance"]);
                             _MedicalEmployee = Convert.ToBoolean(row2["MedicalInsurance"]);
@@ -306,6 +305,8 @@ namespace HRM
                         _LaterInsuranceInfo.TotalDateOutWork = 0;
                         _LaterInsuranceInfo.TotalLeavePaid = 0;
                         _LaterInsuranceInfo.TotalLeaveUnPaid = 0;
+                        _FactorLeave = 0;
+                        _SocialEmployee = _MedicalEmployee = _StatusSalary = false;
                     }
                     // TruyDong returns the record with the insurance amounts filled in from the
                     // rates and leave figures gathered above.

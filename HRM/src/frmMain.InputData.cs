@@ -182,8 +182,8 @@ namespace HRM
                     DataTable dtDep =
                         _wcfDepartment.Department_GetByCode(Convert.ToString(dr[strTemp]).Trim(), Program.strBranchCode).Tables[
                             0];
-                    // When the department code is not found, DepID keeps the value it had from an
-                    // earlier row, or 0 if there was none.
+                    // When the department code is not found, DepID is 0.
+                    DepID = 0;
                     if (dtDep.Rows.Count > 0)
                         DepID = Convert.ToInt32(dtDep.Rows[0]["DEPARTMENT_ID"]);
                     _PDInfo = new PositionDetailInfo();

@@ -258,13 +258,25 @@ namespace HRM
                                                UIParamater.TIME_MOVE_UP, UIParamater.TIME_SHOW, UIParamater.TIME_MOVE_DOWN);
                 return false;
             }
+            //3.Cac o so khac ma Form2Info doc cung phai la so
+            foreach (TextBox txt in new TextBox[] { txtDateWork, txtDateOutWork, txtLeavePaid, txtLeaveUnPaid, txtOverTime, txtOverSeniorityFactor, txtSeniorityFactor,
+                txtComFactory, txtResponseFactory, txtBasicSalary, txtComSalary, txtResponseSalary, txtIncomeTax, txtTradeUnion, txtComLunch, txtTelephoneCost, txtAdvance, txtOtherDeduction })
+            {
+                if (!decimal.TryParse(txt.Text, out proPro))
+                {
+                    txt.Focus();
+                    Program.taskbarNotifier.Show(UIParamater.TitleProject, "Giá trị không hợp lệ\n Hãy nhập dạng số thập phân",
+                                                   UIParamater.TIME_MOVE_UP, UIParamater.TIME_SHOW, UIParamater.TIME_MOVE_DOWN);
+                    return false;
+                }
+            }
             return true;
         }
 
         private void btnSave_Click(object sender, EventArgs e)
         {
-            // Only the probation ratio is checked. Form2Info converts the other boxes with
-            // Convert.ToDecimal and relies on them holding numbers.
+            // checkValid makes sure that every box Form2Info converts with Convert.ToDecimal holds
+            // a number.
             if (checkValid())
             {
                 SalaryClient wcfSalary = Service.Salary();
@@ -430,6 +442,9 @@ namespace HRM
             {
                 txtOtherAllowance.Text = "0";
             }
+            // Text that is not a number leaves the totals as they are; Lưu then refuses it.
+            decimal dValue;
+            if (!decimal.TryParse(txtOtherAllowance.Text, out dValue)) return;
             txtSumSalary_arisen.Text = (Convert.ToDecimal(txtBasicSalary.Text) + Convert.ToDecimal(txtPositionAllowance.Text) + Convert.ToDecimal(txtOtherAllowance.Text) + Convert.ToDecimal(txtAward.Text)).ToString(UIParamater.Phay2So);
 
             textSumChange();
@@ -442,6 +457,9 @@ namespace HRM
             {
                 txtOtherDeduction.Text = "0";
             }
+            // Text that is not a number leaves the totals as they are; Lưu then refuses it.
+            decimal dValue;
+            if (!decimal.TryParse(txtOtherDeduction.Text, out dValue)) return;
             txtSumSalary_Deduction.Text = (Convert.ToDecimal(txtIncomeTax.Text) + Convert.ToDecimal(txtTradeUnion.Text) + UISetting.GetDecimalNo(txtSocialInc.Text) + UISetting.GetDecimalNo(txtMedicalInc.Text) + Convert.ToDecimal(txtUnemployedIns.Text) + Convert.ToDecimal(txtOtherDeduction.Text)).ToString(UIParamater.Phay2So);
             textSumChange();
         }

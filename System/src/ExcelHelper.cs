@@ -234,13 +234,13 @@ public sealed class ExcelHelper
 		}
 	}
 	/// <summary>
-	/// LastCellNum is one past the last cell index. Columns below it reuse the existing cell, and
-	/// others create a new one.
+	/// LastCellNum is one past the last cell index. Columns below it reuse the existing cell, or
+	/// create a blank one in a gap, and others create a new one.
 	/// </summary>
 	public static void Excel_CellSetStyle(IRow row, int col, ICellStyle style)
 	{
 		if (col < row.LastCellNum) {
-			Excel_CellSetStyle(row.GetCell(col), style);
+			Excel_CellSetStyle(row.GetCell(col, MissingCellPolicy.CREATE_NULL_AS_BLANK), style);
 		} else {
 			Excel_CellSetStyle(row.CreateCell(col), style);
 		}
@@ -264,8 +264,9 @@ public sealed class ExcelHelper
 	}
 	public static void Excel_CellSetValue(ISheet sheet, string cellName, object value, string format)
 	{
-		ICell cell = Excel_GetCell(sheet, cellName);
-		Excel_CellSetValue(cell, value, format);
+		int row = 0, col = 0;
+		Excel_CellNameParse(cellName, ref row, ref col);
+		Excel_CellSetValue(sheet, row, col, value, format);
 	}
 
 	public static void Excel_CellSetValue(ISheet sheet, int row, int col, object value)
@@ -284,7 +285,7 @@ public sealed class ExcelHelper
 	public static void Excel_CellSetValue(IRow row, int col, object value, string format)
 	{
 		if (col < row.LastCellNum) {
-			Excel_CellSetValue(row.GetCell(col), value, format);
+			Excel_CellSetValue(row.GetCell(col, MissingCellPolicy.CREATE_NULL_AS_BLANK), value, format);
 		} else {
 			Excel_CellSetValue(row.CreateCell(col), value, format);
 		}
@@ -375,9 +376,12 @@ public sealed class ExcelHelper
 						switch (cell.ValueType.Name) {
 							case "DateTime":
 								dataCell = row.CreateCell(cell.OwningColumn.DisplayIndex);
-								dataCell.SetCellValue(Convert.ToDateTime(cell.Value));
 								dataCell.CellStyle = dateStyle;
-								tmpVal = Convert.ToDateTime(cell.Value).ToString(Globals.CS_DISPLAY_DATE_FORMAT);
+								// An empty date leaves the cell blank.
+								if (cell.Value != null && !Globals.IsDBNull(cell.Value)) {
+									dataCell.SetCellValue(Convert.ToDateTime(cell.Value));
+									tmpVal = Convert.ToDateTime(cell.Value).ToString(Globals.CS_DISPLAY_DATE_FORMAT);
+								}
 								break;
 							default:
 								if (cell.ValueType.IsValueType) {
@@ -491,9 +495,10 @@ public sealed class ExcelHelper
 						ICell tmpCell = firstDataRow.GetCell(j);
 						string dataFormat = null;
 						string colName = null;
-						ICellStyle colStyle = tmpCell.CellStyle;
+						// A missing template cell adds a null style, the default when the data is filled.
+						ICellStyle colStyle = tmpCell == null ? null : tmpCell.CellStyle;
 
-						if ((tmpCell.CellType == CellType.String)) {
+						if (tmpCell != null && tmpCell.CellType == CellType.String) {
 							if ((!string.IsNullOrEmpty(tmpCell.StringCellValue) && r.IsMatch(tmpCell.StringCellValue))) {
 								// On the first placeholder found, the row is rescanned from column
 								// 0, because j is set to -1 and the loop then increments it to 0.
@@ -596,81 +601,84 @@ public sealed class ExcelHelper
 			}
 		}
 
-		//Shift rows
-		int lastRowIndex = worksheet.LastRowNum;
-		// The placeholder row becomes the first data row. Rows below it move down by rowCount - 1.
-		// For example, with the placeholder on row 5 and 3 data rows, rows 6 and on move down 2
-		// and the data fills rows 5 to 7.
-		int shiftStartRow = (endTableRow + 1);
-		// With no data the placeholder row is removed. The shift of -1 then pulls the following
-		// rows up one row to close the gap.
-		if (rowCount == 0) {
-			worksheet.RemoveRow(worksheet.GetRow(endTableRow));
-		}
-		// A placeholder on the last row has no rows below it to shift.
-		if (shiftStartRow <= lastRowIndex) {
-			worksheet.ShiftRows(shiftStartRow, lastRowIndex, rowCount - 1);
-		}
+		// A template without a table placeholder row keeps its rows as they are.
+		if (headerEndMatched) {
+			//Shift rows
+			int lastRowIndex = worksheet.LastRowNum;
+			// The placeholder row becomes the first data row. Rows below it move down by rowCount - 1.
+			// For example, with the placeholder on row 5 and 3 data rows, rows 6 and on move down 2
+			// and the data fills rows 5 to 7.
+			int shiftStartRow = (endTableRow + 1);
+			// With no data the placeholder row is removed. The shift of -1 then pulls the following
+			// rows up one row to close the gap.
+			if (rowCount == 0) {
+				worksheet.RemoveRow(worksheet.GetRow(endTableRow));
+			}
+			// A placeholder on the last row has no rows below it to shift.
+			if (shiftStartRow <= lastRowIndex) {
+				worksheet.ShiftRows(shiftStartRow, lastRowIndex, rowCount - 1);
+			}
 
-		//Shift style of shifted rows
-		if (rowCount > 0) {
-			// Heights are copied from bottom to top when rows moved down, so that a source row is
-			// read before it is overwritten.
-			for (int idx = lastRowIndex; idx >= shiftStartRow; idx += -1) {
-				IRow destRow = worksheet.GetRow(idx + rowCount - 1);
-				IRow srcRow = worksheet.GetRow(idx);
-				if ((srcRow != null) && (destRow != null)) {
-					destRow.Height = srcRow.Height;
-					destRow.ZeroHeight = srcRow.ZeroHeight;
+			//Shift style of shifted rows
+			if (rowCount > 0) {
+				// Heights are copied from bottom to top when rows moved down, so that a source row is
+				// read before it is overwritten.
+				for (int idx = lastRowIndex; idx >= shiftStartRow; idx += -1) {
+					IRow destRow = worksheet.GetRow(idx + rowCount - 1);
+					IRow srcRow = worksheet.GetRow(idx);
+					if ((srcRow != null) && (destRow != null)) {
+						destRow.Height = srcRow.Height;
+						destRow.ZeroHeight = srcRow.ZeroHeight;
+					}
+				}
+			} else {
+				// When rows moved up, heights are copied from top to bottom for the same reason.
+				for (int idx = shiftStartRow; idx <= lastRowIndex; idx++) {
+					IRow destRow = worksheet.GetRow(idx + rowCount - 1);
+					IRow srcRow = worksheet.GetRow(idx);
+					if ((srcRow != null) && (destRow != null)) {
+						destRow.Height = srcRow.Height;
+						destRow.ZeroHeight = srcRow.ZeroHeight;
+					}
 				}
 			}
-		} else {
-			// When rows moved up, heights are copied from top to bottom for the same reason.
-			for (int idx = shiftStartRow; idx <= lastRowIndex; idx++) {
-				IRow destRow = worksheet.GetRow(idx + rowCount - 1);
-				IRow srcRow = worksheet.GetRow(idx);
-				if ((srcRow != null) && (destRow != null)) {
-					destRow.Height = srcRow.Height;
-					destRow.ZeroHeight = srcRow.ZeroHeight;
-				}
-			}
-		}
 
-		//Fill table with data
-		if ((data != null)) {
-			IRow newRow = null;
-			//Create first row, set style
-			for (int rowIdx = 0; rowIdx <= rowCount - 1; rowIdx++) {
-				//Create destination row with formatting
-				newRow = worksheet.CreateRow(startRow + rowIdx);
-				newRow.Height = (short)firstRowHeight;
+			//Fill table with data
+			if ((data != null)) {
+				IRow newRow = null;
+				//Create first row, set style
+				for (int rowIdx = 0; rowIdx <= rowCount - 1; rowIdx++) {
+					//Create destination row with formatting
+					newRow = worksheet.CreateRow(startRow + rowIdx);
+					newRow.Height = (short)firstRowHeight;
 
-				//Fill data row by row
-				for (int colIdx = 0; colIdx <= colNames.Count - 1; colIdx++) {
-					int absColIdx = firstCol + colIdx;
-					ICell destCell = newRow.CreateCell(absColIdx);
-					// The style captured from the template column keeps the placeholder cell's
-					// look and its optional data format.
-					destCell.CellStyle = colStyles[colIdx];
+					//Fill data row by row
+					for (int colIdx = 0; colIdx <= colNames.Count - 1; colIdx++) {
+						int absColIdx = firstCol + colIdx;
+						ICell destCell = newRow.CreateCell(absColIdx);
+						// The style captured from the template column keeps the placeholder cell's
+						// look and its optional data format.
+						destCell.CellStyle = colStyles[colIdx];
 
-					//Write data
-					if (!string.IsNullOrEmpty(colNames[colIdx]) && data.Columns.Contains(colNames[colIdx])) {
-						object dataValue = data.Rows[rowIdx][colNames[colIdx]];
-						// Null and DBNull values leave the cell styled but empty.
-						if (!((dataValue == null) | Globals.IsDBNull(dataValue))) {
-							switch (dataValue.GetType().Name) {
-								case "DateTime":
-									destCell.SetCellValue(Globals.Object_GetValue<DateTime>(dataValue));
-									break;
-								default:
-									if (data.Columns[colNames[colIdx]].DataType.IsValueType) {
-										destCell.SetCellType(CellType.Numeric);
-										destCell.SetCellValue(Globals.Object_GetValue<double>(dataValue));
-									} else {
-										destCell.SetCellType(CellType.String);
-										destCell.SetCellValue(dataValue.ToString());
-									}
-									break;
+						//Write data
+						if (!string.IsNullOrEmpty(colNames[colIdx]) && data.Columns.Contains(colNames[colIdx])) {
+							object dataValue = data.Rows[rowIdx][colNames[colIdx]];
+							// Null and DBNull values leave the cell styled but empty.
+							if (!((dataValue == null) | Globals.IsDBNull(dataValue))) {
+								switch (dataValue.GetType().Name) {
+									case "DateTime":
+										destCell.SetCellValue(Globals.Object_GetValue<DateTime>(dataValue));
+										break;
+									default:
+										if (data.Columns[colNames[colIdx]].DataType.IsValueType) {
+											destCell.SetCellType(CellType.Numeric);
+											destCell.SetCellValue(Globals.Object_GetValue<double>(dataValue));
+										} else {
+											destCell.SetCellType(CellType.String);
+											destCell.SetCellValue(dataValue.ToString());
+										}
+										break;
+								}
 							}
 						}
 					}
@@ -1002,7 +1010,7 @@ public sealed class ExcelHelper
 				if ((firstHeader)) {
 					row = sheet.GetRow(firstRow);
 					// Header cell texts become column names, and the data starts on the next row.
-					for (int j = 0; j <= row.Cells.Count - 1; j++) {
+					for (int j = 0; j <= row.LastCellNum - 1; j++) {
 						string tmpVal = ExcelHelper.Excel_CellGetValue(row, j);
 						dataTable.Columns.Add(new DataColumn(tmpVal));
 					}
@@ -1022,7 +1030,8 @@ public sealed class ExcelHelper
 					// Missing rows are kept as empty DataRows, so the table's row positions match
 					// the sheet's.
 					if ((row != null)) {
-						for (int j = 0; j <= row.Cells.Count - 1; j++) {
+						// Cells are read by column index up to the last column of the table.
+						for (int j = 0; j <= Math.Min(row.LastCellNum, dataTable.Columns.Count) - 1; j++) {
 							dataRow[j] = ExcelHelper.Excel_CellGetValue(row, j);
 						}
 					}

@@ -639,9 +639,9 @@ public static class Globals
 			var sResult = encoding.GetString(ms.ToArray());
 			return sResult;
 		}
-		catch (Exception e)
+		catch
 		{
-			return e.Message;
+			return null;
 		}
 	}
 
@@ -1435,7 +1435,7 @@ public static class Globals
 				throw new System.Exception("Param objSource don't support type " + objSource.GetType().Name);
 			}
 
-			if (objDest.GetType().Name == objSource.GetType().Name)
+			if (objDest != null && objDest.GetType().Name == objSource.GetType().Name)
 			{
 				objDest = objSource;
 				return;
@@ -2104,7 +2104,7 @@ public static class Globals
 			}
 		}
 
-		if (returnValue == false)
+		if (Object1.GetType().GetProperty("PK") == null)
 		{
 			foreach (PropertyInfo objItem in Object1.GetType().GetProperties())
 			{
@@ -2132,7 +2132,7 @@ public static class Globals
 		System.Type objType = objObject.GetType();
 		PropertyInfo objPropertyInfo = null;
 		PropertyInfo[] arrProperty = objType.GetProperties();
-		string cacheKey = objType.Name + "_" + dtRow.Table.Columns.Count.ToString();
+		string cacheKey = objType.Name + "_" + string.Join(",", dtRow.Table.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
 		List<int> arrColumnIndex = null;
 		int iColumnIndex = 0;
 		if (m_cacheTableColumn != null && m_cacheTableColumn.ContainsKey(cacheKey))

@@ -76,6 +76,10 @@ namespace HRM.Tests
                 Service.PositionDetail().PositionDetail_Insert(new PositionDetailInfo { EmployeeID = employee, DepartmentID = department, IsActive = true, BeginDate = new DateTime(2024, 1, 1) });
                 int id = Service.Salary().Salary_Insert(new SalaryInfo { EmployeeID = employee, Date = new DateTime(2024, 3, 1), ProbationFactor = 1, TotalDateWork = 26, BasicFactor = 2, OverSeniorityFactor = 0.1m });
                 frmSalaryInfo form = new frmSalaryInfo(id, UIParamater.Quyen_BangLuong);
+                // a box that holds no number stops Lưu, and nothing is saved
+                CatalogueTests.Field<TextBox>(form, "txtOtherDeduction").Text = "5O000";
+                Click(form, typeof(frmSalaryInfo), "btnSave_Click");
+                Assert.Equal(0m, Service.Salary().Salary_GetInfo(id).OtherDeduction);
                 CatalogueTests.Field<TextBox>(form, "txtOtherDeduction").Text = "50000";
                 Click(form, typeof(frmSalaryInfo), "btnSave_Click");
                 Assert.Equal(50000m, Service.Salary().Salary_GetInfo(id).OtherDeduction);

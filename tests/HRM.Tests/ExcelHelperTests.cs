@@ -37,7 +37,7 @@ namespace HRM.Tests
         }
 
         [Fact]
-        public void Excel_ExportWithTemplate_FillsThePlaceholdersOfTheSheetsLastRow()
+        public void Excel_ExportWithTemplate_FillsThePlaceholdersAndKeepsTheOtherRows()
         {
             DataTable dt = new DataTable("T");
             dt.Columns.Add("Employee_FullName", typeof(string));
@@ -59,6 +59,59 @@ namespace HRM.Tests
                 sheet = Read(table == "" ? ExcelHelper.Excel_ExportWithTemplate(dt, template, parameters) : ExcelHelper.Excel_ExportWithTemplate(ds, template, parameters));
                 Assert.Equal("Người lập", sheet.GetRow(2).GetCell(0).StringCellValue);
             }
+            // a placeholder row with a never-written cell between its placeholders
+            string gapped = Template("{$Title}", "{#Employee_FullName}");
+            HSSFWorkbook book;
+            using (FileStream fs = File.OpenRead(gapped))
+                book = new HSSFWorkbook(fs);
+            book.GetSheetAt(0).GetRow(1).CreateCell(2).SetCellValue("{#Employee_FullName}");
+            using (FileStream fs = File.Create(gapped))
+                book.Write(fs);
+            Assert.Equal("Trần Thị B", Read(ExcelHelper.Excel_ExportWithTemplate(dt, gapped, parameters)).GetRow(2).GetCell(2).StringCellValue);
+            // a template of parameters alone keeps its rows
+            ISheet plain = Read(ExcelHelper.Excel_ExportWithTemplate(dt, Template("{$Title}", "{$Footer}"), parameters));
+            Assert.Equal("Danh sách", plain.GetRow(0).GetCell(0).StringCellValue);
+            Assert.Equal("Người lập", plain.GetRow(1).GetCell(0).StringCellValue);
+        }
+
+        [Fact]
+        public void Excel_CellSetters_FillTheGapsAndMissingRowsOfASheet()
+        {
+            ISheet sheet = new HSSFWorkbook().CreateSheet();
+            IRow row = sheet.CreateRow(0);
+            row.CreateCell(0).SetCellValue("A");
+            row.CreateCell(2).SetCellValue("C");
+            ICellStyle style = sheet.Workbook.CreateCellStyle();
+            ExcelHelper.Excel_CellSetStyle(sheet, 0, 1, style);
+            ExcelHelper.Excel_CellSetValue(sheet, 0, 1, "B");
+            Assert.Equal("B", row.GetCell(1).StringCellValue);
+            Assert.Equal(style.Index, row.GetCell(1).CellStyle.Index);
+            // by name, on a row not made yet: C5 is row 4, column 2
+            ExcelHelper.Excel_CellSetValue(sheet, "C5", 7);
+            Assert.Equal(7d, sheet.GetRow(4).GetCell(2).NumericCellValue);
+        }
+
+        [Fact]
+        public void Excel_GetData_ReadsEachCellUnderItsOwnHeader()
+        {
+            HSSFWorkbook workbook = new HSSFWorkbook();
+            ISheet sheet = workbook.CreateSheet();
+            // a header with an empty second cell
+            IRow header = sheet.CreateRow(0);
+            header.CreateCell(0).SetCellValue("COT0");
+            header.CreateCell(2).SetCellValue("COT2");
+            // a row with empty first cells, then a row with a cell past the last header
+            sheet.CreateRow(1).CreateCell(2).SetCellValue("c1");
+            IRow longer = sheet.CreateRow(2);
+            for (int c = 0; c < 4; c++)
+                longer.CreateCell(c).SetCellValue("v" + c);
+            string fileName = Path.GetTempFileName();
+            using (FileStream fs = File.Create(fileName))
+                workbook.Write(fs);
+
+            DataTable dt = ExcelHelper.Excel_GetData(fileName, true);
+            Assert.Equal("c1", dt.Rows[0]["COT2"]);
+            Assert.Equal("v2", dt.Rows[1]["COT2"]);
         }
 
         static string Template(params string[] rows)

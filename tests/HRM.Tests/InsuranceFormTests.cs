@@ -123,6 +123,12 @@ namespace HRM.Tests
                 // the pager's > button
                 typeof(PagerToolStripItem).GetMethod("Page_Go", Private).Invoke(Field<PagerToolStripItem>(form, "Pager"), new object[] { 1 });
                 Assert.Equal("PG00000001", Field<DataTable>(form, "dtQTBHTrongKy").Rows.Cast<DataRow>().Single()["Detail_InsBookNo"]);
+                // leaving an emptied month box, then a year box of no number, loads no rate
+                Field<TextBox>(form, "txtDocument_Month").Text = "";
+                Call(form, "txtMonth_Leave");
+                Field<TextBox>(form, "txtDocument_Month").Text = "3";
+                Field<TextBox>(form, "txtDocument_Year").Text = "năm";
+                Call(form, "txtYear_Leave");
                 form.Dispose();
             });
         }

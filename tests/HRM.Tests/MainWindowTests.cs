@@ -96,6 +96,8 @@ namespace HRM.Tests
             {
                 new[] { "Le Van Nam", "15/03/1985", "", "Ha Noi", "012345678", "01/02/2010", "CA Ha Noi", "IMP0000001", "HN-01", "001", "", "01/01/2020", "2.34", "0", "0", "0", "0", "TN", "28.5", "01" },
                 new[] { "Tran Thi Hoa", "20/11/1990", "X", "Hai Phong", "087654321", "", "", "IMP0000002", "", "002", "IMP-PB", "01/06/2021", "5500000", "0", "0", "0", "0", "TN", "25", "01" },
+                // a department code that the unit has not
+                new[] { "Do Van Tu", "02/02/1992", "", "Ha Noi", "011223344", "", "", "IMP0000003", "", "001", "IMP-ZZ", "01/06/2021", "2.34", "0", "0", "0", "0", "TN", "25", "01" },
             };
             string file = Path.Combine(Path.GetTempPath(), "hoso-canbo.xls");
             HSSFWorkbook book = new HSSFWorkbook();
@@ -145,7 +147,7 @@ namespace HRM.Tests
                 Assert.NotEqual(nam.Code, hoa.Code);
                 Assert.Equal("Hai Phong", hoa.Address);
                 using (HRMServiceProxy.PositionDetailClient positions = Service.PositionDetail())
-                    Assert.Equal(new[] { 0, department }, new[] { nam.ID, hoa.ID }.Select(id => Convert.ToInt32(positions.PositionDetail_GetWithEmployee(id).Tables[0].Rows[0]["PD_DepartmentID"])));
+                    Assert.Equal(new[] { 0, department, 0 }, new[] { nam.ID, hoa.ID, employees.Employee_GetInfoBySIBookNo("IMP0000003").ID }.Select(id => Convert.ToInt32(positions.PositionDetail_GetWithEmployee(id).Tables[0].Rows[0]["PD_DepartmentID"])));
             }
         }
     }

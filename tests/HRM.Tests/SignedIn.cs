@@ -16,6 +16,8 @@ namespace HRM.Tests
             program.GetField("strUserName").SetValue(null, "admin");
             program.GetField("strPassword").SetValue(null, "admin");
             program.GetField("intBranchID").SetValue(null, 1);
+            // the administrators' role, which Service.LoadSystem finds for admin
+            program.GetField("isAdmin").SetValue(null, true);
             // the tests share one database, in an order that changes with the clone's path: each list shows all its rows on one page
             UIParamater.pageSize = 1000;
             Service.LoadRoleRight();
