@@ -442,7 +442,7 @@ namespace HRM
             {
                 txtOtherAllowance.Text = "0";
             }
-            // Text that is not a number leaves the totals as they are; Lưu then refuses it.
+            // Text that is not a number leaves the totals as they are.
             decimal dValue;
             if (!decimal.TryParse(txtOtherAllowance.Text, out dValue)) return;
             txtSumSalary_arisen.Text = (Convert.ToDecimal(txtBasicSalary.Text) + Convert.ToDecimal(txtPositionAllowance.Text) + Convert.ToDecimal(txtOtherAllowance.Text) + Convert.ToDecimal(txtAward.Text)).ToString(UIParamater.Phay2So);
