@@ -718,11 +718,8 @@ namespace HRM
 
         private void txtYear_Leave(object sender, EventArgs e)
         {
-            int iMonth, iYear;
-            if (!int.TryParse(txtDocument_Month.Text, out iMonth) || !int.TryParse(txtDocument_Year.Text.Replace(",", "").Replace(".", ""), out iYear))
-                return;
-            LoadRate();
-            LoadSalary();
+            // The same reload as leaving the month box, with the same check of both boxes.
+            txtMonth_Leave(sender, e);
         }
 
 		private void AutoCompleteEmployee(string Parameter)
